@@ -1,0 +1,6 @@
+using CoreGraphics;
+using Foundation;
+using ObjCRuntime;
+
+namespace Pelmerel.SDK.NET.iOS {
+}

@@ -1,0 +1,6 @@
+using CoreFoundation;
+using Foundation;
+using ObjCRuntime;
+
+namespace Pelmerel.SDK.NET.iOS {
+}

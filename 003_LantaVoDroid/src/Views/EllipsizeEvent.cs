@@ -1,0 +1,7 @@
+namespace LantaVo.Droid.Views
+{
+    /// <summary>
+    /// Ellipsize event.
+    /// </summary>
+    public delegate void EllipsizeEvent(bool ellipsized);
+}

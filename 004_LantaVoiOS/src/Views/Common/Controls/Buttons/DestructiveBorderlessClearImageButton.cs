@@ -1,0 +1,15 @@
+using LantaVo.iOS.Statics;
+using UIKit;
+
+namespace LantaVo.iOS.Views.Common.Controls.Buttons
+{
+    /// <summary>
+    /// Inherits the clear image button look but removes the border.
+    /// </summary>
+    public class DestructiveBorderlessClearImageButton : PrimaryClearImageButton
+    {
+        protected override UIFont TextFont { get; set; }
+        protected override UIColor TextColor { get; set; }
+        protected override UIColor BorderColor { get { return UIColor.Clear; } }
+    }
+}

@@ -1,0 +1,13 @@
+using Foundation;
+using UIKit;
+
+namespace LantaVo.iOS.Views.Profile.Details
+{
+    /// <summary>
+    /// Text field delegate for the country of issue dropdown in profile details.
+    /// </summary>
+    public class CountryOfIssueDropdownTextFieldDelegate : UITextFieldDelegate
+    {
+        private readonly ProfileDetailsViewController _parentController;
+    }
+}

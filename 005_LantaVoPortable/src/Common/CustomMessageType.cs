@@ -1,0 +1,13 @@
+namespace LantaVo.Portable.Common
+{
+    /// <summary>
+    /// Each value selects a predefined dialog shown through IDialogService.ShowCustomMessageAsync.
+    /// </summary>
+    public enum CustomMessageType
+    {
+        FingerprintAuthenticationRequired,
+        PasswordReseted,
+        WhereToFindDocId,
+        AddedOtherPurchases
+    }
+}

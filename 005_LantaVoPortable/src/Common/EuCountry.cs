@@ -1,0 +1,9 @@
+namespace LantaVo.Portable.Common;
+
+/// <summary>
+/// Adds nothing to CountryBase; distinct type for EU countries.
+/// </summary>
+public class EuCountry : CountryBase
+{
+
+}

@@ -1,0 +1,12 @@
+namespace LantaVo.Portable.Models.Travellers
+{
+    /// <summary>
+    /// ID card number with its issuing country.
+    /// </summary>
+    public class IdCard
+    {
+        public string Number { get; set; }
+
+        public CountryOfIssue CountryOfIssue { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LantaVo.Portable.Onboarding
+{
+	internal class TravellersAuthorizeResponseDto
+	{
+		public string Token { get; set; }
+	}
+}

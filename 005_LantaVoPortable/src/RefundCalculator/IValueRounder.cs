@@ -1,0 +1,12 @@
+using LantaVo.Portable.Languages;
+
+namespace LantaVo.Portable.RefundCalculator
+{
+    public interface IValueRounder
+    {
+        /// <summary>
+        /// Rounds calculated refund values.
+        /// </summary>
+        decimal Round(decimal value);
+    }
+}

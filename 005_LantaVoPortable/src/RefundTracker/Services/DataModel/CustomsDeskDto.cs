@@ -1,0 +1,9 @@
+namespace LantaVo.Portable.RefundTracker.Services.DataModel
+{
+    /// <summary>
+    /// Customs location with only the base fields.
+    /// </summary>
+    public class CustomsDeskDto: CustomsAndRefundPointBaseDto
+    {
+    }
+}

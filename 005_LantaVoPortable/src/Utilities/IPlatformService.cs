@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+
+namespace LantaVo.Portable.Utilities
+{
+    public interface IPlatformService
+    {
+        /// <summary>
+        /// The URL scheme this platform uses to open the app from a deep link.
+        /// </summary>
+        string PlatformDeeplinkStartupSchema { get; }
+        void OpenLocationDirections (string address);
+        void OpenWebsite (string targetUri);
+        void OpenDeviceLocationSettings ();
+        void CallPhoneNumber (string number);
+        void ShareTextContent (string message, string title);
+        void OpenStoreRatingRequest ();
+        void OpenStoreUpdateRequest ();
+        string GetAppVersionInfoFileName ();
+        string GetAppCurrentVersion ();
+        /// <summary>
+        /// The body defaults to an empty string, so a mail can be started with just receiver and
+        /// subject.
+        /// </summary>
+        void SendMail (string receiver, string subject, string body = "");
+        /// <summary>
+        /// Exactly one of the two callbacks is meant to run, depending on what the user grants.
+        /// </summary>
+        void RequestCameraPermission (Action permissionGranted, Action permissionDenied);
+        void RequestLocationPermission (Action permissionGranted, Action permissionDenied);
+        void CreateNotification (string notificationTitle, string notificationBody, IDictionary<string, string> customNotificationData);
+    }
+}
