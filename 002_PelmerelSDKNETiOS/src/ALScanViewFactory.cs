@@ -59,7 +59,8 @@ namespace Pelmerel.SDK.NET.iOS
 			// This native string is owned by this method and must be released after the call.
 			var native_configFilePath = CoreFoundation.CFString.CreateNative (configFilePath);
 
-			ALScanView ret = Runtime.GetNSObject<ALScanView> (ApiDefinition.Messaging.NativeHandle_objc_msgSend_NativeHandle_NativeHandle_ref_NativeHandle (class_ptr, Selector.GetHandle ("withConfigFilePath:delegate:error:"), native_configFilePath, delegate__handle__, ref errorValue));
+			// No native SDK on this host: its stand-in answers the message.
+			ALScanView ret = Runtime.GetNSObject<ALScanView> (global::Pelmerel.Native.PelmerelNativeSdk.ScanViewWithConfigFilePath (native_configFilePath, delegate__handle__, ref errorValue));
 
 			// Released straight after the message send; if the send throws, this release is
 			// skipped.

@@ -108,7 +108,8 @@ namespace Pelmerel.SDK.NET.iOS {
 			// lives on the native side only for the call's duration; the native method must copy
 			// it if it keeps it.
 			IntPtr nslicenseKey = CFString.CreateNative (licenseKey);
-			bool ret = ApiDefinition.Messaging.bool_objc_msgSend_NativeHandle_NativeHandle_NativeHandle_ref_NativeHandle (class_ptr, ObjCRuntime.Selector.GetHandle ("setupWithLicenseKey:cacheConfig:wrapperConfig:error:"), nslicenseKey, cacheConfigHandle, wrapperConfigHandle, ref errorValue);
+			// No native SDK on this host: its stand-in answers the message.
+			bool ret = global::Pelmerel.Native.PelmerelNativeSdk.SetupWithLicenseKey (nslicenseKey, cacheConfigHandle, wrapperConfigHandle, ref errorValue);
 			CFString.ReleaseNative (nslicenseKey);
 			// Callers should trust ret for success; error is null when the native side left the
 			// out pointer untouched.

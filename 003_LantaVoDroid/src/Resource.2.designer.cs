@@ -76,7 +76,7 @@ namespace LantaVo.Droid {
 			}
 		}
 		
-		public class Layout {
+		public partial class Layout {
 			
 			// aapt resource value: 0x7f030000
 			public const int abc_action_bar_title_item = 2130903040;

@@ -5,7 +5,7 @@ namespace LantaVo.Droid {
 	
 	public partial class Resource {
 		
-		public class String {
+		public partial class String {
 			
 			// aapt resource value: 2131165255
 			public const int AppStoreErrorNotPossibleToShow = 2131165255;

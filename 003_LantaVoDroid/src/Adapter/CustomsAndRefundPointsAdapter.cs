@@ -7,7 +7,6 @@ using Android.Views;
 using LantaVo.Droid.Activities;
 using LantaVo.Droid.Utils;
 using LantaVo.Droid.ViewHolder;
-using LantaVo.Portable.EventArguments;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.Utilities;
 

@@ -8,10 +8,8 @@ using Android.Views;
 using LantaVo.Droid.Activities;
 using LantaVo.Droid.Utils;
 using LantaVo.Droid.ViewHolder;
-using LantaVo.Portable.EventArguments;
 using LantaVo.Portable.Models.Discover;
 using LantaVo.Portable.RefundTracker;
-using LantaVo.Portable.Share.Enums;
 using LantaVo.Portable.Utilities;
 
 namespace LantaVo.Droid.Adapter

@@ -8,7 +8,7 @@ namespace LantaVo.Droid.Utils
 
     public static class ResourceExtensions
     {
-        public static Color GetColor(int resourceId, Context parentContext = null)
+        public static Color GetColor(this int resourceId, Context parentContext = null)
         {
             // With no context passed, the current activity is used.
             var context = parentContext ?? ActivityBase.CurrentActivity;

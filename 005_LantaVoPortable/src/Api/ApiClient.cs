@@ -4,7 +4,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using LantaVo.Portable.Legacy;
-using UriBuilder = LantaVo.Portable.Legacy.UriBuilder;
+using UriBuilder = LantaVo.Portable.Legacy.SimpleUriBuilder;
 
 namespace LantaVo.Portable.Api
 {

@@ -8,5 +8,7 @@ namespace LantaVo.Portable.Common
         /// Yields no value; callers await it only to know the work has ended.
         /// </summary>
         Task CacheImageFromUrl(string url);
+
+        Task CacheImageFromUrl(string url, double cacheDurationDays) => CacheImageFromUrl(url);
     }
 }

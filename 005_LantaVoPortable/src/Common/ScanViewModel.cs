@@ -189,6 +189,66 @@ namespace LantaVo.Portable.Common
             }
         }
 
+        private string _documentNumber;
+        private string _documentType;
+        private DateTime? _documentExpiryDate;
+        private string _documentFaceImage;
+
+        public DocumentScanResult DocumentScanResult { get; set; }
+
+        public string DocumentNumber
+        {
+            get { return _documentNumber; }
+            set
+            {
+                if (_documentNumber != value)
+                {
+                    _documentNumber = value;
+                    RaisePropertyChanged();
+                }
+            }
+        }
+
+        public string DocumentType
+        {
+            get { return _documentType; }
+            set
+            {
+                if (_documentType != value)
+                {
+                    _documentType = value;
+                    RaisePropertyChanged();
+                }
+            }
+        }
+
+        public DateTime? DocumentExpiryDate
+        {
+            get { return _documentExpiryDate; }
+            set
+            {
+                _documentExpiryDate = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// The face image of the last scanned document, Base64 encoded.
+        /// </summary>
+        public string DocumentFaceImage
+        {
+            get { return _documentFaceImage; }
+            set
+            {
+                _documentFaceImage = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        protected Services.IMarsService MarsService { get; }
+        protected ICameraService CameraService { get; }
+        protected Services.Login.ILoginService LoginService { get; }
+
         public RelayCommand ScanPassportCommand { get; private set; }
         public RelayCommand OpenPermissionsSettingsCommand { get; private set; }
 
@@ -214,6 +274,23 @@ namespace LantaVo.Portable.Common
 
             ScanPassportCommand = new RelayCommand(OnScanPassport);
             OpenPermissionsSettingsCommand = new RelayCommand(OpenPermissionsSettings);
+        }
+
+        protected ScanViewModel(INavigationService navigationService,
+                                ITrackingService trackingService,
+                                IResourceService resourceService,
+                                IDialogService dialogService,
+                                IScannerService scannerService,
+                                IPlatformService platformService,
+                                IOnlineResourceService onlineResourceService,
+                                Services.IMarsService marsService,
+                                ICameraService cameraService,
+                                Services.Login.ILoginService loginService)
+            : this(navigationService, trackingService, resourceService, dialogService, scannerService, platformService, onlineResourceService)
+        {
+            MarsService = marsService;
+            CameraService = cameraService;
+            LoginService = loginService;
         }
 
         /// <summary>
@@ -359,6 +436,53 @@ namespace LantaVo.Portable.Common
                     TrackingService.TrackEvent(TrackingStatics.Event_PassportScan, TrackingStatics.Parameter_PassportScan_ScanInvalid, TrackingStatics.Category_Scanning);
                 }
             }
+        }
+
+        /// <summary>
+        /// Takes over what a document scan read. A document whose check digits fail is not valid; a valid one of another
+        /// type than passport or ID card is not eligible; an eligible one past its expiry date has expired.
+        /// </summary>
+        public void OnDocumentScanSuccessful(DocumentScanResult scanResult)
+        {
+            if (scanResult == null)
+                return;
+
+            DocumentScanResult = scanResult;
+            var numberValid = TravellerValidator.Validate(scanResult.DocumentNumber, scanResult.DocumentNumberCheckDigit);
+            var dateOfBirthValid = TravellerValidator.Validate(scanResult.DateOfBirth, scanResult.DateOfBirthCheckDigit);
+            var expiryDateValid = TravellerValidator.Validate(scanResult.DocumentExpiryDate, scanResult.DocumentExpiryDateCheckDigit);
+
+            FirstName = scanResult.FirstName;
+            LastName = scanResult.LastName;
+            DocumentNumber = scanResult.DocumentNumber;
+            DocumentType = scanResult.DocumentType;
+            DateOfBirth = scanResult.DateOfBirth.ToDate();
+            DocumentExpiryDate = scanResult.DocumentExpiryDate.ToDate();
+            DocumentFaceImage = scanResult.DocumentImage;
+            SelectedCountryOfIssueIso = scanResult.CountryOfIssue;
+            var genderKey = scanResult.Gender == "Male" ? MaleKey : scanResult.Gender == "Female" ? FemaleKey : string.Empty;
+            Gender = GenderMapping.TryGetValueOrDefault(genderKey, this.ResourceService.GetString("ProfileDetailsLabelGender"));
+
+            if (!numberValid || !dateOfBirthValid || !expiryDateValid || DocumentExpiryDate == null)
+                OnDocumentNotValid();
+            else if (scanResult.DocumentType != DocumentScanResult.Passport && scanResult.DocumentType != DocumentScanResult.IdCard)
+                OnDocumentNotEligible();
+            else if (DocumentExpiryDate < DateTime.Today)
+                OnDocumentExpiredDate();
+        }
+
+        protected virtual void OnDocumentNotValid()
+        {
+            TrackingService.TrackEvent(TrackingStatics.Event_PassportScan, TrackingStatics.Parameter_PassportScan_ScanInvalid, TrackingStatics.Category_Scanning);
+        }
+
+        protected virtual void OnDocumentNotEligible()
+        {
+        }
+
+        protected virtual void OnDocumentExpiredDate()
+        {
+            TrackingService.TrackEvent(TrackingStatics.Event_PassportScan, TrackingStatics.Parameter_PassportScan_ExpirationDateInvalid, TrackingStatics.Category_Scanning);
         }
 
         /// <summary>

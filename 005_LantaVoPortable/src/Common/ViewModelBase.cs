@@ -7,6 +7,7 @@ using LantaVo.Portable.Utilities;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
+using LantaVo.Portable.Statics;
 
 namespace LantaVo.Portable.Common
 {
@@ -82,6 +83,11 @@ namespace LantaVo.Portable.Common
         protected virtual void OnGoBack()
         {
             _navigationService.GoBack();
+        }
+
+        internal void TrackCommand(string trackMethodName)
+        {
+            _trackingService?.TrackEvent(TrackingStatics.Event_ButtonClick, trackMethodName, PageName ?? GetType().Name);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Linq;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
+using LantaVo.Portable.Onboarding;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;

@@ -6,6 +6,7 @@ namespace LantaVo.Portable.DocumentScanner
     public enum DocumentImageSource
     {
         Camera,
-        PhotoLibrary
+        PhotoLibrary,
+        CameraScanner
     }
 }

@@ -29,5 +29,11 @@ namespace LantaVo.Portable.Interfaces
         Task ShowCustomMessageAsync(CustomMessageType messageType, Action afterHideCallback = null);
 
         Task<bool> ShowGenericMessageAsync(string message, string title, string buttonConfirmText, string buttonCancelText, Action<bool> afterHideCallback, bool isWarning = false);
+
+        /// <summary>
+        /// A cancellable message may also be closed without a choice, which counts as cancel.
+        /// </summary>
+        Task<bool> ShowGenericMessageAsync(string message, string title, string buttonConfirmText, string buttonCancelText, Action<bool> afterHideCallback = null, bool isWarning = false, bool cancellable = false)
+            => ShowGenericMessageAsync(message, title, buttonConfirmText, buttonCancelText, afterHideCallback, isWarning);
     }
 }

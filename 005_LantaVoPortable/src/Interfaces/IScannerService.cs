@@ -12,5 +12,11 @@ namespace LantaVo.Portable.Interfaces
         void ScanPassport(Action onStart, Action<PassportScanResult> onSuccess, Action<Exception> onError, Action onCancel);
 
         void ScanBarcode(Action<BarcodeScanResult> onScan, Action<Exception> onError);
+
+        /// <summary>
+        /// Scans an identity document. A platform whose scanner reads no documents reports an error.
+        /// </summary>
+        void ScanDocument(Action onStart, Action<DocumentScanResult> onSuccess, Action<Exception> onError, Action onCancel)
+            => onError?.Invoke(new NotSupportedException("This scanner reads no identity documents."));
     }
 }

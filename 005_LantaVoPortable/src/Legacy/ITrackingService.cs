@@ -28,6 +28,14 @@ namespace LantaVo.Portable.Legacy
 
         void TrackException(string description, bool fatal, Exception ex = null);
 
+        void TrackException(Exception exception) => TrackException(exception.Message, false, exception);
+
+        /// <summary>
+        /// The forms callers write with named arguments; a call that says nothing of fatality reports a non-fatal error.
+        /// </summary>
+        void TrackException(string description, bool? fatal = null, bool? isFatal = null, bool? nonfatal = null, Exception exception = null, Exception ex = null)
+            => TrackException(description, fatal ?? isFatal ?? (nonfatal.HasValue && !nonfatal.Value), exception ?? ex);
+
         /// <summary>
         /// Takes no category, unlike ITrackingGateway.TrackApiResponse.
         /// </summary>

@@ -1,3 +1,5 @@
+using LantaVo.Portable.Onboarding;
+
 namespace LantaVo.Portable.Legacy
 {
     /// <summary>

@@ -12,15 +12,28 @@ namespace LantaVo.Portable.Legacy
     {
         private readonly string _domainBaseUrl;
 
+        private readonly string _apiKey;
+
         public SimpleUriBuilder(string domainBaseUrl)
         {
             _domainBaseUrl = domainBaseUrl;
+        }
+
+        /// <summary>
+        /// Every URI built also carries the API key, as the "apikey" query parameter.
+        /// </summary>
+        public SimpleUriBuilder(string domainBaseUrl, string apiKey)
+            : this(domainBaseUrl)
+        {
+            _apiKey = apiKey;
         }
 
         public Uri BuildUri(string path, params string[] queryStrings)
         {
             UriBuilder apiRequest = new UriBuilder(_domainBaseUrl + path);
             IEnumerable<string> queryStringsWithoutBlank = queryStrings;
+            if (_apiKey != null)
+                queryStringsWithoutBlank = queryStringsWithoutBlank.Append($"apikey={Uri.EscapeDataString(_apiKey)}");
 
             // Entries are joined with '&' exactly as given, so "a=1" and "b=2" become ?a=1&b=2. No
             // entries gives an empty query.

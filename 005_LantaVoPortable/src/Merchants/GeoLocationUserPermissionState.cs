@@ -8,6 +8,9 @@ namespace LantaVo.Portable.Merchants
     {
         Undefined,
         Allowed,
-        Denied
+        Denied,
+        Unknown = Undefined,
+        NotSet = Undefined,
+        Authorized = Allowed
     }
 }

@@ -6,6 +6,7 @@ using LantaVo.Portable.Api;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
+using LantaVo.Portable.Onboarding;
 using LantaVo.Portable.Merchants;
 using LantaVo.Portable.Models.More;
 using LantaVo.Portable.More.Services.CurrencyConversion;

@@ -23,8 +23,8 @@ namespace LantaVo.Portable.Onboarding
     /// </summary>
     public class SignUpProfileViewModel : ProfileViewModelBase
     {
-        private readonly ITravellerService _travellerService;
-        private readonly ILoginService _loginService;
+        private readonly LantaVo.Portable.Services.Travellers.ITravellerService _travellerService;
+        private readonly LantaVo.Portable.Services.Login.ILoginService _loginService;
         private readonly ICredentialsService _credentialsService;
 
         protected override string PageName => TrackingStatics.ScreenName_SignUp2;
@@ -37,8 +37,8 @@ namespace LantaVo.Portable.Onboarding
 
         public SignUpProfileViewModel(INavigationService navigationService, ITrackingService trackingService,
             IResourceService resourceService, IDialogService dialogService, IScannerService scannerService,
-            IPlatformService platformService, ITravellerService travellerService, IOnlineResourceService onlineResourceService,
-            ILoginService loginService, IMarsService marsService, ICameraService cameraService, ICredentialsService credentialsService)
+            IPlatformService platformService, LantaVo.Portable.Services.Travellers.ITravellerService travellerService, IOnlineResourceService onlineResourceService,
+            LantaVo.Portable.Services.Login.ILoginService loginService, IMarsService marsService, ICameraService cameraService, ICredentialsService credentialsService)
             : base(navigationService, trackingService, resourceService, dialogService, scannerService, platformService,
                    onlineResourceService, travellerService, marsService, cameraService, loginService)
         {

@@ -221,5 +221,9 @@ namespace LantaVo.Portable.Profile
         {
             _travellerService = travellerService;
         }
+
+        protected ProfileViewModelBase(INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService, IDialogService dialogService, IScannerService scannerService, IPlatformService platformService, IOnlineResourceService onlineResourceService, LantaVo.Portable.Services.Travellers.ITravellerService travellerService, LantaVo.Portable.Services.IMarsService marsService, ICameraService cameraService, LantaVo.Portable.Services.Login.ILoginService loginService) : base(navigationService, trackingService, resourceService, dialogService, scannerService, platformService, onlineResourceService, marsService, cameraService, loginService)
+        {
+        }
     }
 }

@@ -1,4 +1,4 @@
-using LantaVo.Portable.Languages;
+//DEAD using LantaVo.Portable.Languages;
 
 namespace LantaVo.Portable.RefundCalculator
 {

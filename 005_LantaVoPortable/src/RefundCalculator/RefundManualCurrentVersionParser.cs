@@ -1,5 +1,5 @@
 using LantaVo.Portable.Legacy;
-using LantaVo.Portable.RefundCalculator.Exceptions;
+//DEAD using LantaVo.Portable.RefundCalculator.Exceptions;
 using Newtonsoft.Json.Linq;
 
 namespace LantaVo.Portable.RefundCalculator

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LantaVo.Portable.Legacy;
-using LantaVo.Portable.RefundCalculator.Exceptions;
+//DEAD using LantaVo.Portable.RefundCalculator.Exceptions;
 using Newtonsoft.Json.Linq;
 
 namespace LantaVo.Portable.RefundCalculator

@@ -7,7 +7,7 @@ using LantaVo.Portable.Api;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
-using LantaVo.Portable.Models.CountryOfIssue;
+//DEAD using LantaVo.Portable.Models.CountryOfIssue;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.Portable.Onboarding;
@@ -19,6 +19,7 @@ using LantaVo.Portable.Utilities;
 using LantaVo.Portable.Statics;
 using ZXing;
 using System.Net;
+using DeviceInstallation = LantaVo.Portable.RefundTracker.Services.DataModel.DeviceInstallation;
 
 namespace LantaVo.Portable.RefundTracker
 {

@@ -1,7 +1,7 @@
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
-using LantaVo.Portable.Legacy.Models;
+//DEAD using LantaVo.Portable.Legacy.Models;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
 

@@ -1,8 +1,8 @@
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Common;
-using LantaVo.Portable.Legacy.Models;
-using LantaVo.Portable.Enums;
+//DEAD using LantaVo.Portable.Legacy.Models;
+//DEAD using LantaVo.Portable.Enums;
 using LantaVo.Portable.Legacy;
 
 namespace LantaVo.Portable.RefundTracker

@@ -11,6 +11,7 @@ using LantaVo.Portable.Models.RefundValidation;
 using LantaVo.Portable.RefundTracker.Services.DataModel;
 using LantaVo.Portable.Services.Invoice;
 using LantaVo.Portable.Models.Members;
+using DeviceInstallation = LantaVo.Portable.Models.RefundTracker.DeviceInstallation;
 
 namespace LantaVo.Portable.Services
 {

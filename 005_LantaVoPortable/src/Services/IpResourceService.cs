@@ -18,14 +18,14 @@ public class IpResourceService : IIpResourceService
     /// <summary>
     /// Returns null when the lookup gives nothing, so callers must handle a missing city.
     /// </summary>
-    public async Task<Merchants.City> GetCity()
+    public async Task<Portable.Merchants.City> GetCity()
     {
         var locationDetails = await _ipApi.GetIpInfo();
 
         if (locationDetails != null)
         {
             // Only city, country, and the two-letter country code are carried over.
-            return new Merchants.City(locationDetails.City, locationDetails.Country)
+            return new Portable.Merchants.City(locationDetails.City, locationDetails.Country)
             {
                 CountryCodeTwoLetter = locationDetails.CountryCode
             };

@@ -11,6 +11,8 @@ namespace LantaVo.Portable.Statics
         #region Events
         public static readonly string Event_ButtonClick = "ButtonClick";
         public static readonly string Event_LoginValidation = "LoginValidation";
+        public static readonly string Event_FacialRecognition = "FacialRecognition";
+        public static readonly string Event_Untracked_Validation_Error = "untracked_validation_error";
         public static readonly string Event_LoginSuccessful = "LoginSuccessful";
         public static readonly string Event_LoginFailed = "Login_failed";
         public static readonly string Event_SignUpSuccessful = "SignUpSuccessful";
@@ -54,6 +56,8 @@ namespace LantaVo.Portable.Statics
         /// navigation target leaves these unchanged, and the reverse holds too.
         /// </summary>
         public static readonly string ScreenName_ChangePassword = "change_password";
+        public static readonly string ScreenName_Coupon = "coupon";
+        public static readonly string ScreenName_ProfileRefundTarget = "profile_refund_target";
         public static readonly string ScreenName_BiometrySettings = "biometry_settings";
         public static readonly string ScreenName_OnboardingTutorial = "splash_onboarding_tutorial";
         public static readonly string ScreenName_SignInHome = "splash_page";
@@ -198,6 +202,12 @@ namespace LantaVo.Portable.Statics
         public static readonly string Parameter_ProfileHome_AccountSettings = "Show account settings on profile home";
         public static readonly string Parameter_ProfileHome_ProfileDetails = "Show profile details on profile home";
         public static readonly string Parameter_ProfileHome_MembershipCard = "Show membership card on profile home";
+        public static readonly string Parameter_ProfileHome_AccountVerification = "Show account verification on profile home";
+        public static readonly string Parameter_Generic_ScanBarcode = "Scan barcode";
+        public static readonly string Parameter_Coupon_TryLoadPkpass = "Try to load coupon pass";
+        public static readonly string Parameter_Coupon_PkPassDownloadSuccess = "Coupon pass downloaded";
+        public static readonly string Parameter_Coupon_PkPassDownloadError = "Coupon pass download failed";
+        public static readonly string Parameter_FacialRecognition_ValidationFailed = "Facial recognition failed";
         public static readonly string Parameter_ProfileDetails_Save = "Save profile details";
         public static readonly string Parameter_ProfileAccountSettings_Logout = "ProfileAccountSettings Logout";
         public static readonly string Parameter_ProfileAccountSettings_ShowChangePassword = "ProfileAccountSettings show change password";
@@ -314,6 +324,8 @@ namespace LantaVo.Portable.Statics
         public static readonly string Category_SignUp = "SignUp";
         public static readonly string Category_PushNotifications = "PushNotifications";
         public static readonly string Category_DeepLinking = "DeepLinking";
+        public static readonly string Category_Errors = "Errors";
+        public static readonly string Category_FacialRecognition = "FacialRecognition";
         #endregion Categorys
     }
 }

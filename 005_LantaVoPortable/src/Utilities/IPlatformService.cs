@@ -11,6 +11,11 @@ namespace LantaVo.Portable.Utilities
         string PlatformDeeplinkStartupSchema { get; }
         void OpenLocationDirections (string address);
         void OpenWebsite (string targetUri);
+
+        /// <summary>
+        /// An internal website opens inside the app where the platform can; otherwise in the browser.
+        /// </summary>
+        void OpenWebsite(string targetUri, bool isInternal) => OpenWebsite(targetUri);
         void OpenDeviceLocationSettings ();
         void CallPhoneNumber (string number);
         void ShareTextContent (string message, string title);

@@ -112,6 +112,17 @@ namespace LantaVo.Portable.Utilities
             _execute = execute ?? throw new ArgumentNullException("execute");
             _canExecute = canExecute;
         }
+        /// <summary>
+        /// A command of the given view model; ExecuteAndTrack reports its runs through the model's tracking service.
+        /// </summary>
+        public RelayCommand(Common.ViewModelBase owner, Action execute, Func<bool> canExecute = null)
+            : this(execute, canExecute)
+        {
+            Owner = owner;
+        }
+
+        public Common.ViewModelBase Owner { get; }
+
         private RelayCommand showMembershipCard;
 
         public RelayCommand(RelayCommand showMembershipCard)
@@ -149,5 +160,7 @@ namespace LantaVo.Portable.Utilities
                 _execute();
             }
         }
+
+        public void Execute() => Execute(null);
     }
 }

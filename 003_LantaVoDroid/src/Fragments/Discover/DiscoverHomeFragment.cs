@@ -12,6 +12,7 @@ namespace LantaVo.Droid.Fragments.Discover
     using LantaVo.Portable.Common;
     using LantaVo.Portable.Discover;
     using LantaVo.Portable.Legacy;
+    using LantaVo.Portable.Onboarding;
     using CommonServiceLocator;
     using Android.Views.Animations;
     using LantaVo.Portable.Utilities;

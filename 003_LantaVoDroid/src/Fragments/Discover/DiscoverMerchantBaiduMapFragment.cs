@@ -17,7 +17,6 @@ using LantaVo.Droid.Adapter;
 using LantaVo.Droid.Utils;
 using LantaVo.Droid.Utils.Map;
 using LantaVo.Portable.Discover;
-using LantaVo.Portable.EventArguments;
 using LantaVo.Portable.Merchants;
 using LantaVo.Portable.Models.Discover;
 using LantaVo.Portable.Utilities;

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using LantaVo.Droid.Adapter;
 using LantaVo.Portable.Common;
-using LantaVo.Portable.Common.Interfaces;
 using LantaVo.Portable.More;
 using LantaVo.Portable.Models.More;
 using LantaVo.Portable.Utilities;

@@ -12,7 +12,6 @@ using CommonServiceLocator;
 using System;
 using LantaVo.Droid.Activities;
 using LantaVo.Droid.Activities.Home;
-using LantaVo.Portable.Exceptions;
 using LantaVo.Portable.Merchants;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.RefundTracker;

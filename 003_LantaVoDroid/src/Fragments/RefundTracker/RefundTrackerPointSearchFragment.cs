@@ -21,7 +21,6 @@ using LantaVo.Droid.Activities.Home;
 using LantaVo.Droid.Adapter;
 using LantaVo.Droid.Utils;
 using LantaVo.Portable.Common;
-using LantaVo.Portable.Displayable;
 using LantaVo.Portable.Merchants;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.RefundTracker;

@@ -6,7 +6,7 @@ using CoreGraphics;
 
 namespace LantaVo.iOS.Utilities.Extensions
 {
-    public static class UIViewExtensions
+    public static partial class UIViewExtensions
     {
         // UILabel
         public static void AddDefaultShadow(this UILabel label)

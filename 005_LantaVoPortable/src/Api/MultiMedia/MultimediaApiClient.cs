@@ -10,11 +10,11 @@ using System.Threading.Tasks;
 using System.Web;
 using Dawn;
 using Newtonsoft.Json;
-using LantaVo.Common.Helpers;
-using LantaVo.Http.Extensions;
+//DEAD using LantaVo.Common.Helpers;
+//DEAD using LantaVo.Http.Extensions;
 using LantaVo.Portable.Api.Exceptions;
 using LantaVo.Portable.Api.MultiMedia.Model;
-using LantaVo.Portable.Helpers;
+//DEAD using LantaVo.Portable.Helpers;
 using LantaVo.Portable.Identifiers;
 using LantaVo.Portable.Interfaces;
 

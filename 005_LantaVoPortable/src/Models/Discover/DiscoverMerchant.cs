@@ -7,6 +7,7 @@ namespace LantaVo.Portable.Models.Discover {
 	/// Category and Address are arrays that may hold several lines or tags.
 	/// </summary>
 	public class DiscoverMerchant : IGeoLocation {
+		public string SalesforceId { get; set; }
 		public string BrandName { get; set; }
 		public string MerchantName { get; set; }
 		public string Latitude { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Newtonsoft.Json;
 
 namespace LantaVo.Portable.Models.Travellers
@@ -31,6 +32,18 @@ namespace LantaVo.Portable.Models.Travellers
         /// Kept for the legacy "state" key next to "stateCounty"; both can be filled from the same
         /// payload.
         /// </summary>
+        [JsonProperty("proofOfResidenceMultimediaId")]
+        public int? ProofOfResidenceMultimediaId { get; set; }
+
+        [JsonProperty("proofOfResidenceImageType")]
+        public string ProofOfResidenceImageType { get; set; }
+
+        [JsonProperty("proofOfResidenceImageUrls")]
+        public List<string> ProofOfResidenceImageUrls { get; set; }
+
+        [JsonIgnore]
+        public Country CountryData { get; set; }
+
         [JsonProperty("state"), Obsolete("Use stateCounty instead")]
         public string State { get; set; }
 

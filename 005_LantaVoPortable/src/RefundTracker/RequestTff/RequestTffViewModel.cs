@@ -4,7 +4,7 @@ using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Services;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
-using LantaVo.Portable.Strings;
+//DEAD using LantaVo.Portable.Strings;
 using LantaVo.Portable.Common;
 using System.Threading.Tasks;
 using LantaVo.Portable.Interfaces;

@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Threading.Tasks;
-using LantaVo.Portable.Exceptions;
+//DEAD using LantaVo.Portable.Exceptions;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.Portable.RefundTracker.Services.DataModel;
+using DeviceInstallation = LantaVo.Portable.RefundTracker.Services.DataModel.DeviceInstallation;
 
 namespace LantaVo.Portable.RefundTracker.Services
 {

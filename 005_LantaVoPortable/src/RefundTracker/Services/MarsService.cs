@@ -15,6 +15,7 @@ using LantaVo.Portable.RefundTracker.Services.DataModel;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
+using DeviceInstallation = LantaVo.Portable.RefundTracker.Services.DataModel.DeviceInstallation;
 
 namespace LantaVo.Portable.RefundTracker.Services
 {

@@ -68,7 +68,7 @@ namespace LantaVo.Portable.RefundTracker.Services
         /// Unlisted or null status strings map to Unknown. Matching is exact and case-sensitive, so
         /// "completed" gives Unknown.
         /// </summary>
-        private RefundTransactionStatus GetTransactionStatusEnumValue(string value)
+        internal static RefundTransactionStatus GetTransactionStatusEnumValue(string value)
         {
             return value switch
             {

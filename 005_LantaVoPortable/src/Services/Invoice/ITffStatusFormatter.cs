@@ -1,4 +1,4 @@
-using LantaVo.Portable.Localization.Invoice;
+//DEAD using LantaVo.Portable.Localization.Invoice;
 
 namespace LantaVo.Portable.Services.Invoice
 {

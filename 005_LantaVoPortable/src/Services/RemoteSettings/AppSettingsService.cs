@@ -7,7 +7,7 @@ using LantaVo.Portable.Api;
 using LantaVo.Portable.Api.Exceptions;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Models.Common;
-using LantaVo.Portable.Models.Login;
+//DEAD using LantaVo.Portable.Models.Login;
 using LantaVo.Portable.Models.Onboarding;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Storage;
@@ -55,7 +55,7 @@ namespace LantaVo.Portable.Services.RemoteSettings
             var fullPath = String.Format(FilePathTemplate, _resourceService.CurrentLanguageCode, _platformService.GetAppSettingsFileName());
             try
             {
-                var response = await _staticFileClient.GetRequestAsync(fullPath, false);
+                var response = await _staticFileClient.GetRequestAsync(fullPath);
 
                 if (response.IsSuccessStatusCode)
                 {

@@ -11,7 +11,7 @@ using LantaVo.Portable.Models.AccountVerification;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Services.Login;
-using LantaVo.Portable.Services.Redemption;
+//DEAD using LantaVo.Portable.Services.Redemption;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Utilities;

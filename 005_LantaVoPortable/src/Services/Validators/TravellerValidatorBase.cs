@@ -1,5 +1,7 @@
 namespace LantaVo.Portable.Services.Validators
 {
+    using System.Collections.Generic;
+    using System.Linq;
     using FluentValidation;
     using LantaVo.Portable.Models;
     using LantaVo.Portable.Models.Travellers;
@@ -17,5 +19,8 @@ namespace LantaVo.Portable.Services.Validators
         protected TravellerValidatorBase()
         {
         }
+
+        public IEnumerable<string> ValidateTraveller(Traveller traveller)
+            => Validate((T)traveller).Errors.Select(error => error.ErrorCode).ToList();
     }
 }

@@ -2,6 +2,6 @@ namespace LantaVo.Portable.Utilities.CoordinatesProcessor
 {
     public interface ICoordinatesProcessor
     {
-        (double, double) GetProcessedCoordinates(double latitude, double longitude);
+        (double latitude, double longitude) GetProcessedCoordinates(double latitude, double longitude);
     }
 }

@@ -21,7 +21,12 @@ namespace LantaVo.Portable.Utilities.Test
             Task.Run(GetUITestSettings);
         }
 
-        public void ScanBarcode(Action onStart, Action<BarcodeScanResult> onScan, Action<Exception> onError, Action onCancel)
+        public void ScanBarcode(Action<BarcodeScanResult> onScan, Action<Exception> onError)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ScanPassport(Action onStart, Action<PassportScanResult> onSuccess, Action<Exception> onError, Action onCancel)
         {
             throw new NotImplementedException();
         }

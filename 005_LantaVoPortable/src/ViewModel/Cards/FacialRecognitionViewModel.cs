@@ -1,8 +1,9 @@
+using LantaVo.Portable.Common;
 using LantaVo.Portable.Models.RefundValidation;
 using LantaVo.Portable.Models.Scanner;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
-using LantaVo.Portable.Statics.Navigation;
+//DEAD using LantaVo.Portable.Statics.Navigation;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Services;
 using LantaVo.Portable.Interfaces;

@@ -7,6 +7,7 @@ using Newtonsoft.Json.Converters;
 using LantaVo.Portable.Api;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Legacy;
+using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.Models.Discover;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;

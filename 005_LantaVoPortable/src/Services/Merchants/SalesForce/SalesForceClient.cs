@@ -10,6 +10,7 @@ using LantaVo.Portable.Api.SalesForce.Model;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Models.Discover;
 using LantaVo.Portable.Services.Merchants.SalesForce.Queries;
+using ISalesForceApiClient = LantaVo.Portable.Api.SalesForce.ISalesForceApiClient;
 
 namespace LantaVo.Portable.Services.Merchants.SalesForce;
 

@@ -11,7 +11,6 @@ using AT.Zalnelix.Pelmerel.Models;
 using Android.Hardware.Camera2;
 using IO.Pelmerel.Plugin;
 using IO.Pelmerel.View;
-using Com.Google.Zxing;
 
 namespace IO.Pelmerel.Plugin.Licenseplate
 {

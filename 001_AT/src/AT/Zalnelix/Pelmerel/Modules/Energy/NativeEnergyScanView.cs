@@ -11,7 +11,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Energy {
 		/// wrapper is generated for this type, because the Java class already exists.
 		/// </summary>
 		[global::Android.Runtime.Register ("at/zalnelix/pelmerel/modules/energy/EnergyScanView", DoNotGenerateAcw=true)]
-	public class NativeEnergyScanView : global::AT.Zalnelix.Pelmerel.PelmerelBaseModuleView {
+	public class NativeEnergyScanView : global::AT.Zalnelix.Pelmerel.Modules.PelmerelBaseModuleView {
 		/// <summary>
 		/// Holds the global class reference that FindClass fills in on first use. It is shared by
 		/// every instance.

@@ -1,0 +1,29 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Input;
+using LantaVo.Portable.Common;
+
+namespace LantaVo.Portable.Utilities
+{
+    public static class CommandExtensions
+    {
+        /// <summary>
+        /// Runs the command when it can run, and reports the run (a button click, named by the calling handler) through the
+        /// tracking service of the view model that owns the command.
+        /// </summary>
+        public static void ExecuteAndTrack(this ICommand command, object parameter = null, [CallerMemberName] string trackMethodName = null)
+        {
+            if (command == null || !command.CanExecute(parameter))
+                return;
+
+            var owner = command switch
+            {
+                RelayCommand relayCommand => relayCommand.Owner,
+                AsyncRelayCommand<object> asyncCommand => asyncCommand.Owner,
+                _ => null
+            };
+            owner?.TrackCommand(trackMethodName);
+
+            command.Execute(parameter);
+        }
+    }
+}

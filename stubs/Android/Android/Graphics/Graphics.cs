@@ -1,0 +1,169 @@
+// Stand-in for Android.Graphics and Android.Graphics.Drawables (Mono.Android): Color (an ARGB value), Bitmap (a grid
+// of pixels in memory), PorterDuff modes, and drawables (a resource drawable remembers its resource id).
+using System;
+using Android.Runtime;
+
+namespace Android.Graphics
+{
+    public struct Color
+    {
+        readonly uint argb;
+
+        public Color(int argb)
+        {
+            this.argb = unchecked((uint) argb);
+        }
+
+        public Color(int r, int g, int b) : this(r, g, b, 255) { }
+
+        public Color(int r, int g, int b, int a)
+        {
+            argb = (uint) (((a & 0xff) << 24) | ((r & 0xff) << 16) | ((g & 0xff) << 8) | (b & 0xff));
+        }
+
+        public byte A => (byte) (argb >> 24);
+        public byte R => (byte) (argb >> 16);
+        public byte G => (byte) (argb >> 8);
+        public byte B => (byte) argb;
+
+        public int ToArgb() => unchecked((int) argb);
+
+        public static Color Black => new Color(0, 0, 0);
+        public static Color White => new Color(255, 255, 255);
+        public static Color Transparent => new Color(0);
+        public static Color Red => new Color(255, 0, 0);
+        public static Color Gray => new Color(136, 136, 136);
+
+        public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
+
+        public static Color Argb(int alpha, int red, int green, int blue) => new Color(red, green, blue, alpha);
+
+        public static Color ParseColor(string colorString)
+        {
+            var hex = colorString.TrimStart('#');
+            var value = Convert.ToUInt32(hex, 16);
+            if (hex.Length == 6)
+                value |= 0xff000000;
+            return new Color(unchecked((int) value));
+        }
+
+        public static Color GetHtmlColor(int color) => new Color(color);
+
+        public static implicit operator int(Color color) => color.ToArgb();
+
+        public override string ToString() => "#" + argb.ToString("x8");
+    }
+
+    public static class PorterDuff
+    {
+        public enum Mode
+        {
+            Clear = 0,
+            Src = 1,
+            SrcIn = 5,
+            SrcAtop = 9,
+            Multiply = 13,
+        }
+    }
+
+    [Register("android/graphics/Bitmap", DoNotGenerateAcw = true)]
+    public sealed class Bitmap : Java.Lang.Object
+    {
+        readonly int[] pixels;
+
+        Bitmap(int width, int height, Config config)
+        {
+            Width = width;
+            Height = height;
+            BitmapConfig = config;
+            pixels = new int[width * height];
+        }
+
+        public int Width { get; }
+        public int Height { get; }
+        public Config BitmapConfig { get; }
+
+        public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
+
+        public static Bitmap CreateBitmap(int[] colors, int width, int height, Config config)
+        {
+            var bitmap = new Bitmap(width, height, config);
+            Array.Copy(colors, bitmap.pixels, Math.Min(colors.Length, bitmap.pixels.Length));
+            return bitmap;
+        }
+
+        public void SetPixels(int[] colors, int offset, int stride, int x, int y, int width, int height)
+        {
+            for (int row = 0; row < height; row++)
+                Array.Copy(colors, offset + row * stride, pixels, (y + row) * Width + x, width);
+        }
+
+        public int GetPixel(int x, int y) => pixels[y * Width + x];
+
+        public void SetPixel(int x, int y, int color) => pixels[y * Width + x] = color;
+
+        [Register("android/graphics/Bitmap$Config", DoNotGenerateAcw = true)]
+        public sealed class Config : Java.Lang.Enum
+        {
+            Config(string name) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+            {
+                Name = name;
+            }
+
+            public string Name { get; }
+
+            public static Config Argb8888 { get; } = new Config("ARGB_8888");
+            public static Config Rgb565 { get; } = new Config("RGB_565");
+
+            public override string ToString() => Name;
+        }
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    [Register("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
+    public abstract class Drawable : Java.Lang.Object
+    {
+        protected Drawable() { }
+
+        protected Drawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public void SetBounds(int left, int top, int right, int bottom) { }
+
+        public void SetColorFilter(Color color, PorterDuff.Mode mode) { }
+    }
+
+    /// <summary>A drawable from the app's resources, known by its id.</summary>
+    public sealed class ResourceDrawable : Drawable
+    {
+        public ResourceDrawable(int resourceId)
+        {
+            ResourceId = resourceId;
+        }
+
+        public int ResourceId { get; }
+    }
+
+    [Register("android/graphics/drawable/BitmapDrawable", DoNotGenerateAcw = true)]
+    public class BitmapDrawable : Drawable
+    {
+        public BitmapDrawable(Bitmap bitmap)
+        {
+            Bitmap = bitmap;
+        }
+
+        public Bitmap Bitmap { get; }
+    }
+
+    [Register("android/graphics/drawable/ColorDrawable", DoNotGenerateAcw = true)]
+    public class ColorDrawable : Drawable
+    {
+        public ColorDrawable(Color color)
+        {
+            Color = color;
+        }
+
+        public Color Color { get; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Java.Lang.Exception (Mono.Android).
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    [Register("java/lang/Exception", DoNotGenerateAcw = true)]
+    public class Exception : Throwable
+    {
+        public Exception() { }
+
+        public Exception(string message) : base(message) { }
+
+        public Exception(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+}

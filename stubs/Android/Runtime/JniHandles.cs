@@ -1,0 +1,57 @@
+// Stand-in for Mono.Android's JNI handle bookkeeping (Android.Runtime): no Java VM runs here, so a handle is a
+// fresh number that this table hands out and remembers, together with the .NET peer or string it stands for.
+using System;
+using System.Collections.Generic;
+using System.Threading;
+
+namespace Android.Runtime
+{
+    internal static class JniHandles
+    {
+        static long last;
+        static readonly Dictionary<IntPtr, object> values = new Dictionary<IntPtr, object>();
+        static readonly Dictionary<string, IntPtr> names = new Dictionary<string, IntPtr>();
+
+        public static IntPtr Fresh() => new IntPtr(Interlocked.Increment(ref last));
+
+        public static IntPtr Add(object value)
+        {
+            var handle = Fresh();
+            lock (values)
+                values[handle] = value;
+            return handle;
+        }
+
+        public static void Set(IntPtr handle, object value)
+        {
+            if (handle == IntPtr.Zero)
+                return;
+            lock (values)
+                values[handle] = value;
+        }
+
+        public static object Get(IntPtr handle)
+        {
+            if (handle == IntPtr.Zero)
+                return null;
+            lock (values)
+                return values.TryGetValue(handle, out var value) ? value : null;
+        }
+
+        public static void Remove(IntPtr handle)
+        {
+            lock (values)
+                values.Remove(handle);
+        }
+
+        /// <summary>One handle a name (class, method or field id), the same each time the name is asked for.</summary>
+        public static IntPtr Named(string name)
+        {
+            lock (names) {
+                if (!names.TryGetValue(name, out var handle))
+                    names[name] = handle = Fresh();
+                return handle;
+            }
+        }
+    }
+}
