@@ -18,8 +18,3 @@ namespace AuthenticationServices { internal static class Framework { } }
 namespace GameKit { internal static class Framework { } }
 namespace NaturalLanguage { internal static class Framework { } }
 namespace SpriteKit { internal static class Framework { } }
-namespace StoreKit { internal static class Framework { } }
-namespace Photos { internal static class Framework { } }
-namespace AVFoundation { internal static class Framework { } }
-namespace CoreLocation { internal static class Framework { } }
-namespace Security { internal static class Framework { } }

@@ -111,8 +111,6 @@ namespace LantaVo.iOS
         {
             _container.RegisterSingleton<P.Api.IApiClient, ApiClient>(
                 new InjectionConstructor(ServerUrl(ApiResources.ApiBaseUrl), ApiResources.ApiKey));
-            _container.RegisterSingleton<TripApiClient>(
-                new InjectionConstructor(ServerUrl(ApiResources.TripApiBaseUrl), ApiResources.TripApiKey));
             _container.RegisterSingleton<P.Api.IStaticFileClient, OnlineResourceFileClient>(
                 new InjectionConstructor(ServerUrl(ApiResources.StaticFileServerBaseUrl)));
             _container.RegisterSingleton<P.Api.IMercuryApiClient, MercuryApiClient>(

@@ -4,7 +4,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Authentication;
 using System.Threading.Tasks;
-//DEAD using LantaVo.Portable.Common.Extensions;
 using LantaVo.Portable.Legacy;
 
 namespace LantaVo.Portable.Api

@@ -62,6 +62,17 @@ namespace LantaVo.Portable.Api
         {
         }
 
+        /// <summary>
+        /// One error per validation error of the API, keyed by its numeric id.
+        /// </summary>
+        public ServerSideValidationError(IEnumerable<ApiValidationError> errors)
+        {
+            foreach (var error in errors)
+            {
+                Errors.Add(new ErrorFieldAndMessage(error.ValidationErrorId.ToString(), error.ValidationDescription));
+            }
+        }
+
         public ServerSideValidationError(string jsonResponse, TravellersServiceResponseType responseType)
         {
             // A null or empty response leaves Errors empty, so HasErrors() returns false.

@@ -8,6 +8,7 @@ using LantaVo.Portable.Models.Discover;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
 
 namespace LantaVo.Portable.Common;
 

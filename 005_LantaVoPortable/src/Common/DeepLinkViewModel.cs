@@ -4,7 +4,6 @@ using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Merchants;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
-//DEAD using LantaVo.Portable.Statics.Navigation;
 using LantaVo.Portable.Utilities;
 using System;
 

@@ -109,9 +109,8 @@ namespace LantaVo.Portable.Common
                 ResourceService.GetString("CommonLabelCancel"),
                 ResourceService.GetString("ProfileHomeLabelSettings"));
 
-            // Cancel is the first button, so false (second button, settings) opens the settings;
-            // null counts as cancel.
-            if (!result ?? false)
+            // Cancel is the first button, so false (second button, settings) opens the settings.
+            if (!result)
             {
                 PlatformService.OpenDeviceLocationSettings();
             }

@@ -117,7 +117,7 @@ namespace LantaVo.Portable.Common
 
                     // Only the try-again answer leads to sign-in home; cancel or null stays on the
                     // current page.
-                    if (answer.GetValueOrDefault())
+                    if (answer)
                     {
                         TrackingService.TrackEvent(TrackingStatics.Event_AutoLogin, TrackingStatics.Parameter_SignInHome_InvalidCredentialsOrNoConnection);
                         NavigationService.Navigate(AppPages.SignInHome, isModal: true);

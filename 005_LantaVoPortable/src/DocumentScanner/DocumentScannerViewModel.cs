@@ -11,6 +11,7 @@ using LantaVo.Portable.Models.Scanner;
 using LantaVo.Portable.Services.Multimedia;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
+using LantaVo.Portable.Resources;
 
 namespace LantaVo.Portable.DocumentScanner
 {
@@ -29,6 +30,21 @@ namespace LantaVo.Portable.DocumentScanner
         public ScanDocumentType DocumentType;
 
         public RelayCommand ScanCommand { get; }
+
+        public DocumentScannerViewModel(INavigationService navigationService, ITrackingService trackingService,
+            IResourceService resourceService, IMultimediaCache multimediaCache, IMultimediaService multimediaService,
+            IDocumentScanner documentScanner, IScannerService scannerService, ITakeSelfieService takeSelfieService)
+            : base(navigationService, trackingService, resourceService)
+        {
+            _multimediaCache = multimediaCache;
+            _multimediaService = multimediaService;
+            _documentScanner = documentScanner;
+            _scannerService = scannerService;
+            _takeSelfieService = takeSelfieService;
+
+            ScanCommand = new RelayCommand(this, StartDocumentScanner);
+            DeleteImagesCommand = new RelayCommand(this, DeleteImages);
+        }
 
         public event EventHandler ProcessingStarted;
         public event EventHandler ProcessingFinished;

@@ -16,6 +16,7 @@ using LantaVo.Portable.Services.Travellers;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Utilities;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
 
 namespace LantaVo.Portable.GeoFences;
 

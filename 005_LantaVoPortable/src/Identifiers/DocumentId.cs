@@ -6,7 +6,7 @@ namespace LantaVo.Portable.Identifiers
     /// The id of a multimedia document (the images of an invoice, a passport, a selfie or a proof of residence).
     /// </summary>
     [JsonConverter(typeof(DocumentIdJsonConverter))]
-    public record DocumentId(int Value)
+    public readonly record struct DocumentId(int Value)
     {
         public override string ToString() => Value.ToString();
     }

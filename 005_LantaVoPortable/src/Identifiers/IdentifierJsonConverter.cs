@@ -17,7 +17,7 @@ namespace LantaVo.Portable.Identifiers
             _value = value;
         }
 
-        public override bool CanConvert(Type objectType) => objectType == typeof(TIdentifier);
+        public override bool CanConvert(Type objectType) => objectType == typeof(TIdentifier) || Nullable.GetUnderlyingType(objectType) == typeof(TIdentifier);
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
             => reader.TokenType == JsonToken.Null ? null : _create(serializer.Deserialize<TValue>(reader));

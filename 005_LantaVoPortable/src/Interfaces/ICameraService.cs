@@ -1,6 +1,6 @@
 using System;
 
-using System.Runtime.CompilerServices.Models.Camera;
+using LantaVo.Portable.Models.Camera;
 
 namespace LantaVo.Portable.Interfaces
 {

@@ -33,7 +33,7 @@ namespace LantaVo.Portable.Interfaces
         /// <summary>
         /// A cancellable message may also be closed without a choice, which counts as cancel.
         /// </summary>
-        Task<bool> ShowGenericMessageAsync(string message, string title, string buttonConfirmText, string buttonCancelText, Action<bool> afterHideCallback = null, bool isWarning = false, bool cancellable = false)
-            => ShowGenericMessageAsync(message, title, buttonConfirmText, buttonCancelText, afterHideCallback, isWarning);
+        Task<bool> ShowGenericMessageAsync(string message, string title, string buttonConfirmText, string buttonCancelText, bool cancellable = false)
+            => ShowGenericMessageAsync(message, title, buttonConfirmText, buttonCancelText, null, false);
     }
 }

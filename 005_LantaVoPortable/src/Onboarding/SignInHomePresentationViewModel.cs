@@ -69,8 +69,8 @@ namespace LantaVo.Portable.Onboarding
         }
 
         /// <summary>
-        /// Tries to log in with stored credentials. Every path ends in FinishWork without a status
-        /// update, even when an exception is caught.
+        /// Tries to log in with stored credentials. Every path ends in FinishWork, even when an
+        /// exception is caught.
         /// </summary>
         private async void OnAutoLogin()
         {
@@ -122,7 +122,7 @@ namespace LantaVo.Portable.Onboarding
             }
             finally
             {
-                FinishWork(fireStatusUpdate: false);
+                FinishWork();
             }
         }
     }

@@ -14,6 +14,7 @@ using LantaVo.Portable.Services.Travellers;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Utilities;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
 
 namespace LantaVo.Portable.Onboarding
 {
@@ -187,7 +188,7 @@ namespace LantaVo.Portable.Onboarding
                                       LastName = LastName,
                                       EmailAddress = email,
                                       Password = passwordEncrypted,
-                                      ResidentialAddress = new ResidentialAddress
+                                      ResidentialAddress = new Models.Travellers.ResidentialAddress
                                                            {
                                                                Country = countryOfResidence?.Iso3AlphaCode,
                                                            },

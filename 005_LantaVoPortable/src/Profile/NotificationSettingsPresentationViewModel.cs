@@ -14,6 +14,7 @@ using LantaVo.Portable.Services;
 using LantaVo.Portable.Services.Travellers;
 using LantaVo.Portable.Strategies;
 using LantaVo.Portable.Utilities;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
 
 namespace LantaVo.Portable.Profile
 {

@@ -420,7 +420,7 @@ namespace LantaVo.Portable.Profile
             string titleResource = ResourceService.GetString(ResourceService.GetString("VerificationDocumentVerifiedTitleText"));
             string textResource = ResourceService.GetString(ResourceService.GetString("VerificationDocumentVerifiedText"));
             string okResource = ResourceService.GetString("CommonLabelOk");
-            DialogService.ShowGenericMessageAsync(textResource, titleResource, okResource, null);
+            DialogService.ShowGenericMessageAsync(textResource, titleResource, okResource);
         }
     }
 }

@@ -10,6 +10,9 @@ using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Strategies;
 using LantaVo.Portable.Utilities;
+using Mobile = LantaVo.Portable.Models.Travellers.Mobile;
+using LantaVo.Portable.Interfaces;
+using LantaVo.Portable.Resources;
 
 namespace LantaVo.Portable.Profile
 {
@@ -119,6 +122,23 @@ namespace LantaVo.Portable.Profile
         public RelayCommand SaveContactDetailsCommand { get; private set; }
         public RelayCommand<string> UnsavedDataActionChooserCommand { get; }
         public RelayCommand<bool> UnsavedDataCommand { get; }
+
+        public ProfileContactDetailsPresentationViewModel(INavigationService navigationService, ITrackingService trackingService,
+            IResourceService resourceService, IDialogService dialogService, IMemberStrategy memberStrategy,
+            IMarsService marsService, ITravellerRepository travellerRepository, ICredentialsService credentialsService,
+            IUnsavedDataActionChooser unsavedDataActionChooser)
+            : base(navigationService, trackingService, resourceService, dialogService)
+        {
+            _memberStrategy = memberStrategy;
+            _marsService = marsService;
+            _travellerRepository = travellerRepository;
+            _credentialsService = credentialsService;
+            _unsavedDataActionChooser = unsavedDataActionChooser;
+
+            SaveContactDetailsCommand = new RelayCommand(this, SaveData, null);
+            UnsavedDataActionChooserCommand = new RelayCommand<string>(this, ChooseUnsavedDataAction);
+            UnsavedDataCommand = new RelayCommand<bool>(this, SetUnsavedDataChooser);
+        }
 
         protected override void OnInit()
         {

@@ -11,6 +11,7 @@ using LantaVo.Portable.Resources;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
+using CountryOfIssue = LantaVo.Portable.Onboarding.CountryOfIssue;
 
 namespace LantaVo.Portable.Profile
 {

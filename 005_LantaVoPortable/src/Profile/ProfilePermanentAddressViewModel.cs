@@ -16,6 +16,10 @@ using LantaVo.Portable.Services.Validators;
 using LantaVo.Portable.Strategies;
 using LantaVo.Portable.Utilities;
 using LantaVo.Portable.Storage;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
+using LantaVo.Portable.Interfaces;
+using LantaVo.Portable.Legacy;
+using LantaVo.Portable.Resources;
 
 
 namespace LantaVo.Portable.Profile
@@ -238,6 +242,36 @@ namespace LantaVo.Portable.Profile
 		public RelayCommand<(string DocumentKey, string DocumentType)> DocumentChangedCommand { get; }
 		public RelayCommand<Country> CountryOfResidenceChangedCommand { get; }
 		public RelayCommand ValidateChangesCommand { get; }
+
+		public ProfilePermanentAddressViewModel(INavigationService navigationService, ITrackingService trackingService,
+			IResourceService resourceService, IDialogService dialogService, IMarsService marsService,
+			IOnlineResourceService onlineResourceService, ITravellerRepository travellerRepository,
+			ITravellerService travellerService, ITffStrategy tffStrategy, ITravellerValidator travellerValidator,
+			ITravellerAddressValidator travellerAddressValidator, IMemberStrategy memberStrategy,
+			IUnsavedDataActionChooser unsavedDataActionChooser)
+			: base(navigationService, trackingService, resourceService, dialogService)
+		{
+			DOCUMENT_TYPE_GREEN_CARD = "GREEN_CARD";
+			DOCUMENT_TYPE_ID_CARD = "ID_CARD";
+			DOCUMENT_TYPE_CONSULAR_REGISTRATION_CARD = "CONSULAR_REGISTRATION_CARD";
+			DOCUMENT_TYPE_OTHER = "OTHER";
+
+			_marsService = marsService;
+			_onlineResourceService = onlineResourceService;
+			_travellerRepository = travellerRepository;
+			_travellerService = travellerService;
+			_tffStrategy = tffStrategy;
+			_travellerValidator = travellerValidator;
+			_travellerAddressValidator = travellerAddressValidator;
+			_memberStrategy = memberStrategy;
+			_unsavedDataActionChooser = unsavedDataActionChooser;
+
+			UnsavedDataActionChooserCommand = new RelayCommand<string>(this, ChooseUnsavedDataAction);
+			UnsavedDataCommand = new RelayCommand<bool>(this, SetUnsavedDataChooser);
+			DocumentChangedCommand = new RelayCommand<(string DocumentKey, string DocumentType)>(this, document => DocumentChanged(document));
+			CountryOfResidenceChangedCommand = new RelayCommand<Country>(this, CountryOfResidenceChanged);
+			ValidateChangesCommand = new RelayCommand(this, ValidateChanges);
+		}
 
 		public void ShowUploadAlert() => ShowUploadError();
 

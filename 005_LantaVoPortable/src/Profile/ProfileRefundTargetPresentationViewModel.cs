@@ -231,8 +231,7 @@ namespace LantaVo.Portable.Profile
         public async void ShowGoToSettings()
         {
             var result = await DialogService.ShowMessageAsync(ResourceService.GetString("CommonLabelCameraDisabledDescription"), ResourceService.GetString("CommonLabelCameraDisabled"), ResourceService.GetString("ProfileHomeLabelSettings"), ResourceService.GetString("CommonLabelCancel"));
-            // A null dialog result is treated the same as cancel.
-            if (result ?? false)
+            if (result)
             {
                 _platformService.OpenDeviceLocationSettings();
             }

@@ -16,6 +16,9 @@ using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Strategies;
 using LantaVo.Portable.Utilities;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
+using LantaVo.Portable.Legacy;
+using LantaVo.Portable.Resources;
 
 namespace LantaVo.Portable.Profile
 {
@@ -56,6 +59,27 @@ namespace LantaVo.Portable.Profile
         public RelayCommand UpdateTripDetailsCommand { get; }
         public RelayCommand<string> UnsavedDataActionChooserCommand { get; }
         public RelayCommand<bool> UnsavedDataCommand { get; }
+
+        public ProfileTravelDetailsViewModel(INavigationService navigationService, ITrackingService trackingService,
+            IResourceService resourceService, IDialogService dialogService, IOnlineResourceService onlineResourceService,
+            IMarsService marsService, ITravellerRepository travellerRepository, ITravellerValidator travellerValidator,
+            IMemberStrategy memberStrategy, IUnsavedDataActionChooser unsavedDataActionChooser,
+            ITaxFreeFormRepository taxFreeFormRepository)
+            : base(navigationService, trackingService, resourceService, dialogService)
+        {
+            _onlineResourceService = onlineResourceService;
+            _marsService = marsService;
+            _travellerRepository = travellerRepository;
+            _travellerValidator = travellerValidator;
+            _memberStrategy = memberStrategy;
+            _unsavedDataActionChooser = unsavedDataActionChooser;
+            _taxFreeFormRepository = taxFreeFormRepository;
+
+            ResetViewModelCommand = new RelayCommand(this, ResetViewModel);
+            UpdateTripDetailsCommand = new RelayCommand(this, SaveData);
+            UnsavedDataActionChooserCommand = new RelayCommand<string>(this, ChooseUnsavedDataAction);
+            UnsavedDataCommand = new RelayCommand<bool>(this, SetUnsavedDataChooser);
+        }
 
         public DateTime? TripDepartureDate
         {

@@ -166,6 +166,24 @@ namespace LantaVo.Portable.Profile
             }
         }
 
+        private ErrorFieldAndMessage _documentNumberValidationProperty;
+
+        public ErrorFieldAndMessage DocumentNumberValidationProperty
+        {
+            get
+            {
+                return _documentNumberValidationProperty;
+            }
+            set
+            {
+                if (_documentNumberValidationProperty != value)
+                {
+                    _documentNumberValidationProperty = value;
+                    RaisePropertyChanged(nameof(DocumentNumberValidationProperty));
+                }
+            }
+        }
+
         public ErrorFieldAndMessage CountryOfIssueValidationProperty
         {
             get

@@ -1,4 +1,3 @@
-//DEAD using LantaVo.Portable.Languages;
 
 namespace LantaVo.Portable.RefundCalculator
 {

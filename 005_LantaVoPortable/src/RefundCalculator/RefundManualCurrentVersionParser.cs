@@ -1,5 +1,4 @@
 using LantaVo.Portable.Legacy;
-//DEAD using LantaVo.Portable.RefundCalculator.Exceptions;
 using Newtonsoft.Json.Linq;
 
 namespace LantaVo.Portable.RefundCalculator

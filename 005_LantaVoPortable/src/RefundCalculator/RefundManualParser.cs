@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LantaVo.Portable.Legacy;
-//DEAD using LantaVo.Portable.RefundCalculator.Exceptions;
 using Newtonsoft.Json.Linq;
 
 namespace LantaVo.Portable.RefundCalculator

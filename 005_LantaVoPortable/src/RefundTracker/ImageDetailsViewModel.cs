@@ -17,6 +17,14 @@ namespace LantaVo.Portable.RefundTracker
 
         private byte[] _image;
 
+        public ImageDetailsViewModel(INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService)
+            : base(navigationService, trackingService, resourceService)
+        {
+            _navigationService = navigationService;
+            _trackingService = trackingService;
+            _resourceService = resourceService;
+        }
+
         public byte[] Image
         {
             get { return _image; }

@@ -2,18 +2,17 @@ using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using LantaVo.Portable.Common;
-//DEAD using LantaVo.Portable.Enums;
 using LantaVo.Portable.Identifiers;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Utilities;
 using LantaVo.Portable.Services.Invoice;
-//DEAD using LantaVo.Portable.Models.Dto.RefundTracker;
 using LantaVo.Portable.DocumentScanner;
 using LantaVo.Portable.Services;
 using LantaVo.Portable.Services.Travellers;
-//DEAD using LantaVo.Portable.Models.Dto.Invoice;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.Portable.Statics;
+using LantaVo.Portable.Legacy;
+using LantaVo.Portable.Resources;
 
 namespace LantaVo.Portable.RefundTracker
 {
@@ -71,6 +70,26 @@ namespace LantaVo.Portable.RefundTracker
         public RelayCommand SavePurchaseCommand { get; internal set; }
         public RelayCommand DeletePurchaseCommand { get; internal set; }
         public RelayCommand ChooseDocumentImageSourceCommand { get; private set; }
+
+        public InvoiceDetailsViewModel(INavigationService navigationService, ITrackingService trackingService,
+            IResourceService resourceService, IDialogService dialogService, ITravellerRepository travellerRepository,
+            IMarsService marsService, IDocumentImageSourceChooser documentImageSourceChooser,
+            IDocumentImagePicker documentImagePicker, IDocumentScanner documentScanner)
+            : base(navigationService, trackingService, resourceService, dialogService)
+        {
+            _travellerRepository = travellerRepository;
+            _marsService = marsService;
+            _documentImageSourceChooser = documentImageSourceChooser;
+            _documentImagePicker = documentImagePicker;
+            _documentScanner = documentScanner;
+            _dialogService = dialogService;
+            _traveller = travellerRepository.Load();
+
+            ResetViewModelCommand = new RelayCommand(this, ResetViewModel);
+            SavePurchaseCommand = new RelayCommand(this, SavePurchase);
+            DeletePurchaseCommand = new RelayCommand(this, DeletePurchase);
+            ChooseDocumentImageSourceCommand = new RelayCommand(this, ChooseDocumentImageSource);
+        }
 
         /// <summary>
         /// The chosen source decides which component collects the images; both paths end in the

@@ -7,7 +7,6 @@ using LantaVo.Portable.Api;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
-//DEAD using LantaVo.Portable.Models.CountryOfIssue;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.Portable.Onboarding;
@@ -20,6 +19,7 @@ using LantaVo.Portable.Statics;
 using ZXing;
 using System.Net;
 using DeviceInstallation = LantaVo.Portable.RefundTracker.Services.DataModel.DeviceInstallation;
+using Passport = LantaVo.Portable.Models.Travellers.Passport;
 
 namespace LantaVo.Portable.RefundTracker
 {
@@ -391,7 +391,7 @@ namespace LantaVo.Portable.RefundTracker
             try
             {
                 StartWork();
-                var httpStatusCode = await _marsService.AssignTravellerToDeviceAsync(traveller: traveller,
+                var httpStatusCode = await _marsService.AssignTravellerToDeviceAsync(travellerCreate: traveller,
                                                                                     deviceId: null);
 
                 // Conflict means the passport already belongs to a registered traveller, so the
@@ -399,7 +399,7 @@ namespace LantaVo.Portable.RefundTracker
                 if (httpStatusCode == HttpStatusCode.Conflict)
                 {
                     var existingTraveller = await _marsService.GetTravellerAsync(passportNumber: PassportNumber,
-                                                                                                countryIso: SelectedCountryOfIssueIso);
+                                                                                                countryOfIssue: SelectedCountryOfIssueIso);
                     // Not awaited, so the dialog can still be open when FinishWork runs in the
                     // finally block.
                     ShowAccountExistsDialog(existingTraveller.EmailAddress).Forget();

@@ -9,7 +9,6 @@ using LantaVo.Portable.Services.Login;
 using LantaVo.Portable.Strategies;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Legacy;
-//DEAD using LantaVo.Portable.Legacy.Models;
 using LantaVo.Portable.Models.AccountVerification;
 using LantaVo.Portable.Models.Dto;
 using LantaVo.Portable.Models.RefundTracker;

@@ -1,7 +1,6 @@
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
-//DEAD using LantaVo.Portable.Legacy.Models;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
 

@@ -3,15 +3,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.DocumentScanner;
-//DEAD using LantaVo.Portable.Enums;
 using LantaVo.Portable.Identifiers;
 using LantaVo.Portable.Legacy;
-//DEAD using LantaVo.Portable.Models.Dto.RefundTracker;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Services;
 using LantaVo.Portable.Utilities;
 using LantaVo.Portable.Services.Invoice;
-//DEAD using LantaVo.Portable.Services.Refund;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Strategies;
 using System.Collections.Generic;
@@ -36,6 +33,21 @@ namespace LantaVo.Portable.RefundTracker
         Dictionary<string,string> _additionalInvoiceData;
         public RelayCommand ResetViewModelCommand { get; internal set; }
         public RelayCommand SavePurchaseCommand { get; internal set; }
+
+        public RequestedTffInvoiceDetailsViewModel(INavigationService navigationService, ITrackingService trackingService,
+            IResourceService resourceService, IDialogService dialogService, IMarsService marsService,
+            ITravellerRepository travellerRepository, ILocalCache localCache, ITffStrategy tffStrategy)
+            : base(navigationService, trackingService, resourceService, dialogService)
+        {
+            _marsService = marsService;
+            _traveller = travellerRepository.Load();
+            _dialogService = dialogService;
+            _localCache = localCache;
+            _tffStrategy = tffStrategy;
+
+            ResetViewModelCommand = new RelayCommand(this, ResetViewModel);
+            SavePurchaseCommand = new RelayCommand(this, SavePurchase);
+        }
        
         public DocumentId? InvoiceDocumentMultimediaId
         {

@@ -1,8 +1,6 @@
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Common;
-//DEAD using LantaVo.Portable.Legacy.Models;
-//DEAD using LantaVo.Portable.Enums;
 using LantaVo.Portable.Legacy;
 
 namespace LantaVo.Portable.RefundTracker

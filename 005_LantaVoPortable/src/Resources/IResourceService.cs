@@ -8,6 +8,8 @@ namespace LantaVo.Portable.Resources
         string CurrentLanguageCode { get; }
 
         string GetString(string key);
+
+        string GetFormattedString(string key, params object[] args) => string.Format(GetString(key), args);
         /// <summary>
         /// Maps an app language code to the matching .NET culture code.
         /// </summary>

@@ -10,76 +10,75 @@ namespace LantaVo.Portable.Statics
         { }
 
         /// <summary>
-        /// These fields are static readonly, not const. Other assemblies read the value at run time
-        /// and see a change without recompiling, but the values cannot serve as switch case labels
-        /// or attribute arguments.
+        /// These fields are const, so they can serve as switch case labels; other assemblies copy
+        /// the values in when they are compiled.
         /// </summary>
-        public static readonly string Splashscreen = "Splashscreen";
-        public static readonly string OnboardingTutorial = "OnboardingTutorial";
-        public static readonly string SignInHome = "SignInHome";
-        public static readonly string SignIn = "SignIn";
-        public static readonly string SignUp = "SignUp";
-        public static readonly string SignUpPrivacyPolicy = "SignUpPrivacyPolicy";
-        public static readonly string PasswordRecovery = "PasswordRecovery";
+        public const string Splashscreen = "Splashscreen";
+        public const string OnboardingTutorial = "OnboardingTutorial";
+        public const string SignInHome = "SignInHome";
+        public const string SignIn = "SignIn";
+        public const string SignUp = "SignUp";
+        public const string SignUpPrivacyPolicy = "SignUpPrivacyPolicy";
+        public const string PasswordRecovery = "PasswordRecovery";
         /// <summary>
         /// Each value spells out its own field name, and all values are distinct. If two fields
         /// shared a value, those targets could not be told apart wherever they are compared.
         /// </summary>
-        public static readonly string Home = "Home";
+        public const string Home = "Home";
 
-        public static readonly string LocationPermission = "LocationPermission";
+        public const string LocationPermission = "LocationPermission";
 
-        public static readonly string DiscoverHome = "DiscoverHome";
-        public static readonly string DiscoverCitySearch = "DiscoverCitySearch";
-        public static readonly string DiscoverMerchantList = "DiscoverMerchantList";
-        public static readonly string DiscoverMerchantListMap = "DiscoverMerchantListMap";
+        public const string DiscoverHome = "DiscoverHome";
+        public const string DiscoverCitySearch = "DiscoverCitySearch";
+        public const string DiscoverMerchantList = "DiscoverMerchantList";
+        public const string DiscoverMerchantListMap = "DiscoverMerchantListMap";
         /// <summary>
         /// The Baidu map screens have targets of their own alongside the plain and Google map ones;
         /// each is a distinct value.
         /// </summary>
-        public static readonly string DiscoverMerchantListBaiduMap = "DiscoverMerchantListBaiduMap";
-        public static readonly string DiscoverMerchantListFilter = "DiscoverMerchantListFilter";
-        public static readonly string DiscoverMerchantDetails = "DiscoverMerchantDetails";
-        public static readonly string DiscoverMerchantDetailsGoogleMap = "DiscoverMerchantDetailsGoogleMap";
-        public static readonly string DiscoverMerchantDetailsBaiduMap = "DiscoverMerchantDetailsBaiduMap";
-        public static readonly string DiscoverMerchantGeoFenceLanding = "DiscoverMerchantGeoFenceLanding";
+        public const string DiscoverMerchantListBaiduMap = "DiscoverMerchantListBaiduMap";
+        public const string DiscoverMerchantListFilter = "DiscoverMerchantListFilter";
+        public const string DiscoverMerchantDetails = "DiscoverMerchantDetails";
+        public const string DiscoverMerchantDetailsGoogleMap = "DiscoverMerchantDetailsGoogleMap";
+        public const string DiscoverMerchantDetailsBaiduMap = "DiscoverMerchantDetailsBaiduMap";
+        public const string DiscoverMerchantGeoFenceLanding = "DiscoverMerchantGeoFenceLanding";
         
 
-        public static readonly string RefundTrackerHome = "RefundTrackerHome";
-        public static readonly string RefundTrackerRegister = "RefundTrackerRegister";
-        public static readonly string RefundTrackerDetails = "RefundTrackerDetails";
-        public static readonly string RefundTrackerPointSearch = "RefundTrackerPointSearch";
-        public static readonly string RefundTrackerPointList = "RefundTrackerPointList";
-        public static readonly string RefundTrackerPointListFilter = "RefundTrackerPointListFilter";
-        public static readonly string RefundTrackerCompleted = "RefundTrackerCompleted";
-        public static readonly string RefundTrackerPointMap = "RefundTrackerPointMap";
-        public static readonly string RefundTrackerPointMapBaidu = "RefundTrackerPointMapBaidu";
-        public static readonly string RefundTrackerPointDetails = "RefundTrackerPointDetails";
-        public static readonly string RefundTrackerPointDetailsMap = "RefundTrackerPointDetailsMap";
-        public static readonly string RefundTrackerPointDetailsMapBaidu = "RefundTrackerPointDetailsMapBaidu";
+        public const string RefundTrackerHome = "RefundTrackerHome";
+        public const string RefundTrackerRegister = "RefundTrackerRegister";
+        public const string RefundTrackerDetails = "RefundTrackerDetails";
+        public const string RefundTrackerPointSearch = "RefundTrackerPointSearch";
+        public const string RefundTrackerPointList = "RefundTrackerPointList";
+        public const string RefundTrackerPointListFilter = "RefundTrackerPointListFilter";
+        public const string RefundTrackerCompleted = "RefundTrackerCompleted";
+        public const string RefundTrackerPointMap = "RefundTrackerPointMap";
+        public const string RefundTrackerPointMapBaidu = "RefundTrackerPointMapBaidu";
+        public const string RefundTrackerPointDetails = "RefundTrackerPointDetails";
+        public const string RefundTrackerPointDetailsMap = "RefundTrackerPointDetailsMap";
+        public const string RefundTrackerPointDetailsMapBaidu = "RefundTrackerPointDetailsMapBaidu";
 
-        public static readonly string ProfileMembershipCard = "ProfileMembershipCard";
-        public static readonly string ProfileHome = "ProfileHome";
-        public static readonly string ProfileDetails = "ProfileDetails";
-        public static readonly string ProfileAccountSettings = "ProfileAccountSettings";
-        public static readonly string ProfileRefundMethod = "ProfileRefundMethod";
+        public const string ProfileMembershipCard = "ProfileMembershipCard";
+        public const string ProfileHome = "ProfileHome";
+        public const string ProfileDetails = "ProfileDetails";
+        public const string ProfileAccountSettings = "ProfileAccountSettings";
+        public const string ProfileRefundMethod = "ProfileRefundMethod";
         
-        public static readonly string AccountSettingsChangePassword = "AccountSettingsChangePassword";
-        public static readonly string AccountSettingsChangeLanguage = "AccountSettingsChangeLanguage";
-        public static readonly string AccountSettingsTouchIdSettings = "AccountSettingsTouchIdSettings";
+        public const string AccountSettingsChangePassword = "AccountSettingsChangePassword";
+        public const string AccountSettingsChangeLanguage = "AccountSettingsChangeLanguage";
+        public const string AccountSettingsTouchIdSettings = "AccountSettingsTouchIdSettings";
 
-        public static readonly string MoreHome = "MoreHome";
-        public static readonly string MoreDestinationInfo = "MoreDestinationInfo";
-        public static readonly string MoreRefundCalculator = "MoreRefundCalculator";
-        public static readonly string MoreRefundCalculatorDisclaimer = "MoreRefundCalculatorDisclaimer";
-        public static readonly string MoreFaqSections = "MoreFaqSections";
-        public static readonly string MoreFaqList = "MoreFaqList";
-        public static readonly string MoreFaqDetails = "MoreFaqDetails";
-        public static readonly string MorePrivacyPolicy = "MorePrivacyPolicy";
-        public static readonly string MoreTFSProcessInfo = "MoreTFSProcessInfo";
-        public static readonly string MoreContacts = "MoreContacts";
-        public static readonly string MoreContactsPhone = "MoreContactsPhone";
-        public static readonly string MoreContactsPhoneAll = "MoreContactsPhoneAll";
-        public static readonly string MoreCustomsRefundGeoFenceLanding = "MoreCustomsRefundGeoFenceLanding";
+        public const string MoreHome = "MoreHome";
+        public const string MoreDestinationInfo = "MoreDestinationInfo";
+        public const string MoreRefundCalculator = "MoreRefundCalculator";
+        public const string MoreRefundCalculatorDisclaimer = "MoreRefundCalculatorDisclaimer";
+        public const string MoreFaqSections = "MoreFaqSections";
+        public const string MoreFaqList = "MoreFaqList";
+        public const string MoreFaqDetails = "MoreFaqDetails";
+        public const string MorePrivacyPolicy = "MorePrivacyPolicy";
+        public const string MoreTFSProcessInfo = "MoreTFSProcessInfo";
+        public const string MoreContacts = "MoreContacts";
+        public const string MoreContactsPhone = "MoreContactsPhone";
+        public const string MoreContactsPhoneAll = "MoreContactsPhoneAll";
+        public const string MoreCustomsRefundGeoFenceLanding = "MoreCustomsRefundGeoFenceLanding";
     }
 }

@@ -22,5 +22,9 @@ namespace LantaVo.Portable.Storage
 		/// </summary>
 		Task<Dictionary<string, string>> GetCountriesOfIssue ();
 		Task<Dictionary<string, string>> GetCountriesOfResidence ();
+		/// <summary>
+		/// The EU member countries, name to ISO alpha-3 code.
+		/// </summary>
+		Task<Dictionary<string, string>> GetEuCounties ();
 	}
 }

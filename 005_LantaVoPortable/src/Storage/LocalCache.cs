@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using LantaVo.Portable.Models.Onboarding;
 using LantaVo.Portable.Models.RefundTracker;
 
 namespace LantaVo.Portable.Storage
@@ -20,6 +22,20 @@ namespace LantaVo.Portable.Storage
         public void SetSelectedTransaction(RefundDocument selectedTransaction)
         {
             SelectedTransaction = selectedTransaction;
+        }
+
+        public AppSettings AppSettings { get; private set; }
+
+        public void SetAppSettings(AppSettings appSettings)
+        {
+            AppSettings = appSettings;
+        }
+
+        public ICollection<string> CorrectedInvoiceReferences { get; } = new HashSet<string>();
+
+        public void AddCorrectedInvoiceReference(string invoiceReference)
+        {
+            CorrectedInvoiceReferences.Add(invoiceReference);
         }
 
         public LocalCache()

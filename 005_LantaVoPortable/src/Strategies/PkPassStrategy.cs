@@ -9,6 +9,7 @@ using LantaVo.Portable.Resources;
 using LantaVo.Portable.Services;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
 
 namespace LantaVo.Portable.Strategies;
 

@@ -8,7 +8,7 @@ namespace LantaVo.Portable.Utilities
     /// <summary>
     /// Command that runs an asynchronous action; it cannot run again until the running one has finished.
     /// </summary>
-    public class AsyncRelayCommand<T> : ICommand
+    public class AsyncRelayCommand<T> : ICommand, IOwnedCommand
     {
         private readonly Func<T, Task> _execute;
         private bool _isExecuting;

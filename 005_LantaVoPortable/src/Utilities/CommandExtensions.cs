@@ -4,6 +4,14 @@ using LantaVo.Portable.Common;
 
 namespace LantaVo.Portable.Utilities
 {
+    /// <summary>
+    /// A command made by a view model for itself.
+    /// </summary>
+    public interface IOwnedCommand
+    {
+        ViewModelBase Owner { get; }
+    }
+
     public static class CommandExtensions
     {
         /// <summary>
@@ -15,13 +23,7 @@ namespace LantaVo.Portable.Utilities
             if (command == null || !command.CanExecute(parameter))
                 return;
 
-            var owner = command switch
-            {
-                RelayCommand relayCommand => relayCommand.Owner,
-                AsyncRelayCommand<object> asyncCommand => asyncCommand.Owner,
-                _ => null
-            };
-            owner?.TrackCommand(trackMethodName);
+            (command as IOwnedCommand)?.Owner?.TrackCommand(trackMethodName);
 
             command.Execute(parameter);
         }

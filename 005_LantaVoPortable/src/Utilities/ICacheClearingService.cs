@@ -12,5 +12,18 @@ namespace LantaVo.Portable.Utilities
 		void ClearRefundTrackerCache ();
 		void ClearGeneralSettingsCache ();
 		void ClearGeoFencesCache ();
+
+		void ClearGeofencesCache () => ClearGeoFencesCache ();
+
+		/// <summary>
+		/// Clears every cache the app keeps on the device.
+		/// </summary>
+		void ClearLocalCache ()
+		{
+			ClearStaticFileCaches ();
+			ClearRefundTrackerCache ();
+			ClearGeneralSettingsCache ();
+			ClearGeoFencesCache ();
+		}
 	}
 }

@@ -22,6 +22,11 @@ namespace LantaVo.Portable.Utilities
         void OpenStoreRatingRequest ();
         void OpenStoreUpdateRequest ();
         string GetAppVersionInfoFileName ();
+
+        /// <summary>
+        /// The name of the platform's remote settings file, e.g. "AppSettingsiOS".
+        /// </summary>
+        string GetAppSettingsFileName() => GetAppVersionInfoFileName().Replace("AppVersion", "AppSettings");
         string GetAppCurrentVersion ();
         /// <summary>
         /// The body defaults to an empty string, so a mail can be started with just receiver and

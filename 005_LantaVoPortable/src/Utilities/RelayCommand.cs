@@ -7,7 +7,7 @@ namespace LantaVo.Portable.Utilities
     /// Command whose parameter is cast to T on every call. A parameter of another type throws
     /// InvalidCastException, and null throws when T is a value type.
     /// </summary>
-    public class RelayCommand<T> : ICommand
+    public class RelayCommand<T> : ICommand, IOwnedCommand
     {
         private readonly Action<T> _execute;
         private readonly Predicate<T> _canExecute;
@@ -41,6 +41,14 @@ namespace LantaVo.Portable.Utilities
             _execute = execute;
             _canExecute = canExecute;
         }
+
+        public RelayCommand(Common.ViewModelBase owner, Action<T> execute, Predicate<T> canExecute = null)
+            : this(execute, canExecute)
+        {
+            Owner = owner;
+        }
+
+        public Common.ViewModelBase Owner { get; }
 
         /// <summary>
         /// Bound controls re-query CanExecute only when this is raised. Call it after any state
@@ -82,7 +90,7 @@ namespace LantaVo.Portable.Utilities
     /// Parameterless variant: the command parameter is ignored by both the predicate and the
     /// action.
     /// </summary>
-    public class RelayCommand : ICommand
+    public class RelayCommand : ICommand, IOwnedCommand
     {
         private readonly Action _execute;
         private readonly Func<bool> _canExecute;

@@ -59,7 +59,7 @@ public static class TransactionInfoExtensions
                 transactionResponse.ShopAddress2,
                 transactionResponse.TransactionStatusDescription,
                 transactionResponse.PaymentStatus,
-                transactionResponse.NonCashDescription,
+                transactionResponse.NonCashDescription?.ToString(),
                 transactionResponse.TravelDocumentNumber,
                 transactionResponse.PermittedPaymentTargets,
                 transactionResponse.IsAvailableToRefund

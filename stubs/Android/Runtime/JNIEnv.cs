@@ -1,7 +1,7 @@
 // Stand-in for Android.Runtime.JNIEnv (Mono.Android), the JNI calls of the bindings. No Java VM runs here: a class,
 // method or field id is a number given once a name, a new object or string gets a fresh handle, and every call into
-// Java does nothing and returns the default value. Strings and arrays handed to "Java" are kept under their handle,
-// so reading them back gives what was written.
+// Java does nothing and returns the default value. Strings, arrays and lists handed to "Java" are kept under their
+// handle until DeleteLocalRef, so reading them back gives what was written.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -38,7 +38,7 @@ namespace Android.Runtime
 
         public static IntPtr NewGlobalRef(IntPtr jobject) => jobject;
         public static void DeleteGlobalRef(IntPtr jobject) { }
-        public static void DeleteLocalRef(IntPtr jobject) { }
+        public static void DeleteLocalRef(IntPtr jobject) => JniHandles.DeleteLocal(jobject);
 
         public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId) => JniHandles.Fresh();
         public static unsafe IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) => JniHandles.Fresh();
@@ -149,12 +149,9 @@ namespace Android.Runtime
 
         public static bool GetBooleanField(IntPtr jobject, IntPtr jfieldID) => false;
         public static int GetIntField(IntPtr jobject, IntPtr jfieldID) => 0;
-        public static long GetLongField(IntPtr jobject, IntPtr jfieldID) => 0;
         public static float GetFloatField(IntPtr jobject, IntPtr jfieldID) => 0;
-        public static double GetDoubleField(IntPtr jobject, IntPtr jfieldID) => 0;
         public static IntPtr GetObjectField(IntPtr jobject, IntPtr jfieldID) => IntPtr.Zero;
         public static IntPtr GetStaticObjectField(IntPtr jclass, IntPtr jfieldID) => IntPtr.Zero;
-        public static int GetStaticIntField(IntPtr jclass, IntPtr jfieldID) => 0;
 
         public static void SetField(IntPtr jobject, IntPtr jfieldID, bool value) { }
         public static void SetField(IntPtr jobject, IntPtr jfieldID, int value) { }

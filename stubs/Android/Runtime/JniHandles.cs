@@ -10,16 +10,27 @@ namespace Android.Runtime
     {
         static long last;
         static readonly Dictionary<IntPtr, object> values = new Dictionary<IntPtr, object>();
+        static readonly HashSet<IntPtr> locals = new HashSet<IntPtr>();
         static readonly Dictionary<string, IntPtr> names = new Dictionary<string, IntPtr>();
 
         public static IntPtr Fresh() => new IntPtr(Interlocked.Increment(ref last));
 
+        /// <summary>A local reference to a value handed to "Java" (a string, array or list); DeleteLocal drops it.</summary>
         public static IntPtr Add(object value)
         {
             var handle = Fresh();
-            lock (values)
+            lock (values) {
                 values[handle] = value;
+                locals.Add(handle);
+            }
             return handle;
+        }
+
+        public static void DeleteLocal(IntPtr handle)
+        {
+            lock (values)
+                if (locals.Remove(handle))
+                    values.Remove(handle);
         }
 
         public static void Set(IntPtr handle, object value)

@@ -127,6 +127,15 @@ namespace Foundation
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
+    public class NSSet<TKey> : NSSet where TKey : class, ObjCRuntime.INativeObject
+    {
+        public NSSet(params TKey[] objs) : base(objs.Cast<NSObject>().ToArray())
+        {
+        }
+
+        public TKey[] ToArray() => ToArray<TKey>();
+    }
+
     public class NSDictionary : NSObject, IEnumerable<KeyValuePair<NSObject, NSObject>>
     {
         internal readonly Dictionary<NSObject, NSObject> Map = new Dictionary<NSObject, NSObject>();
@@ -206,7 +215,7 @@ namespace Foundation
         {
         }
 
-        public new TValue this[TKey key]
+        public TValue this[TKey key]
         {
             get => base[key as NSObject] as TValue;
             set => base[key as NSObject] = value as NSObject;
@@ -241,7 +250,7 @@ namespace Foundation
 
     public class NSMutableDictionary<TKey, TValue> : NSMutableDictionary where TKey : class, ObjCRuntime.INativeObject where TValue : class, ObjCRuntime.INativeObject
     {
-        public new TValue this[TKey key]
+        public TValue this[TKey key]
         {
             get => base[key as NSObject] as TValue;
             set => base[key as NSObject] = value as NSObject;

@@ -307,7 +307,7 @@ namespace UIKit
 
         public UIStackView() { }
         public UIStackView(CGRect frame) : base(frame) { }
-        public UIStackView(UIView[] views)
+        public UIStackView(params UIView[] views)
         {
             foreach (var view in views)
                 AddArrangedSubview(view);

@@ -262,10 +262,42 @@ namespace UIKit
 
         public UITableViewStyle Style { get; }
 
+        // The table asks the controller for its rows unless it is given another source.
         public virtual UITableView TableView
         {
-            get => _tableView ??= new UITableView(UIScreen.MainScreen.Bounds, Style);
+            get => _tableView ??= new UITableView(UIScreen.MainScreen.Bounds, Style) { Source = new ControllerSource(this) };
             set => _tableView = value;
+        }
+
+        public virtual nint NumberOfSections(UITableView tableView) => 1;
+        public virtual nint RowsInSection(UITableView tableView, nint section) => 0;
+        public virtual UITableViewCell GetCell(UITableView tableView, NSIndexPath indexPath) => null;
+        public virtual nfloat GetHeightForRow(UITableView tableView, NSIndexPath indexPath) => tableView.RowHeight;
+        public virtual nfloat GetHeightForHeader(UITableView tableView, nint section) => tableView.SectionHeaderHeight;
+        public virtual nfloat GetHeightForFooter(UITableView tableView, nint section) => tableView.SectionFooterHeight;
+        public virtual UIView GetViewForHeader(UITableView tableView, nint section) => null;
+        public virtual UIView GetViewForFooter(UITableView tableView, nint section) => null;
+        public virtual string TitleForHeader(UITableView tableView, nint section) => null;
+        public virtual void RowSelected(UITableView tableView, NSIndexPath indexPath) { }
+        public virtual void WillDisplay(UITableView tableView, UITableViewCell cell, NSIndexPath indexPath) { }
+
+        sealed class ControllerSource : UITableViewSource
+        {
+            readonly UITableViewController _controller;
+
+            public ControllerSource(UITableViewController controller) { _controller = controller; }
+
+            public override nint NumberOfSections(UITableView tableView) => _controller.NumberOfSections(tableView);
+            public override nint RowsInSection(UITableView tableview, nint section) => _controller.RowsInSection(tableview, section);
+            public override UITableViewCell GetCell(UITableView tableView, NSIndexPath indexPath) => _controller.GetCell(tableView, indexPath);
+            public override nfloat GetHeightForRow(UITableView tableView, NSIndexPath indexPath) => _controller.GetHeightForRow(tableView, indexPath);
+            public override nfloat GetHeightForHeader(UITableView tableView, nint section) => _controller.GetHeightForHeader(tableView, section);
+            public override nfloat GetHeightForFooter(UITableView tableView, nint section) => _controller.GetHeightForFooter(tableView, section);
+            public override UIView GetViewForHeader(UITableView tableView, nint section) => _controller.GetViewForHeader(tableView, section);
+            public override UIView GetViewForFooter(UITableView tableView, nint section) => _controller.GetViewForFooter(tableView, section);
+            public override string TitleForHeader(UITableView tableView, nint section) => _controller.TitleForHeader(tableView, section);
+            public override void RowSelected(UITableView tableView, NSIndexPath indexPath) => _controller.RowSelected(tableView, indexPath);
+            public override void WillDisplay(UITableView tableView, UITableViewCell cell, NSIndexPath indexPath) => _controller.WillDisplay(tableView, cell, indexPath);
         }
 
         public virtual UIRefreshControl RefreshControl

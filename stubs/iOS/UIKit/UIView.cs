@@ -151,7 +151,7 @@ namespace UIKit
 
         public virtual CGSize IntrinsicContentSize => CGSize.Empty;
 
-        public string AccessibilityIdentifier { get; set; }
+        public virtual string AccessibilityIdentifier { get; set; }
 
         public virtual void AddSubview(UIView view)
         {

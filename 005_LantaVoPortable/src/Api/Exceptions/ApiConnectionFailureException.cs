@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace LantaVo.Portable.Api.Exceptions
 {
-    public class ApiConnectionFailureException : Exception
+    public class ApiConnectionFailureException : LantaVo.Portable.Api.ApiConnectionFailureException
     {
         /// <summary>
         /// With no argument the message becomes the calling member's name.

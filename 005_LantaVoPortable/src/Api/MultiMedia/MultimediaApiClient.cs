@@ -10,11 +10,10 @@ using System.Threading.Tasks;
 using System.Web;
 using Dawn;
 using Newtonsoft.Json;
-//DEAD using LantaVo.Common.Helpers;
-//DEAD using LantaVo.Http.Extensions;
+using LantaVo.Common.Helpers;
+using LantaVo.Http.Extensions;
 using LantaVo.Portable.Api.Exceptions;
 using LantaVo.Portable.Api.MultiMedia.Model;
-//DEAD using LantaVo.Portable.Helpers;
 using LantaVo.Portable.Identifiers;
 using LantaVo.Portable.Interfaces;
 

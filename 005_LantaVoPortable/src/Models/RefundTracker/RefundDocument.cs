@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Newtonsoft.Json;
 using LantaVo.Portable.RefundTracker.Services.DataModel;
 using LantaVo.Portable.Utilities;
@@ -101,6 +102,20 @@ namespace LantaVo.Portable.Models.RefundTracker
             get;
             set;
         }
+
+        public string PurchaseDate { get; set; }
+
+        public bool LatePrintingEligibility { get; set; }
+
+        public bool AddToAppleWalletEligibility { get; set; }
+
+        public string CreatedDateTimeStamp { get; set; }
+
+        public string TravelDocumentNumber { get; set; }
+
+        public List<string> PermittedPaymentTargets { get; set; }
+
+        public bool? IsAvailableToRefund { get; set; }
 
         /// <summary>
         /// With empty parts this still keeps the comma, for example "Main St, ".

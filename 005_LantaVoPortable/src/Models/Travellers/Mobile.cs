@@ -8,9 +8,9 @@ namespace LantaVo.Portable.Models.Travellers
 	public class Mobile
 	{
 		[JsonProperty(PropertyName = "dialingCode")]
-		public object DialingCode { get; set; }
+		public DialingCode DialingCode { get; set; }
 
 		[JsonProperty(PropertyName = "number")]
-		public object Number { get; set; }
+		public string Number { get; set; }
 	}
 }

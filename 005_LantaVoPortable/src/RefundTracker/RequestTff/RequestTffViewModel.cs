@@ -4,7 +4,6 @@ using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Services;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
-//DEAD using LantaVo.Portable.Strings;
 using LantaVo.Portable.Common;
 using System.Threading.Tasks;
 using LantaVo.Portable.Interfaces;
@@ -205,7 +204,7 @@ namespace LantaVo.Portable.RefundTracker.RequestTff
                 await _marsService.SubmitTffRequest(tffRequests);
                 // Reached only if the submission succeeded. The same Parameters go on to the
                 // confirmation page.
-                FinishWork(isBusy: false);
+                FinishWork();
                 NavigationService.Navigate(AppPages.RequestTffSubmitted, Parameters);
             }
             catch (System.Exception ex)

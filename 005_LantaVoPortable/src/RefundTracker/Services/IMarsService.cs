@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Threading.Tasks;
-//DEAD using LantaVo.Portable.Exceptions;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.Portable.RefundTracker.Services.DataModel;

@@ -58,7 +58,7 @@ namespace LantaVo.Portable.RefundTracker.Services
             {
                 foreach (RefundDocument refundDocument in refundDocuments)
                 {
-                    RefundDocument transaction = await _marsService.GetTransaction(refundDocument.DocId, refundDocument.PurchaseAmount);
+                    RefundDocument transaction = await _marsService.GetTransaction(refundDocument.DocId, refundDocument.PurchaseAmount, _resourceService.CurrentLanguageCode);
                     if (transaction != null)
                     {
                         _refundDocumentsRepository.RemoveFromCache(transaction.DocId);

@@ -6,6 +6,7 @@ using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
 using LantaVo.Portable.Interfaces;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
 
 namespace LantaVo.Portable.Services.CustomsAndRefundPoint
 {

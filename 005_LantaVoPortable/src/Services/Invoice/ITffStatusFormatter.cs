@@ -1,4 +1,3 @@
-//DEAD using LantaVo.Portable.Localization.Invoice;
 
 namespace LantaVo.Portable.Services.Invoice
 {

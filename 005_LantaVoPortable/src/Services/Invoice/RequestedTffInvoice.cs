@@ -37,7 +37,7 @@ namespace LantaVo.Portable.Services.Invoice
         /// Gets the <see cref="DocumentId"/>.
         /// </summary>
         [SuppressMessage("ReSharper", "InconsistentNaming")]
-        public DocumentId DocumentId { get; set; } = null!;
+        public DocumentId DocumentId { get; set; }
 
         /// <summary>
         /// Gets the time when the invoice was created.

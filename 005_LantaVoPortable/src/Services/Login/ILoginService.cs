@@ -19,7 +19,7 @@ namespace LantaVo.Portable.Services.Login
         /// </summary>
         bool RunningAsGuest { get; set; }
 
-        Task<bool> IsUserAlreadyCached(bool isSignUp);
+        Task<bool> IsUserAlreadyCached(bool isSignUp = false, bool validateToken = false);
 
         Task<bool?> TryAutoLoginAsync();
 

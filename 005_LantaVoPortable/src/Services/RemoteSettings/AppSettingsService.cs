@@ -7,11 +7,11 @@ using LantaVo.Portable.Api;
 using LantaVo.Portable.Api.Exceptions;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Models.Common;
-//DEAD using LantaVo.Portable.Models.Login;
 using LantaVo.Portable.Models.Onboarding;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Utilities;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
 
 namespace LantaVo.Portable.Services.RemoteSettings
 {

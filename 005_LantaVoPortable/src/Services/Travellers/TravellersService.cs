@@ -11,10 +11,10 @@ using LantaVo.Portable.Models.AccountVerification;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Services.Login;
-//DEAD using LantaVo.Portable.Services.Redemption;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Utilities;
+using ApiConnectionFailureException = LantaVo.Portable.Api.ApiConnectionFailureException;
 
 
 namespace LantaVo.Portable.Services.Travellers

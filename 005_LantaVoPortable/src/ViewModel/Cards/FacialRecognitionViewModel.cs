@@ -3,7 +3,6 @@ using LantaVo.Portable.Models.RefundValidation;
 using LantaVo.Portable.Models.Scanner;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
-//DEAD using LantaVo.Portable.Statics.Navigation;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Services;
 using LantaVo.Portable.Interfaces;
@@ -144,7 +143,7 @@ namespace LantaVo.Portable.ViewModel.Cards
             string okLabel = ResourceService.GetString("CommonLabelTryAgain");
             string cancelLabel = ResourceService.GetString("CommonLabelCancel");
             // show alert if user wants to go back or try again
-            bool result = (await DialogService.ShowMessageAsync(message, title, okLabel, cancelLabel)).GetValueOrDefault();
+            bool result = await DialogService.ShowMessageAsync(message, title, okLabel, cancelLabel);
 
             if (result == false)
             {

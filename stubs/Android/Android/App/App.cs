@@ -49,8 +49,6 @@ namespace Android.App
 
         public string[] Actions { get; }
         public string[] Categories { get; set; }
-        public string DataScheme { get; set; }
-        public int Priority { get; set; }
     }
 
     [Register("android/app/Application", DoNotGenerateAcw = true)]
@@ -67,7 +65,7 @@ namespace Android.App
         }
 
         /// <summary>The running app (the last Application made).</summary>
-        public static new Context Context { get; private set; }
+        public static Context Context { get; private set; }
 
         public virtual void OnCreate() { }
 
@@ -92,7 +90,6 @@ namespace Android.App
         public ScreenOrientation RequestedOrientation { get; set; }
         public ActionBar ActionBar { get; private set; }
         public Application Application => Android.App.Application.Context as Application;
-        public View ContentView => content;
         public virtual FragmentManager FragmentManager => fragmentManager ?? (fragmentManager = new FragmentManager(this));
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public Window Window { get; } = new Window();
@@ -117,7 +114,6 @@ namespace Android.App
         public void PerformPause() => OnPause();
         public void PerformStop() => OnStop();
         public void PerformDestroy() => OnDestroy();
-        public void PerformAttachBaseContext(Context context) => AttachBaseContext(context);
         public void PerformRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) =>
             OnRequestPermissionsResult(requestCode, permissions, grantResults);
 
@@ -154,10 +150,6 @@ namespace Android.App
 
         public void RunOnUiThread(Action action) => action();
 
-        public void StartActivityForResult(Intent intent, int requestCode) => StartActivity(intent);
-
-        public void SetResult(Result resultCode) { }
-
         public void RequestPermissions(string[] permissions, int requestCode) =>
             Android.Support.V4.App.ActivityCompat.RequestPermissions(this, permissions, requestCode);
     }
@@ -181,11 +173,8 @@ namespace Android.App
     {
         public SoftInput SoftInputMode { get; private set; }
 
-        public void SetSoftInputMode(SoftInput mode) => SoftInputMode = mode;
-
         public void AddFlags(WindowManagerFlags flags) { }
 
-        public void ClearFlags(WindowManagerFlags flags) { }
     }
 
     [Flags]
@@ -235,9 +224,7 @@ namespace Android.App
         public View View { get; private set; }
         public Bundle Arguments { get; set; }
         public string Tag { get; internal set; }
-        public bool IsAdded => Activity != null;
 
-        public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
         public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
@@ -245,7 +232,6 @@ namespace Android.App
         public virtual void OnResume() { }
         public virtual void OnPause() { }
         public virtual void OnStop() { }
-        public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
         public virtual void OnLowMemory() { }
         public virtual void OnSaveInstanceState(Bundle outState) { }
@@ -328,22 +314,6 @@ namespace Android.App
             return null;
         }
 
-        public Fragment FindFragmentById(int id)
-        {
-            for (int i = added.Count - 1; i >= 0; i--)
-                if (added[i].Key == id)
-                    return added[i].Value;
-            return null;
-        }
-
-        public int ContainerOf(Fragment fragment)
-        {
-            foreach (var entry in added)
-                if (entry.Value == fragment)
-                    return entry.Key;
-            return 0;
-        }
-
         public bool PopBackStackImmediate()
         {
             if (backStack.Count == 0)
@@ -353,8 +323,6 @@ namespace Android.App
             Changed?.Invoke(this, this);
             return true;
         }
-
-        public void PopBackStack() => PopBackStackImmediate();
 
         internal void Apply(List<Action<List<KeyValuePair<int, Fragment>>>> operations, bool addToBackStack)
         {
@@ -431,7 +399,6 @@ namespace Android.App
             return manager.BackStackEntryCount;
         }
 
-        public int CommitAllowingStateLoss() => Commit();
     }
 
     [Register("android/app/Dialog", DoNotGenerateAcw = true)]
@@ -519,13 +486,13 @@ namespace Android.App
 
             public Builder SetMessage(int messageId) => SetMessage(dialog.Context.GetString(messageId));
 
+            public Builder SetMessage(Java.Lang.ICharSequence message) => SetMessage(message?.ToString());
+
             public Builder SetView(View view)
             {
                 dialog.View = view;
                 return this;
             }
-
-            public Builder SetCancelable(bool cancelable) => this;
 
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
             {
@@ -655,13 +622,11 @@ namespace Android.App
         public string Id { get; }
         public string Name { get; }
         public NotificationImportance Importance { get; }
-        public string Description { get; set; }
         public int LightColor { get; set; }
         public bool ShouldVibrate { get; private set; }
 
         public void EnableVibration(bool vibration) => ShouldVibrate = vibration;
 
-        public void EnableLights(bool lights) { }
     }
 
     [Register("android/app/Notification", DoNotGenerateAcw = true)]
@@ -726,7 +691,13 @@ namespace Android.App
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
             new PendingIntent(context, requestCode, intent, flags);
 
-        public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
-            new PendingIntent(context, requestCode, intent, flags);
+    }
+}
+
+namespace Android.App.Admin
+{
+    [Register("android/app/admin/DevicePolicyManager", DoNotGenerateAcw = true)]
+    public class DevicePolicyManager : Java.Lang.Object
+    {
     }
 }

@@ -49,7 +49,6 @@ namespace Android.Content
         public const string LocationService = "location";
         public const string TelephonyService = "phone";
         public const string NotificationService = "notification";
-        public const string ConnectivityService = "connectivity";
 
         static readonly Dictionary<string, SharedPreferences> preferences = new Dictionary<string, SharedPreferences>();
         static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
@@ -68,21 +67,11 @@ namespace Android.Content
         public virtual AssetManager Assets { get; } = new AssetManager();
         public virtual Resources.Theme Theme => Resources.NewTheme();
         public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
-        public virtual Context ApplicationContext => Android.App.Application.Context ?? this;
 
         public virtual Java.IO.File CacheDir
         {
             get {
                 var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lantavo-cache");
-                System.IO.Directory.CreateDirectory(path);
-                return new Java.IO.File(path);
-            }
-        }
-
-        public virtual Java.IO.File FilesDir
-        {
-            get {
-                var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lantavo-files");
                 System.IO.Directory.CreateDirectory(path);
                 return new Java.IO.File(path);
             }
@@ -159,8 +148,6 @@ namespace Android.Content
         public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
         public const string ExtraText = "android.intent.extra.TEXT";
-        public const string ExtraSubject = "android.intent.extra.SUBJECT";
-        public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraIntent = "android.intent.extra.INTENT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
         public const string CategoryDefault = "android.intent.category.DEFAULT";
@@ -210,13 +197,7 @@ namespace Android.Content
         Intent Put(string name, object value)
         {
             Extras = Extras ?? new Bundle();
-            switch (value) {
-            case string s: Extras.PutString(name, s); break;
-            case bool b: Extras.PutBoolean(name, b); break;
-            case int i: Extras.PutInt(name, i); break;
-            case long l: Extras.PutLong(name, l); break;
-            case Bundle bundle: Extras.PutBundle(name, bundle); break;
-            }
+            Extras.Put(name, value);
             return this;
         }
 
@@ -226,17 +207,10 @@ namespace Android.Content
         public Intent PutExtra(string name, int value) => Put(name, value);
         public Intent PutExtra(string name, long value) => Put(name, value);
         public Intent PutExtra(string name, Bundle value) => Put(name, value);
-        public Intent PutExtras(Bundle extras)
-        {
-            foreach (var key in extras.KeySet())
-                Put(key, extras.Get(key));
-            return this;
-        }
 
         public string GetStringExtra(string name) => Extras?.GetString(name);
         public bool GetBooleanExtra(string name, bool defaultValue) => Extras == null ? defaultValue : Extras.GetBoolean(name, defaultValue);
         public int GetIntExtra(string name, int defaultValue) => Extras == null ? defaultValue : Extras.GetInt(name, defaultValue);
-        public long GetLongExtra(string name, long defaultValue) => Extras == null ? defaultValue : Extras.GetLong(name, defaultValue);
         public Bundle GetBundleExtra(string name) => Extras?.GetBundle(name);
         public bool HasExtra(string name) => Extras != null && Extras.ContainsKey(name);
 
@@ -277,7 +251,7 @@ namespace Android.Content
         }
 
         public static Intent CreateChooser(Intent target, string title) =>
-            new Intent(ActionChooser).PutExtra(ExtraTitle, title).PutExtra(ExtraIntent, target.Action);
+            new Intent(ActionChooser).PutExtra(ExtraTitle, title).Put(ExtraIntent, target);
     }
 
     [Register("android/content/IntentFilter", DoNotGenerateAcw = true)]
@@ -292,9 +266,15 @@ namespace Android.Content
             actions.Add(action);
         }
 
-        public void AddAction(string action) => actions.Add(action);
+    }
 
-        public bool HasAction(string action) => actions.Contains(action);
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class BroadcastReceiverAttribute : Attribute
+    {
+        public bool Enabled { get; set; }
+        public bool Exported { get; set; }
+        public bool DirectBootAware { get; set; }
+        public string Name { get; set; }
     }
 
     [Register("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]

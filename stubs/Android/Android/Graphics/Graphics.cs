@@ -28,26 +28,7 @@ namespace Android.Graphics
 
         public int ToArgb() => unchecked((int) argb);
 
-        public static Color Black => new Color(0, 0, 0);
-        public static Color White => new Color(255, 255, 255);
-        public static Color Transparent => new Color(0);
-        public static Color Red => new Color(255, 0, 0);
-        public static Color Gray => new Color(136, 136, 136);
-
         public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
-
-        public static Color Argb(int alpha, int red, int green, int blue) => new Color(red, green, blue, alpha);
-
-        public static Color ParseColor(string colorString)
-        {
-            var hex = colorString.TrimStart('#');
-            var value = Convert.ToUInt32(hex, 16);
-            if (hex.Length == 6)
-                value |= 0xff000000;
-            return new Color(unchecked((int) value));
-        }
-
-        public static Color GetHtmlColor(int color) => new Color(color);
 
         public static implicit operator int(Color color) => color.ToArgb();
 
@@ -92,16 +73,6 @@ namespace Android.Graphics
             return bitmap;
         }
 
-        public void SetPixels(int[] colors, int offset, int stride, int x, int y, int width, int height)
-        {
-            for (int row = 0; row < height; row++)
-                Array.Copy(colors, offset + row * stride, pixels, (y + row) * Width + x, width);
-        }
-
-        public int GetPixel(int x, int y) => pixels[y * Width + x];
-
-        public void SetPixel(int x, int y, int color) => pixels[y * Width + x] = color;
-
         [Register("android/graphics/Bitmap$Config", DoNotGenerateAcw = true)]
         public sealed class Config : Java.Lang.Enum
         {
@@ -128,8 +99,6 @@ namespace Android.Graphics.Drawables
         protected Drawable() { }
 
         protected Drawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public void SetBounds(int left, int top, int right, int bottom) { }
 
         public void SetColorFilter(Color color, PorterDuff.Mode mode) { }
     }

@@ -52,7 +52,6 @@ namespace Android.Locations
         public double Latitude { get; set; }
         public double Longitude { get; set; }
         public float Accuracy { get; set; }
-        public long Time { get; set; }
 
         /// <summary>The great-circle distance in metres.</summary>
         public float DistanceTo(Location dest)
@@ -106,8 +105,6 @@ namespace Android.Locations
         /// <summary>The last position fix, as the host sets it.</summary>
         public static Location LastKnown { get; set; }
 
-        public IReadOnlyList<PendingIntent> ProximityAlerts => proximityAlerts;
-
         public IList<string> GetProviders(bool enabledOnly) =>
             enabledOnly ? new List<string>(EnabledProviders) : new List<string> { GpsProvider, NetworkProvider, PassiveProvider };
 
@@ -149,8 +146,6 @@ namespace Android.Locations
         public Geocoder(Context context) { }
 
         public Geocoder(Context context, Java.Util.Locale locale) { }
-
-        public static bool IsPresent => false;
 
         public Task<IList<Address>> GetFromLocationAsync(double latitude, double longitude, int maxResults) =>
             Task.FromResult<IList<Address>>(new List<Address>());

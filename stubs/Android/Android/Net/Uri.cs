@@ -14,14 +14,6 @@ namespace Android.Net
             this.text = text;
         }
 
-        public string Scheme
-        {
-            get {
-                int colon = text.IndexOf(':');
-                return colon > 0 ? text.Substring(0, colon) : null;
-            }
-        }
-
         public static Uri Parse(string uriString) => new Uri(uriString);
 
         public static Uri FromParts(string scheme, string ssp, string fragment) =>

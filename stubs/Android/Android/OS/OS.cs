@@ -18,7 +18,6 @@ namespace Android.OS
     public static class Build
     {
         public static string Model => "stand-in";
-        public static string Manufacturer => "stand-in";
 
         public static class VERSION
         {
@@ -48,6 +47,8 @@ namespace Android.OS
         public bool ContainsKey(string key) => values.ContainsKey(key);
         public ICollection<string> KeySet() => values.Keys;
         public object Get(string key) => values.TryGetValue(key, out var value) ? value : null;
+
+        internal void Put(string key, object value) => values[key] = value;
 
         public void PutString(string key, string value) => values[key] = value;
         public void PutBoolean(string key, bool value) => values[key] = value;

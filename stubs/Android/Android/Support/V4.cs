@@ -216,8 +216,8 @@ namespace Android.Support.V4.App
             return this;
         }
 
-        public PendingIntent GetPendingIntent(int requestCode, PendingIntentFlags flags) =>
-            PendingIntent.GetActivity(context, requestCode, intents.Count > 0 ? intents[intents.Count - 1] : null, flags);
+        public PendingIntent GetPendingIntent(int requestCode, int flags) =>
+            PendingIntent.GetActivity(context, requestCode, intents.Count > 0 ? intents[intents.Count - 1] : null, (PendingIntentFlags) flags);
     }
 }
 

@@ -45,8 +45,6 @@ namespace Android.Support.V7.Widget
     public class RecyclerView : ViewGroup
     {
         public const int ScrollStateIdle = 0;
-        public const int ScrollStateDragging = 1;
-        public const int ScrollStateSettling = 2;
         public const int NoPosition = -1;
 
         Adapter adapter;
@@ -72,16 +70,12 @@ namespace Android.Support.V7.Widget
             Rebind(this, EventArgs.Empty);
         }
 
-        public LayoutManager GetLayoutManager() => layout;
-
         public void SetLayoutManager(LayoutManager value)
         {
             layout = value;
             if (layout != null)
                 layout.Recycler = this;
         }
-
-        public void SetHasFixedSize(bool hasFixedSize) => HasFixedSize = hasFixedSize;
 
         public void ScrollToPosition(int position) => layout?.ScrollToPosition(position);
 
@@ -125,7 +119,6 @@ namespace Android.Support.V7.Widget
 
             public void NotifyDataSetChanged() => Changed?.Invoke(this, EventArgs.Empty);
 
-            public void NotifyItemChanged(int position) => Changed?.Invoke(this, EventArgs.Empty);
         }
 
         [Register("android/support/v7/widget/RecyclerView$ViewHolder", DoNotGenerateAcw = true)]
@@ -140,7 +133,6 @@ namespace Android.Support.V7.Widget
 
             public View ItemView { get; }
             public int AdapterPosition { get; internal set; } = NoPosition;
-            public int LayoutPosition => AdapterPosition;
         }
 
         [Register("android/support/v7/widget/RecyclerView$LayoutManager", DoNotGenerateAcw = true)]
@@ -208,14 +200,12 @@ namespace Android.Support.V7.Widget
         public int FindFirstCompletelyVisibleItemPosition() =>
             (Recycler?.GetAdapter()?.ItemCount ?? 0) > 0 ? FirstVisiblePosition : RecyclerView.NoPosition;
 
-        public int FindFirstVisibleItemPosition() => FindFirstCompletelyVisibleItemPosition();
     }
 
     [Register("android/support/v7/widget/LinearSmoothScroller", DoNotGenerateAcw = true)]
     public class LinearSmoothScroller : RecyclerView.SmoothScroller
     {
         public const int SnapToStart = -1;
-        public const int SnapToEnd = 1;
         public const int SnapToAny = 0;
 
         public LinearSmoothScroller(Context context) { }
@@ -338,7 +328,6 @@ namespace Android.Support.Design.Widget
         public string Error { get; set; }
         public string Hint { get; set; }
         public int HintTextAppearance { get; private set; }
-        public bool ErrorEnabled { get; set; }
 
         /// <summary>The text field inside the layout.</summary>
         public EditText EditText
@@ -410,5 +399,9 @@ namespace Android.Support.Design.Internal
         public void SetShiftingMode(bool enabled) => ShiftingMode = enabled;
 
         public void SetChecked(bool @checked) => ((MenuItem) ItemData).IsChecked = @checked;
+
+        public Android.Graphics.Drawables.Drawable Icon { get; private set; }
+
+        public void SetIcon(Android.Graphics.Drawables.Drawable icon) => Icon = icon;
     }
 }

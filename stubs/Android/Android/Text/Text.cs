@@ -59,8 +59,6 @@ namespace Android.Text
 
         public SpannableString(Java.Lang.ICharSequence source) : this(source?.ToString()) { }
 
-        public IReadOnlyList<Span> Spans => spans;
-
         public int Length() => text.Length;
 
         public char CharAt(int index) => text[index];

@@ -27,15 +27,11 @@ namespace Android.Util
 
         public static int Debug(string tag, string msg) => Write("D", tag, msg);
         public static int Info(string tag, string msg) => Write("I", tag, msg);
-        public static int Warn(string tag, string msg) => Write("W", tag, msg);
         public static int Error(string tag, string msg) => Write("E", tag, msg);
     }
 
     [Register("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
     public class DisplayMetrics : Java.Lang.Object
     {
-        public float Density { get; set; } = 1;
-        public int WidthPixels { get; set; } = 1080;
-        public int HeightPixels { get; set; } = 1920;
     }
 }

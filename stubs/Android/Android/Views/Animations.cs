@@ -33,7 +33,6 @@ namespace Android.Views.Animations
 
         public long Duration { get; set; }
         public IInterpolator Interpolator { get; set; }
-        public bool FillAfter { get; set; }
     }
 
     [Register("android/view/animation/TranslateAnimation", DoNotGenerateAcw = true)]
@@ -102,6 +101,5 @@ namespace Android.Views.InputMethods
 
         public bool HideSoftInputFromWindow(IBinder windowToken, int flags) => HideSoftInputFromWindow(windowToken, (HideSoftInputFlags) flags);
 
-        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) => IsSoftInputShown = !IsSoftInputShown;
     }
 }

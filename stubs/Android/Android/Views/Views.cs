@@ -110,9 +110,6 @@ namespace Android.Views
         public IBinder WindowToken { get; } = new Binder();
         public int Width { get; set; }
         public int Height { get; set; }
-        public float TranslationX { get; set; }
-        public float TranslationY { get; set; }
-        public float Alpha { get; set; } = 1;
 
         public event EventHandler Click;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
@@ -148,8 +145,6 @@ namespace Android.Views
             return true;
         }
 
-        public void ClearFocus() => SetFocus(false);
-
         void SetFocus(bool value)
         {
             if (HasFocus == value)
@@ -160,23 +155,11 @@ namespace Android.Views
 
         public void SetBackgroundColor(Color color) => BackgroundColor = color;
 
-        public void SetBackgroundResource(int resid) { }
-
-        public void StartAnimation(Animations.Animation animation) { }
-
-        public void ClearAnimation() { }
-
         public View FindViewById(int id) => FindViewTraversal(id);
 
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
 
         protected internal virtual View FindViewTraversal(int id) => Id == id ? this : null;
-
-        public bool Post(Action action)
-        {
-            action();
-            return true;
-        }
 
         public class FocusChangeEventArgs : EventArgs
         {
@@ -301,7 +284,6 @@ namespace Android.Views
 
             public int LeftMargin { get; set; }
             public int TopMargin { get; set; }
-            public int RightMargin { get; set; }
             public int BottomMargin { get; set; }
         }
     }

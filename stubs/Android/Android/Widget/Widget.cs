@@ -75,8 +75,6 @@ namespace Android.Widget
 
         public void SetTextAppearance(Context context, int resId) => TextAppearance = resId;
 
-        public void SetTextSize(ComplexUnitType unit, float size) => TextSize = size;
-
         public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
 
         public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
@@ -226,9 +224,6 @@ namespace Android.Widget
             public string Name { get; }
 
             public static ScaleType FitXy { get; } = new ScaleType("FIT_XY");
-            public static ScaleType FitCenter { get; } = new ScaleType("FIT_CENTER");
-            public static ScaleType CenterCrop { get; } = new ScaleType("CENTER_CROP");
-            public static ScaleType CenterInside { get; } = new ScaleType("CENTER_INSIDE");
 
             public override string ToString() => Name;
         }
@@ -253,7 +248,6 @@ namespace Android.Widget
 
         public bool Indeterminate { get; set; }
         public ColorStateList IndeterminateTintList { get; set; }
-        public int Progress { get; set; }
         public int Max { get; set; } = 100;
     }
 
@@ -299,7 +293,6 @@ namespace Android.Widget
         {
             public LayoutParams(int width, int height) : base(width, height) { }
 
-            public float Weight { get; set; }
         }
     }
 
@@ -335,7 +328,6 @@ namespace Android.Widget
             ScrollY = y;
         }
 
-        public bool FullScroll(FocusSearchDirection direction) => true;
     }
 
     public enum FocusSearchDirection
@@ -509,8 +501,6 @@ namespace Android.Widget
         public ISpinnerAdapter Adapter { get; set; }
 
         public int SelectedItemPosition => selected < 0 && Adapter != null && Adapter.Count > 0 ? 0 : selected;
-
-        public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 ? Adapter?.GetItem(SelectedItemPosition) : null;
 
         public void SetSelection(int position) => SetSelection(position, false);
 

@@ -16,8 +16,6 @@ namespace Java.Lang
 
         public Double(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        public double DoubleValue() => value;
-
         public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         public static explicit operator double(Double value) => value.value;

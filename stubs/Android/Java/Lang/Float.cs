@@ -16,8 +16,6 @@ namespace Java.Lang
 
         public Float(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        public float FloatValue() => value;
-
         public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         public static explicit operator float(Float value) => value.value;

@@ -16,8 +16,6 @@ namespace Java.Lang
 
         public Integer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        public int IntegerValue() => value;
-
         public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         public static explicit operator int(Integer value) => value.value;

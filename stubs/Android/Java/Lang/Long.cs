@@ -16,8 +16,6 @@ namespace Java.Lang
 
         public Long(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        public long LongValue() => value;
-
         public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         public static explicit operator long(Long value) => value.value;

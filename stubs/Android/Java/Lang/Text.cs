@@ -55,7 +55,6 @@ namespace Java.Lang
 
         public Type Type { get; }
         public string Name => Type.FullName;
-        public string SimpleName => Type.Name;
 
         public static Class FromType(Type type) => new Class(type);
 

@@ -19,7 +19,6 @@ namespace Java.Util
         public string Country { get; }
 
         public static Locale English { get; } = new Locale("en");
-        public static Locale Us { get; } = new Locale("en", "US");
         public static Locale SimplifiedChinese { get; } = new Locale("zh", "CN");
 
         public static Locale Default { get; set; } = new Locale("en", "US");

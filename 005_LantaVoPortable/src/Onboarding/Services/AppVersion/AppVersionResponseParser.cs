@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using LantaVo.Portable.Models.Onboarding;
 using LantaVo.Portable.Onboarding.Services.DataModel;
+using AppVersionInfoDto = LantaVo.Portable.Onboarding.Services.DataModel.AppVersionInfoDto;
 
 namespace LantaVo.Portable.Onboarding.Services.AppVersion
 {

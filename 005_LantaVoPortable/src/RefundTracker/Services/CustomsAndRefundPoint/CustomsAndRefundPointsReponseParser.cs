@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.RefundTracker.Services.DataModel;
+using CustomsAndRefundPointsDto = LantaVo.Portable.RefundTracker.Services.DataModel.CustomsAndRefundPointsDto;
 
 namespace LantaVo.Portable.RefundTracker.Services.CustomsAndRefundPoint
 {

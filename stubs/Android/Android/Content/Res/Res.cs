@@ -54,10 +54,25 @@ namespace Android.Content.Res
             Locale = other?.Locale;
         }
 
-        public Java.Util.Locale Locale { get; set; } = Java.Util.Locale.Default;
-        public Android.OS.LocaleList Locales => new Android.OS.LocaleList(Locale);
+        Android.OS.LocaleList locales;
 
-        public void SetLocale(Java.Util.Locale locale) => Locale = locale;
+        public Java.Util.Locale Locale { get; set; } = Java.Util.Locale.Default;
+
+        public Android.OS.LocaleList Locales
+        {
+            get => locales ?? new Android.OS.LocaleList(Locale);
+            set {
+                locales = value;
+                if (value != null && value.Size() > 0)
+                    Locale = value.Get(0);
+            }
+        }
+
+        public void SetLocale(Java.Util.Locale locale)
+        {
+            Locale = locale;
+            locales = null;
+        }
     }
 
     [Register("android/content/res/ColorStateList", DoNotGenerateAcw = true)]

@@ -7,7 +7,7 @@ namespace AT.Zalnelix.Pelmerel.Models
 	/// The base of every module result; Result holds what was read (a string, or an Identification for MRZ).
 	/// </summary>
 	[global::Android.Runtime.Register ("at/zalnelix/pelmerel/models/PelmerelScanResult", DoNotGenerateAcw=true)]
-	public abstract class PelmerelScanResult : global::Java.Lang.Object {
+	public class PelmerelScanResult : global::Java.Lang.Object {
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref {
 			get {
@@ -26,6 +26,22 @@ namespace AT.Zalnelix.Pelmerel.Models
 		protected PelmerelScanResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		static Delegate cb_getResult;
+#pragma warning disable 0169
+		static Delegate GetGetResultHandler ()
+		{
+			if (cb_getResult == null)
+				cb_getResult = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetResult);
+			return cb_getResult;
+		}
+
+		static IntPtr n_GetResult (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<PelmerelScanResult> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.Result);
+		}
+#pragma warning restore 0169
 
 		static IntPtr id_getResult;
 		public virtual unsafe global::Java.Lang.Object Result {

@@ -27,6 +27,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 		{
 		}
 
+		static Delegate cb_getGivenNames;
+#pragma warning disable 0169
+		static Delegate GetGetGivenNamesHandler ()
+		{
+			if (cb_getGivenNames == null)
+				cb_getGivenNames = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetGivenNames);
+			return cb_getGivenNames;
+		}
+
+		static IntPtr n_GetGivenNames (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.GivenNames);
+		}
+#pragma warning restore 0169
+
 		static IntPtr id_getGivenNames;
 		public virtual unsafe string GivenNames {
 			[Register ("getGivenNames", "()Ljava/lang/String;", "GetGetGivenNamesHandler")]
@@ -39,6 +55,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getGivenNames", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
+
+		static Delegate cb_getSurNames;
+#pragma warning disable 0169
+		static Delegate GetGetSurNamesHandler ()
+		{
+			if (cb_getSurNames == null)
+				cb_getSurNames = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetSurNames);
+			return cb_getSurNames;
+		}
+
+		static IntPtr n_GetSurNames (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.SurNames);
+		}
+#pragma warning restore 0169
 
 		static IntPtr id_getSurNames;
 		public virtual unsafe string SurNames {
@@ -53,6 +85,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			}
 		}
 
+		static Delegate cb_getDocumentNumber;
+#pragma warning disable 0169
+		static Delegate GetGetDocumentNumberHandler ()
+		{
+			if (cb_getDocumentNumber == null)
+				cb_getDocumentNumber = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetDocumentNumber);
+			return cb_getDocumentNumber;
+		}
+
+		static IntPtr n_GetDocumentNumber (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.DocumentNumber);
+		}
+#pragma warning restore 0169
+
 		static IntPtr id_getDocumentNumber;
 		public virtual unsafe string DocumentNumber {
 			[Register ("getDocumentNumber", "()Ljava/lang/String;", "GetGetDocumentNumberHandler")]
@@ -65,6 +113,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDocumentNumber", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
+
+		static Delegate cb_getCheckDigitNumber;
+#pragma warning disable 0169
+		static Delegate GetGetCheckDigitNumberHandler ()
+		{
+			if (cb_getCheckDigitNumber == null)
+				cb_getCheckDigitNumber = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetCheckDigitNumber);
+			return cb_getCheckDigitNumber;
+		}
+
+		static IntPtr n_GetCheckDigitNumber (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.CheckDigitNumber);
+		}
+#pragma warning restore 0169
 
 		static IntPtr id_getCheckDigitNumber;
 		public virtual unsafe string CheckDigitNumber {
@@ -79,6 +143,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			}
 		}
 
+		static Delegate cb_getIssuingCountryCode;
+#pragma warning disable 0169
+		static Delegate GetGetIssuingCountryCodeHandler ()
+		{
+			if (cb_getIssuingCountryCode == null)
+				cb_getIssuingCountryCode = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetIssuingCountryCode);
+			return cb_getIssuingCountryCode;
+		}
+
+		static IntPtr n_GetIssuingCountryCode (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.IssuingCountryCode);
+		}
+#pragma warning restore 0169
+
 		static IntPtr id_getIssuingCountryCode;
 		public virtual unsafe string IssuingCountryCode {
 			[Register ("getIssuingCountryCode", "()Ljava/lang/String;", "GetGetIssuingCountryCodeHandler")]
@@ -91,6 +171,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getIssuingCountryCode", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
+
+		static Delegate cb_getDayOfBirth;
+#pragma warning disable 0169
+		static Delegate GetGetDayOfBirthHandler ()
+		{
+			if (cb_getDayOfBirth == null)
+				cb_getDayOfBirth = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetDayOfBirth);
+			return cb_getDayOfBirth;
+		}
+
+		static IntPtr n_GetDayOfBirth (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.DayOfBirth);
+		}
+#pragma warning restore 0169
 
 		static IntPtr id_getDayOfBirth;
 		public virtual unsafe string DayOfBirth {
@@ -105,6 +201,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			}
 		}
 
+		static Delegate cb_getCheckDigitDayOfBirth;
+#pragma warning disable 0169
+		static Delegate GetGetCheckDigitDayOfBirthHandler ()
+		{
+			if (cb_getCheckDigitDayOfBirth == null)
+				cb_getCheckDigitDayOfBirth = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetCheckDigitDayOfBirth);
+			return cb_getCheckDigitDayOfBirth;
+		}
+
+		static IntPtr n_GetCheckDigitDayOfBirth (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.CheckDigitDayOfBirth);
+		}
+#pragma warning restore 0169
+
 		static IntPtr id_getCheckDigitDayOfBirth;
 		public virtual unsafe string CheckDigitDayOfBirth {
 			[Register ("getCheckDigitDayOfBirth", "()Ljava/lang/String;", "GetGetCheckDigitDayOfBirthHandler")]
@@ -117,6 +229,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCheckDigitDayOfBirth", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
+
+		static Delegate cb_getExpirationDate;
+#pragma warning disable 0169
+		static Delegate GetGetExpirationDateHandler ()
+		{
+			if (cb_getExpirationDate == null)
+				cb_getExpirationDate = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetExpirationDate);
+			return cb_getExpirationDate;
+		}
+
+		static IntPtr n_GetExpirationDate (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.ExpirationDate);
+		}
+#pragma warning restore 0169
 
 		static IntPtr id_getExpirationDate;
 		public virtual unsafe string ExpirationDate {
@@ -131,6 +259,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			}
 		}
 
+		static Delegate cb_getCheckDigitExpirationDate;
+#pragma warning disable 0169
+		static Delegate GetGetCheckDigitExpirationDateHandler ()
+		{
+			if (cb_getCheckDigitExpirationDate == null)
+				cb_getCheckDigitExpirationDate = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetCheckDigitExpirationDate);
+			return cb_getCheckDigitExpirationDate;
+		}
+
+		static IntPtr n_GetCheckDigitExpirationDate (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.CheckDigitExpirationDate);
+		}
+#pragma warning restore 0169
+
 		static IntPtr id_getCheckDigitExpirationDate;
 		public virtual unsafe string CheckDigitExpirationDate {
 			[Register ("getCheckDigitExpirationDate", "()Ljava/lang/String;", "GetGetCheckDigitExpirationDateHandler")]
@@ -143,6 +287,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCheckDigitExpirationDate", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
+
+		static Delegate cb_getSex;
+#pragma warning disable 0169
+		static Delegate GetGetSexHandler ()
+		{
+			if (cb_getSex == null)
+				cb_getSex = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetSex);
+			return cb_getSex;
+		}
+
+		static IntPtr n_GetSex (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.Sex);
+		}
+#pragma warning restore 0169
 
 		static IntPtr id_getSex;
 		public virtual unsafe string Sex {
@@ -157,6 +317,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			}
 		}
 
+		static Delegate cb_getMrzString;
+#pragma warning disable 0169
+		static Delegate GetGetMrzStringHandler ()
+		{
+			if (cb_getMrzString == null)
+				cb_getMrzString = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetMrzString);
+			return cb_getMrzString;
+		}
+
+		static IntPtr n_GetMrzString (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.MrzString);
+		}
+#pragma warning restore 0169
+
 		static IntPtr id_getMrzString;
 		public virtual unsafe string MrzString {
 			[Register ("getMrzString", "()Ljava/lang/String;", "GetGetMrzStringHandler")]
@@ -169,6 +345,22 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMrzString", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
+
+		static Delegate cb_getCheckDigitFinal;
+#pragma warning disable 0169
+		static Delegate GetGetCheckDigitFinalHandler ()
+		{
+			if (cb_getCheckDigitFinal == null)
+				cb_getCheckDigitFinal = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetCheckDigitFinal);
+			return cb_getCheckDigitFinal;
+		}
+
+		static IntPtr n_GetCheckDigitFinal (IntPtr jnienv, IntPtr native__this)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Identification> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.CheckDigitFinal);
+		}
+#pragma warning restore 0169
 
 		static IntPtr id_getCheckDigitFinal;
 		public virtual unsafe string CheckDigitFinal {

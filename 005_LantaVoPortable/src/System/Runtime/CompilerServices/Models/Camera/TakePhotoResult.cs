@@ -1,4 +1,4 @@
-namespace System.Runtime.CompilerServices.Models.Camera
+namespace LantaVo.Portable.Models.Camera
 {
     /// <summary>
     /// Holds the captured photo as a string; the value is set once in the constructor and cannot be
