@@ -173,6 +173,7 @@ namespace LantaVo.Droid.Init
 
             _container.RegisterSingletonType<IRefundCalculator, Portable.RefundCalculator.RefundCalculator>();
             _container.RegisterSingletonType<ICountryRefundRuleRepository, CountryRefundRuleRepository>();
+            _container.RegisterSingletonType<IRefundManualParser, RefundManualParser>();
             _container.RegisterSingletonType<IRefundCalculatorValidator, RefundCalculatorValidator>();
             _container.RegisterSingletonType<ICurrencyConversionService, CurrencyConversionService>();
         }

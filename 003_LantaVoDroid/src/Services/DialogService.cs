@@ -211,7 +211,7 @@ namespace LantaVo.Droid.Services
             {
                 case CustomMessageType.None:
                     break;
-                case CustomMessageType.PasswordReset:
+                case CustomMessageType.PasswordReseted:
                     new PasswordResetDialog().ShowDialog(afterHideCallback);
                     break;
                 case CustomMessageType.WhereToFindDocId:

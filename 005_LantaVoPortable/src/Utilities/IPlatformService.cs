@@ -10,7 +10,10 @@ namespace LantaVo.Portable.Utilities
         /// </summary>
         string PlatformDeeplinkStartupSchema { get; }
         void OpenLocationDirections (string address);
-        void OpenWebsite (string targetUri);
+        /// <summary>
+        /// A platform implements one of the two forms; each falls back on the other.
+        /// </summary>
+        void OpenWebsite (string targetUri) => OpenWebsite(targetUri, false);
 
         /// <summary>
         /// An internal website opens inside the app where the platform can; otherwise in the browser.

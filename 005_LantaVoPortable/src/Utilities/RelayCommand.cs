@@ -85,6 +85,8 @@ namespace LantaVo.Portable.Utilities
                 _execute((T)parameter);
             }
         }
+
+        public void Execute() => Execute(null);
     }
     /// <summary>
     /// Parameterless variant: the command parameter is ignored by both the predicate and the

@@ -1,6 +1,7 @@
 // Stands in for Cirrious.FluentLayouts.Touch, the fluent Auto Layout helpers the app builds its constraints with:
 // view.Attribute().Relation(constant).AttributeOf(other).Plus/Minus/WithMultiplier, the At*Of/Below/WithSame*
-// shorthands, and UIView.AddConstraints/RemoveConstraints over them. Each FluentLayout becomes one NSLayoutConstraint.
+// shorthands (also chained on one view: view.AtTopOf(a).AtLeadingOf(b)), and UIView.AddConstraints/RemoveConstraints
+// over them. Each FluentLayout becomes one NSLayoutConstraint; a chain gives one for each of its links.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,12 +18,20 @@ namespace Cirrious.FluentLayouts.Touch
             Attribute = attribute;
         }
 
+        internal UIViewAndLayoutAttribute(FluentLayout previous, NSLayoutAttribute attribute) : this(previous.View, attribute)
+        {
+            Previous = previous;
+        }
+
         public UIView View { get; }
         public NSLayoutAttribute Attribute { get; }
+        internal FluentLayout Previous { get; }
 
-        public FluentLayout EqualTo(nfloat constant = default) => new FluentLayout(View, Attribute, NSLayoutRelation.Equal, constant);
-        public FluentLayout GreaterThanOrEqualTo(nfloat constant = default) => new FluentLayout(View, Attribute, NSLayoutRelation.GreaterThanOrEqual, constant);
-        public FluentLayout LessThanOrEqualTo(nfloat constant = default) => new FluentLayout(View, Attribute, NSLayoutRelation.LessThanOrEqual, constant);
+        FluentLayout Make(NSLayoutRelation relation, nfloat constant) => new FluentLayout(View, Attribute, relation, constant) { Previous = Previous };
+
+        public FluentLayout EqualTo(nfloat constant = default) => Make(NSLayoutRelation.Equal, constant);
+        public FluentLayout GreaterThanOrEqualTo(nfloat constant = default) => Make(NSLayoutRelation.GreaterThanOrEqual, constant);
+        public FluentLayout LessThanOrEqualTo(nfloat constant = default) => Make(NSLayoutRelation.LessThanOrEqual, constant);
     }
 
     public class FluentLayout
@@ -45,6 +54,9 @@ namespace Cirrious.FluentLayouts.Touch
         public UIView View { get; }
         public NSLayoutAttribute Attribute { get; }
         public NSLayoutRelation Relation { get; }
+
+        // The layouts chained before this one on the same view.
+        internal FluentLayout Previous { get; set; }
         public NSObject SecondItem { get; private set; }
         public NSLayoutAttribute SecondAttribute { get; private set; }
         public nfloat Multiplier { get; private set; }
@@ -132,8 +144,12 @@ namespace Cirrious.FluentLayouts.Touch
             return _constraint;
         }
 
+        // The constraints of the whole chain, first link first.
         public IEnumerable<NSLayoutConstraint> ToLayoutConstraints()
         {
+            if (Previous != null)
+                foreach (var constraint in Previous.ToLayoutConstraints())
+                    yield return constraint;
             yield return ToLayoutConstraint();
         }
     }
@@ -158,60 +174,35 @@ namespace Cirrious.FluentLayouts.Touch
         public static UIViewAndLayoutAttribute CenterY(this UIView view) => new UIViewAndLayoutAttribute(view, NSLayoutAttribute.CenterY);
         public static UIViewAndLayoutAttribute Baseline(this UIView view) => new UIViewAndLayoutAttribute(view, NSLayoutAttribute.Baseline);
 
-        public static void AddConstraints(this UIView view, params FluentLayout[] fluentLayouts)
-            => view.AddConstraints(fluentLayouts.Where(l => l != null).Select(l => l.ToLayoutConstraint()).ToArray());
+        public static UIViewAndLayoutAttribute Left(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.Left);
+        public static UIViewAndLayoutAttribute Right(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.Right);
+        public static UIViewAndLayoutAttribute Top(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.Top);
+        public static UIViewAndLayoutAttribute Bottom(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.Bottom);
+        public static UIViewAndLayoutAttribute Leading(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.Leading);
+        public static UIViewAndLayoutAttribute Trailing(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.Trailing);
+        public static UIViewAndLayoutAttribute Width(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.Width);
+        public static UIViewAndLayoutAttribute Height(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.Height);
+        public static UIViewAndLayoutAttribute CenterX(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.CenterX);
+        public static UIViewAndLayoutAttribute CenterY(this FluentLayout layout) => new UIViewAndLayoutAttribute(layout, NSLayoutAttribute.CenterY);
 
-        public static void AddConstraints(this UIView view, IEnumerable<FluentLayout> fluentLayouts)
-            => view.AddConstraints(fluentLayouts.ToArray());
-
-        public static void AddConstraints(this UIView view, params IEnumerable<FluentLayout>[] fluentLayouts)
-            => view.AddConstraints(fluentLayouts.Where(l => l != null).SelectMany(l => l).ToArray());
-
-        public static void RemoveConstraints(this UIView view, params FluentLayout[] fluentLayouts)
-            => view.RemoveConstraints(fluentLayouts.Where(l => l != null).Select(l => l.ToLayoutConstraint()).ToArray());
-
-        public static void RemoveConstraints(this UIView view, IEnumerable<FluentLayout> fluentLayouts)
-            => view.RemoveConstraints(fluentLayouts.ToArray());
     }
 
     public static class AdvancedFluentLayoutExtensions
     {
-        public static FluentLayout AtTopOf(this UIView view, UIView parentView, nfloat padding = default)
-            => view.Top().EqualTo(padding).TopOf(parentView);
+        static nfloat P(nfloat? padding) => padding ?? 0;
 
-        public static FluentLayout AtBottomOf(this UIView view, UIView parentView, nfloat padding = default)
-            => view.Bottom().EqualTo(-padding).BottomOf(parentView);
-
-        public static FluentLayout AtLeftOf(this UIView view, UIView parentView, nfloat padding = default)
-            => view.Left().EqualTo(padding).LeftOf(parentView);
-
-        public static FluentLayout AtRightOf(this UIView view, UIView parentView, nfloat padding = default)
-            => view.Right().EqualTo(-padding).RightOf(parentView);
-
-        public static FluentLayout AtLeadingOf(this UIView view, UIView parentView, nfloat padding = default)
-            => view.Leading().EqualTo(padding).LeadingOf(parentView);
-
-        public static FluentLayout AtTrailingOf(this UIView view, UIView parentView, nfloat padding = default)
-            => view.Trailing().EqualTo(-padding).TrailingOf(parentView);
-
-        public static FluentLayout Below(this UIView view, UIView previous, nfloat padding = default)
-            => view.Top().EqualTo(padding).BottomOf(previous);
-
-        public static FluentLayout Above(this UIView view, UIView next, nfloat padding = default)
-            => view.Bottom().EqualTo(-padding).TopOf(next);
-
-        public static FluentLayout ToRightOf(this UIView view, UIView previous, nfloat padding = default)
-            => view.Left().EqualTo(padding).RightOf(previous);
-
-        public static FluentLayout ToLeftOf(this UIView view, UIView next, nfloat padding = default)
-            => view.Right().EqualTo(-padding).LeftOf(next);
-
-        public static FluentLayout ToLeadingOf(this UIView view, UIView next, nfloat padding = default)
-            => view.Trailing().EqualTo(-padding).LeadingOf(next);
-
-        public static FluentLayout ToTrailingOf(this UIView view, UIView previous, nfloat padding = default)
-            => view.Leading().EqualTo(padding).TrailingOf(previous);
-
+        public static FluentLayout AtTopOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Top().EqualTo(P(padding)).TopOf(parentView);
+        public static FluentLayout AtBottomOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Bottom().EqualTo(-P(padding)).BottomOf(parentView);
+        public static FluentLayout AtLeftOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Left().EqualTo(P(padding)).LeftOf(parentView);
+        public static FluentLayout AtRightOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Right().EqualTo(-P(padding)).RightOf(parentView);
+        public static FluentLayout AtLeadingOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Leading().EqualTo(P(padding)).LeadingOf(parentView);
+        public static FluentLayout AtTrailingOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Trailing().EqualTo(-P(padding)).TrailingOf(parentView);
+        public static FluentLayout Below(this UIView view, UIView previous, nfloat? padding = null) => view.Top().EqualTo(P(padding)).BottomOf(previous);
+        public static FluentLayout Above(this UIView view, UIView next, nfloat? padding = null) => view.Bottom().EqualTo(-P(padding)).TopOf(next);
+        public static FluentLayout ToRightOf(this UIView view, UIView previous, nfloat? padding = null) => view.Left().EqualTo(P(padding)).RightOf(previous);
+        public static FluentLayout ToLeftOf(this UIView view, UIView next, nfloat? padding = null) => view.Right().EqualTo(-P(padding)).LeftOf(next);
+        public static FluentLayout ToLeadingOf(this UIView view, UIView next, nfloat? padding = null) => view.Trailing().EqualTo(-P(padding)).LeadingOf(next);
+        public static FluentLayout ToTrailingOf(this UIView view, UIView previous, nfloat? padding = null) => view.Leading().EqualTo(P(padding)).TrailingOf(previous);
         public static FluentLayout WithSameLeft(this UIView view, UIView other) => view.Left().EqualTo().LeftOf(other);
         public static FluentLayout WithSameRight(this UIView view, UIView other) => view.Right().EqualTo().RightOf(other);
         public static FluentLayout WithSameTop(this UIView view, UIView other) => view.Top().EqualTo().TopOf(other);
@@ -221,24 +212,44 @@ namespace Cirrious.FluentLayouts.Touch
         public static FluentLayout WithSameCenterX(this UIView view, UIView other) => view.CenterX().EqualTo().CenterXOf(other);
         public static FluentLayout WithSameCenterY(this UIView view, UIView other) => view.CenterY().EqualTo().CenterYOf(other);
 
-        public static IEnumerable<FluentLayout> FullSizeOf(this UIView view, UIView parentView, nfloat padding = default)
+        public static IEnumerable<FluentLayout> FullSizeOf(this UIView view, UIView parentView, nfloat? padding = null)
+            => new[] { view.AtTopOf(parentView, padding), view.AtBottomOf(parentView, padding), view.AtLeftOf(parentView, padding), view.AtRightOf(parentView, padding) };
+
+        // The same shorthands chained after another layout of the same view.
+        static FluentLayout Chain(FluentLayout previous, FluentLayout next)
         {
-            return new[]
-            {
-                view.AtTopOf(parentView, padding),
-                view.AtBottomOf(parentView, padding),
-                view.AtLeftOf(parentView, padding),
-                view.AtRightOf(parentView, padding),
-            };
+            next.Previous = previous;
+            return next;
         }
+
+        public static FluentLayout AtTopOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtTopOf(parentView, padding));
+        public static FluentLayout AtBottomOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtBottomOf(parentView, padding));
+        public static FluentLayout AtLeftOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtLeftOf(parentView, padding));
+        public static FluentLayout AtRightOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtRightOf(parentView, padding));
+        public static FluentLayout AtLeadingOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtLeadingOf(parentView, padding));
+        public static FluentLayout AtTrailingOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtTrailingOf(parentView, padding));
+        public static FluentLayout Below(this FluentLayout layout, UIView previous, nfloat? padding = null) => Chain(layout, layout.View.Below(previous, padding));
+        public static FluentLayout Above(this FluentLayout layout, UIView next, nfloat? padding = null) => Chain(layout, layout.View.Above(next, padding));
+        public static FluentLayout ToRightOf(this FluentLayout layout, UIView previous, nfloat? padding = null) => Chain(layout, layout.View.ToRightOf(previous, padding));
+        public static FluentLayout ToLeftOf(this FluentLayout layout, UIView next, nfloat? padding = null) => Chain(layout, layout.View.ToLeftOf(next, padding));
+        public static FluentLayout ToLeadingOf(this FluentLayout layout, UIView next, nfloat? padding = null) => Chain(layout, layout.View.ToLeadingOf(next, padding));
+        public static FluentLayout ToTrailingOf(this FluentLayout layout, UIView previous, nfloat? padding = null) => Chain(layout, layout.View.ToTrailingOf(previous, padding));
+        public static FluentLayout WithSameLeft(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameLeft(other));
+        public static FluentLayout WithSameRight(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameRight(other));
+        public static FluentLayout WithSameTop(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameTop(other));
+        public static FluentLayout WithSameBottom(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameBottom(other));
+        public static FluentLayout WithSameWidth(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameWidth(other));
+        public static FluentLayout WithSameHeight(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameHeight(other));
+        public static FluentLayout WithSameCenterX(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameCenterX(other));
+        public static FluentLayout WithSameCenterY(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameCenterY(other));
     }
 
     public static class FluentLayoutAnchorExtensions
     {
-        public static FluentLayout AtBottomOfSafeArea(this UIView view, UIView parentView, nfloat padding = default)
-            => view.Bottom().EqualTo(-padding).Of(parentView.SafeAreaLayoutGuide, NSLayoutAttribute.Bottom);
+        public static FluentLayout AtBottomOfSafeArea(this UIView view, UIView parentView, nfloat? padding = null)
+            => view.Bottom().EqualTo(-(padding ?? 0)).Of(parentView.SafeAreaLayoutGuide, NSLayoutAttribute.Bottom);
 
-        public static FluentLayout AtTopOfSafeArea(this UIView view, UIView parentView, nfloat padding = default)
-            => view.Top().EqualTo(padding).Of(parentView.SafeAreaLayoutGuide, NSLayoutAttribute.Top);
+        public static FluentLayout AtTopOfSafeArea(this UIView view, UIView parentView, nfloat? padding = null)
+            => view.Top().EqualTo(padding ?? 0).Of(parentView.SafeAreaLayoutGuide, NSLayoutAttribute.Top);
     }
 }

@@ -101,6 +101,8 @@ namespace CoreGraphics
             return new CGRect(x, y, NFloat.Max(a.Right, b.Right) - x, NFloat.Max(a.Bottom, b.Bottom) - y);
         }
 
+        public static implicit operator CGRect(System.Drawing.RectangleF rect) => new CGRect(rect.X, rect.Y, rect.Width, rect.Height);
+        public static implicit operator CGRect(System.Drawing.Rectangle rect) => new CGRect(rect.X, rect.Y, rect.Width, rect.Height);
         public static bool operator ==(CGRect l, CGRect r) => l.Location == r.Location && l.Size == r.Size;
         public static bool operator !=(CGRect l, CGRect r) => !(l == r);
         public bool Equals(CGRect other) => this == other;

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Xml.Linq;
 using Foundation;
 
 namespace Firebase
@@ -188,26 +187,14 @@ namespace Firebase.RemoteConfig
                 _defaults[pair.Key.ToString()] = pair.Value?.ToString();
         }
 
-        // Reads the defaults from the bundle's property list of that name: each <key> with the value that follows it.
+        // Reads the defaults from the bundle's property list of that name.
         public void SetDefaults(string fileName)
         {
             var path = NSBundle.MainBundle.PathForResource(fileName, "plist");
-            if (path == null)
-                return;
-            var dict = XDocument.Load(path).Root?.Element("dict");
-            if (dict == null)
-                return;
-            string key = null;
-            foreach (var element in dict.Elements())
-            {
-                if (element.Name == "key")
-                    key = element.Value;
-                else if (key != null)
-                {
-                    _defaults[key] = element.Name == "true" ? "true" : element.Name == "false" ? "false" : element.Value;
-                    key = null;
-                }
-            }
+            if (path != null && PropertyList.Load(path) is NSDictionary defaults)
+                foreach (var pair in defaults)
+                    _defaults[pair.Key.ToString()] = pair.Value is NSNumber n && (n.StringValue == "True" || n.StringValue == "False")
+                        ? n.StringValue.ToLowerInvariant() : pair.Value?.ToString();
         }
 
         public Task<RemoteConfigFetchStatus> FetchAsync(double expirationDuration)

@@ -257,17 +257,18 @@ namespace Foundation
         }
     }
 
+    // Row and section are ints, as the app indexes its lists with them.
     public partial class NSIndexPath : NSObject
     {
         NSIndexPath(nint row, nint section)
         {
-            Row = row;
-            Section = section;
+            Row = (int)row;
+            Section = (int)section;
         }
 
-        public nint Row { get; }
-        public nint Section { get; }
-        public nint Item => Row;
+        public int Row { get; }
+        public int Section { get; }
+        public int Item => Row;
 
         public static NSIndexPath FromRowSection(nint row, nint section) => new NSIndexPath(row, section);
         public static NSIndexPath FromItemSection(nint item, nint section) => new NSIndexPath(item, section);

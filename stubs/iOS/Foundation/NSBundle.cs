@@ -1,5 +1,6 @@
 // Stands in for Xamarin.iOS Foundation.NSBundle: the main bundle is the folder the program runs from; a resource is a
-// file found in it (or in a Resources folder under it) by name and type.
+// file found in it (or in a Resources folder under it) by name and type; its Info.plist, if there is one, gives the
+// info dictionary, else the program's name and version do.
 using System;
 using System.IO;
 using System.Linq;
@@ -10,20 +11,40 @@ namespace Foundation
     {
         static NSBundle _main;
 
-        public NSBundle(string path)
+        protected NSBundle()
         {
-            BundlePath = path;
+            BundlePath = AppContext.BaseDirectory;
             InfoDictionary = new NSDictionary();
         }
 
-        public static NSBundle MainBundle => _main ??= new NSBundle(AppContext.BaseDirectory)
+        public NSBundle(string path)
         {
-            BundleIdentifier = System.Reflection.Assembly.GetEntryAssembly()?.GetName().Name,
-        };
+            BundlePath = path;
+            var plist = Path.Combine(path, "Info.plist");
+            InfoDictionary = (File.Exists(plist) ? PropertyList.Load(plist) as NSDictionary : null) ?? new NSDictionary();
+        }
+
+        public static NSBundle MainBundle => _main ??= MakeMainBundle();
+
+        static NSBundle MakeMainBundle()
+        {
+            var bundle = new NSBundle(AppContext.BaseDirectory);
+            var name = System.Reflection.Assembly.GetEntryAssembly()?.GetName();
+            void Default(string key, string value)
+            {
+                if (value != null && !bundle.InfoDictionary.ContainsKey(new NSString(key)))
+                    bundle.InfoDictionary[key] = new NSString(value);
+            }
+            Default("CFBundleIdentifier", name?.Name);
+            Default("CFBundleName", name?.Name);
+            Default("CFBundleVersion", name?.Version?.ToString());
+            Default("CFBundleShortVersionString", name?.Version?.ToString(3));
+            return bundle;
+        }
 
         public string BundlePath { get; }
 
-        public virtual string BundleIdentifier { get; set; }
+        public virtual string BundleIdentifier => InfoDictionary["CFBundleIdentifier"]?.ToString();
 
         public virtual NSDictionary InfoDictionary { get; }
 
@@ -46,7 +67,10 @@ namespace Foundation
         }
 
         // The stand-in bundle holds no string tables: a string is its value, or its key when there is no value.
-        public virtual NSString GetLocalizedString(NSString key, NSString value, NSString table)
+        public virtual NSString GetLocalizedString(NSString key, NSString value = null, NSString table = null)
             => string.IsNullOrEmpty(value?.ToString()) ? key : value;
+
+        public string GetLocalizedString(string key, string value = null, string table = null)
+            => GetLocalizedString(key == null ? null : new NSString(key), value == null ? null : new NSString(value), table == null ? null : new NSString(table))?.ToString();
     }
 }

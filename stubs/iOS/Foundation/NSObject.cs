@@ -1,6 +1,6 @@
 // Stands in for Xamarin.iOS Foundation.NSObject, the root of every bound Objective-C class. Plain: an object gets a
-// handle from the stand-in runtime when it is made, keeps key-value pairs in a dictionary, and runs code meant for the
-// main thread on the calling thread (the stand-in host has one UI thread).
+// handle from the stand-in runtime when it is made, keeps key-value pairs in a dictionary, and hands code meant for the
+// main thread to the thread UIApplication.Main runs on.
 using System;
 using System.Collections.Generic;
 using ObjCRuntime;
@@ -46,9 +46,10 @@ namespace Foundation
         {
         }
 
+        // A zero handle (a managed subclass made by the stand-in itself) gets a fresh one.
         protected internal NSObject(NativeHandle handle)
         {
-            _handle = handle;
+            _handle = handle == NativeHandle.Zero ? Runtime.NewHandle() : handle;
             Runtime.Register(this);
         }
 
@@ -117,9 +118,24 @@ namespace Foundation
                     }
         }
 
-        public void BeginInvokeOnMainThread(Action action) => action();
+        // On the main thread, or when no app runs, the action runs at once; from another thread it goes to the main one.
+        public void BeginInvokeOnMainThread(Action action)
+        {
+            var main = UIKit.MainThreadContext.App;
+            if (main == null || main.IsMainThread)
+                action();
+            else
+                main.Post(_ => action(), null);
+        }
 
-        public void InvokeOnMainThread(Action action) => action();
+        public void InvokeOnMainThread(Action action)
+        {
+            var main = UIKit.MainThreadContext.App;
+            if (main == null || main.IsMainThread)
+                action();
+            else
+                main.Send(_ => action(), null);
+        }
 
         public static NSObject FromObject(object obj)
         {

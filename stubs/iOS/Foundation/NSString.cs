@@ -51,7 +51,7 @@ namespace CoreFoundation
         {
             if (value == null)
                 return IntPtr.Zero;
-            return new Foundation.NSString(value).Handle;
+            return Runtime.Retain(new Foundation.NSString(value));
         }
 
         public static void ReleaseNative(IntPtr handle)

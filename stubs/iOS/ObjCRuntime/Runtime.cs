@@ -24,6 +24,9 @@ namespace ObjCRuntime
         static long _lastHandle = 0x1000;
         static readonly Dictionary<IntPtr, WeakReference<NSObject>> Objects = new Dictionary<IntPtr, WeakReference<NSObject>>();
 
+        // Objects whose handle was handed to the native side; kept alive until released, as a native retain does.
+        static readonly Dictionary<IntPtr, NSObject> Retained = new Dictionary<IntPtr, NSObject>();
+
         // The stand-in plays a simulator, so no device-only path is taken.
         public static Arch Arch => Arch.SIMULATOR;
         public static bool IsARM64CallingConvention => false;
@@ -41,7 +44,17 @@ namespace ObjCRuntime
         internal static void Unregister(NativeHandle handle)
         {
             lock (Objects)
+            {
                 Objects.Remove(handle);
+                Retained.Remove(handle);
+            }
+        }
+
+        internal static NativeHandle Retain(NSObject obj)
+        {
+            lock (Objects)
+                Retained[obj.Handle] = obj;
+            return obj.Handle;
         }
 
         public static NSObject GetNSObject(IntPtr handle)

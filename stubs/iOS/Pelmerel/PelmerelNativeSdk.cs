@@ -14,7 +14,7 @@ namespace Pelmerel.Native
         public const int NotAvailable = -1;
 
         static NativeHandle Error(string description)
-            => new NSError(ErrorDomain, NotAvailable, new NSDictionary(NSError.LocalizedDescriptionKey, new NSString(description))).Handle;
+            => Runtime.Retain(new NSError(ErrorDomain, NotAvailable, new NSDictionary(NSError.LocalizedDescriptionKey, new NSString(description))));
 
         // setupWithLicenseKey:cacheConfig:wrapperConfig:error: the licence is refused, whatever the key.
         public static bool SetupWithLicenseKey(IntPtr licenseKey, IntPtr cacheConfig, IntPtr wrapperConfig, ref NativeHandle error)

@@ -1,6 +1,8 @@
 // Stands in for Xamarin.iOS Auto Layout (NSLayoutConstraint, layout anchors, UILayoutGuide). A constraint keeps its
 // items, attributes, relation, multiplier, constant and whether it is active; no layout engine solves them.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Foundation;
 
 namespace UIKit
@@ -166,6 +168,22 @@ namespace UIKit
 
     public partial class UIView
     {
+        // The app adds and removes its Cirrious fluent layouts through these (see Cirrious/FluentLayouts.cs).
+        public void AddConstraints(params Cirrious.FluentLayouts.Touch.FluentLayout[] fluentLayouts)
+            => AddConstraints(fluentLayouts.Where(l => l != null).SelectMany(l => l.ToLayoutConstraints()).ToArray());
+
+        public void AddConstraints(IEnumerable<Cirrious.FluentLayouts.Touch.FluentLayout> fluentLayouts)
+            => AddConstraints(fluentLayouts.ToArray());
+
+        public void AddConstraints(params IEnumerable<Cirrious.FluentLayouts.Touch.FluentLayout>[] fluentLayouts)
+            => AddConstraints(fluentLayouts.Where(l => l != null).SelectMany(l => l).ToArray());
+
+        public void RemoveConstraints(params Cirrious.FluentLayouts.Touch.FluentLayout[] fluentLayouts)
+            => RemoveConstraints(fluentLayouts.Where(l => l != null).SelectMany(l => l.ToLayoutConstraints()).ToArray());
+
+        public void RemoveConstraints(IEnumerable<Cirrious.FluentLayouts.Touch.FluentLayout> fluentLayouts)
+            => RemoveConstraints(fluentLayouts.ToArray());
+
         UILayoutGuide _safeArea;
 
         public UILayoutGuide SafeAreaLayoutGuide => _safeArea ??= new UILayoutGuide(this);

@@ -12,8 +12,10 @@ namespace UIKit
 {
     public enum UIBarPosition : long { Any, Bottom, Top, TopAttached }
 
-    public partial class UIBarItem : NSObject
+    public partial class UIBarItem : NSObject, IUIAccessibilityIdentification
     {
+        public virtual string AccessibilityIdentifier { get; set; }
+
         public virtual string Title { get; set; }
         public virtual UIImage Image { get; set; }
         public virtual bool Enabled { get; set; } = true;

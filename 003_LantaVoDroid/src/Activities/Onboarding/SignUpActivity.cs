@@ -79,7 +79,7 @@ namespace LantaVo.Droid.Activities.Onboarding
         /// </summary>
         public override void OnBackPressed()
         {
-            if (_viewModel.CurrentSignUpStep == SignUpSteps.First)
+            if (_viewModel.CurrentSignUpStep == SignUpSteps.Step1)
             {
                 _viewModel.ResetViewModelCommand.Execute();
 
@@ -144,7 +144,7 @@ namespace LantaVo.Droid.Activities.Onboarding
             var transaction = FragmentManager.BeginTransaction();
             Fragment fragment;
 
-            if (currentSignUpStep == SignUpSteps.First)
+            if (currentSignUpStep == SignUpSteps.Step1)
             {
                 UpdateToolbarTitle(Toolbar, Resources.GetString(Resource.String.signup_step1_screen_title));
                 // Fragments share this activity's view model and services, so input entered in

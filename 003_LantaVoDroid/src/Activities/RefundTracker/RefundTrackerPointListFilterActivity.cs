@@ -79,7 +79,7 @@ namespace LantaVo.Droid.Activities.RefundTracker
         {
             ActivateRefund();
 
-            _viewModel.SetFilterCommand.Execute(CustomsAndRefundPointsFilter.RefundOnly);
+            _viewModel.SetFilterCommand.Execute(CustomsAndRefundPointsFilter.RefundPoint);
 
             OnBackPressed();
         }
@@ -88,7 +88,7 @@ namespace LantaVo.Droid.Activities.RefundTracker
         {
             ActiveateCustoms();
 
-            _viewModel.SetFilterCommand.Execute(CustomsAndRefundPointsFilter.CustomsOnly);
+            _viewModel.SetFilterCommand.Execute(CustomsAndRefundPointsFilter.CustomsDesk);
 
             OnBackPressed();
         }
@@ -114,10 +114,10 @@ namespace LantaVo.Droid.Activities.RefundTracker
                 case CustomsAndRefundPointsFilter.All:
                     ActivateAll();
                     break;
-                case CustomsAndRefundPointsFilter.CustomsOnly:
+                case CustomsAndRefundPointsFilter.CustomsDesk:
                     ActiveateCustoms();
                     break;
-                case CustomsAndRefundPointsFilter.RefundOnly:
+                case CustomsAndRefundPointsFilter.RefundPoint:
                     ActivateRefund();
                     break;
                 default:

@@ -55,7 +55,7 @@ namespace LantaVo.Droid.Fragments.Discover
             base.OnResume();
             RegisterEvents();
             // The toolbar title and back icon are set again on every resume.
-            InitToolbar(Toolbar, Resources.GetString(Resource.String.DiscoverMerchantDetailsToolbarTitle), backIconNeeded: true);
+            InitToolbar(Toolbar, Resources.GetString(Resource.String.DiscoverMerchantDetailsToolbarTitle), setBacknavigation: true);
             // Runs after RegisterEvents, so a CurrentMerchant change raised during init reaches
             // HandlePointChange.
             _viewModel.InitCommand.Execute();

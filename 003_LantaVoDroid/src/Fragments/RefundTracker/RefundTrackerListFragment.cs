@@ -583,7 +583,7 @@ namespace LantaVo.Droid.Fragments.RefundTracker
 				RelativeLayoutEmptyGuest.Visibility = ViewStates.Visible;
 
 				// Set Toolbar
-				InitToolbar(Toolbar, Resources.GetString(Resource.String.refund_tracker_page_my_refunds), backArrow: true);
+				InitToolbar(Toolbar, Resources.GetString(Resource.String.refund_tracker_page_my_refunds), setBacknavigation: true);
 			}
 			else
 			{

@@ -58,7 +58,7 @@ namespace LantaVo.Droid.Fragments.RefundTracker
             // returning from the filter or map screen.
             if (_viewModel.Points == null)
             {
-                ((ICommand)_viewModel.InitCommand).Execute();
+                ((ICommand)_viewModel.InitCommand).Execute(null);
             }
             else
             {
@@ -117,14 +117,14 @@ namespace LantaVo.Droid.Fragments.RefundTracker
             // The tabs switch before the command runs, so they respond to the tap at once. The
             // later ActiveFilter change calls UpdateUiForFilterState again with the same value,
             // which does no harm.
-            UpdateUiForFilterState(CustomsAndRefundPointsFilter.Refund);
-            _viewModel.SetFilterCommand.Execute(CustomsAndRefundPointsFilter.Refund);
+            UpdateUiForFilterState(CustomsAndRefundPointsFilter.RefundPoint);
+            _viewModel.SetFilterCommand.Execute(CustomsAndRefundPointsFilter.RefundPoint);
         }
 
         private void ButtonFilterCustomsOnClick(object sender, EventArgs eventArgs)
         {
-            UpdateUiForFilterState(CustomsAndRefundPointsFilter.OwnCustoms);
-            _viewModel.SetFilterCommand.Execute(CustomsAndRefundPointsFilter.OwnCustoms);
+            UpdateUiForFilterState(CustomsAndRefundPointsFilter.CustomsDesk);
+            _viewModel.SetFilterCommand.Execute(CustomsAndRefundPointsFilter.CustomsDesk);
         }
 
         private void ButtonShowMapOnClick(object sender, EventArgs eventArgs)
@@ -273,14 +273,14 @@ namespace LantaVo.Droid.Fragments.RefundTracker
         {
             switch (activeFilter)
             {
-                case CustomsAndRefundPointsFilter.OwnCustoms:
+                case CustomsAndRefundPointsFilter.CustomsDesk:
                     ButtonFilterCustoms.Selected = true;
                     ViewCustomsUnderline.Visibility = ViewStates.Visible;
                     ButtonFilterRefund.Selected = false;
                     ViewRefundUnderline.Visibility = ViewStates.Invisible;
                     TextViewEmtpyResult.Text = Resources.GetString(Resource.String.refund_tracker_select_filter_empty_message_own_customes);
                     break;
-                case CustomsAndRefundPointsFilter.Refund:
+                case CustomsAndRefundPointsFilter.RefundPoint:
                     ButtonFilterCustoms.Selected = false;
                     ViewCustomsUnderline.Visibility = ViewStates.Invisible;
                     ButtonFilterRefund.Selected = true;

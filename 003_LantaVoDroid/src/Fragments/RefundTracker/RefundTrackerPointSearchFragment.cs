@@ -219,7 +219,7 @@ namespace LantaVo.Droid.Fragments.RefundTracker
             // The flag file name is the lowercased country code, e.g. "AT" gives
             // CountryFlags/at.svg. The PNG placeholder shows while the SVG loads, and
             // SvgDataResolver renders it.
-            ImageService.Instance.LoadFileFromApplicationBundle($"CountryFlags/{dataContext.CountryCode.ToLower()}.svg")
+            FFImageLoading.ImageService.Instance.LoadFileFromApplicationBundle($"CountryFlags/{dataContext.CountryCode.ToLower()}.svg")
                 .LoadingPlaceholder("icon_flag_placeholder.png", FFImageLoading.Work.ImageSource.ApplicationBundle)
                 .WithCustomDataResolver(new SvgDataResolver())
                 .Into(img);

@@ -30,7 +30,7 @@ namespace LantaVo.iOS.Utilities.Extensions
         /// With no size given, the result is a 1×1 swatch, which is small enough to stretch as a
         /// background or shadow image.
         /// </summary>
-        public static UIImage ImageFromColor(UIColor color, CGSize? size = null, nfloat rectRadius = default(nfloat))
+        public static UIImage ImageFromColor(this UIColor color, CGSize? size = null, nfloat rectRadius = default(nfloat))
         {
             RectangleF rect;
 

@@ -37,6 +37,15 @@ namespace LantaVo.Portable.Api.Magnolia
 
     private readonly HttpClient _client;
 
+    /// <summary>
+    /// The client must carry the CMS's base address.
+    /// </summary>
+    public MagnoliaApiClient(HttpClient client, ILog logger)
+    {
+      _client = client;
+      _logger = logger;
+    }
+
     public async Task<IEnumerable<MerchantResponse>> QueryMerchantsAsync(string queryString)
     {
       // The path is escaped as a whole, so the query string should be passed unescaped to avoid

@@ -35,6 +35,12 @@ namespace LantaVo.Portable.Api.MultiMedia
         private readonly ILog _logger;
         private readonly HttpClient _client;
 
+        public MultimediaApiClient(HttpClient client, ILog logger)
+        {
+            _client = client;
+            _logger = logger;
+        }
+
         private static bool isIosSimulator = IsRunningOnIosSimulator();
 
         /// <summary>

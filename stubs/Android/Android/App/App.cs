@@ -142,13 +142,22 @@ namespace Android.App
             view.Context = view.Context ?? this;
         }
 
-        public View FindViewById(int id) => content?.FindViewById(id);
+        /// <summary>A view of the content by id; Android.Resource.Id.Content is the content's root.</summary>
+        public View FindViewById(int id) => content?.FindViewById(id) ?? (id == Android.Resource.Id.Content ? content : null);
 
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
 
         public void SetActionBar(Android.Widget.Toolbar toolbar) => ActionBar = new ActionBar(toolbar);
 
-        public void RunOnUiThread(Action action) => action();
+        /// <summary>Runs the action on the host's main thread: at once when already there, else posted to it.</summary>
+        public void RunOnUiThread(Action action)
+        {
+            var main = Host.MainThread;
+            if (main == null || System.Threading.SynchronizationContext.Current == main)
+                action();
+            else
+                main.Post(_ => action(), null);
+        }
 
         public void RequestPermissions(string[] permissions, int requestCode) =>
             Android.Support.V4.App.ActivityCompat.RequestPermissions(this, permissions, requestCode);
@@ -160,12 +169,15 @@ namespace Android.App
         Ok = -1,
     }
 
-    /// <summary>What the host stand-in does when an activity finishes or is recreated.</summary>
+    /// <summary>What the host stand-in does when an activity finishes or is recreated or a dialog shows.</summary>
     public static class Host
     {
         public static Action<Activity> FinishActivity { get; set; }
         public static Action<Activity> RecreateActivity { get; set; }
         public static Action<Dialog> ShowDialog { get; set; }
+
+        /// <summary>The host's main (UI) thread, where RunOnUiThread posts work.</summary>
+        public static System.Threading.SynchronizationContext MainThread { get; set; }
     }
 
     [Register("android/view/Window", DoNotGenerateAcw = true)]
@@ -312,6 +324,15 @@ namespace Android.App
                 if (entry.Value.Tag == tag)
                     return entry.Value;
             return null;
+        }
+
+        /// <summary>The id of the container the fragment is shown in (0 for none), for the host stand-in.</summary>
+        public int ContainerOf(Fragment fragment)
+        {
+            foreach (var entry in added)
+                if (entry.Value == fragment)
+                    return entry.Key;
+            return 0;
         }
 
         public bool PopBackStackImmediate()

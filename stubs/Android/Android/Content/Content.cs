@@ -131,6 +131,9 @@ namespace Android.Content
         public Context BaseContext { get; private set; }
 
         protected virtual void AttachBaseContext(Context @base) => BaseContext = @base;
+
+        /// <summary>Hands the base context over, as the host does before an activity's OnCreate.</summary>
+        public void PerformAttachBaseContext(Context @base) => AttachBaseContext(@base);
     }
 
     [Register("android/content/ContentResolver", DoNotGenerateAcw = true)]

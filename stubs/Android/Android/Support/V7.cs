@@ -403,5 +403,14 @@ namespace Android.Support.Design.Internal
         public Android.Graphics.Drawables.Drawable Icon { get; private set; }
 
         public void SetIcon(Android.Graphics.Drawables.Drawable icon) => Icon = icon;
+
+        /// <summary>A tap on the item selects it in the bottom navigation around it.</summary>
+        public override bool PerformClick()
+        {
+            for (var parent = Parent; parent != null; parent = parent.Parent)
+                if (parent is Android.Support.Design.Widget.BottomNavigationView navigation)
+                    return navigation.PerformItemSelected(Id);
+            return base.PerformClick();
+        }
     }
 }

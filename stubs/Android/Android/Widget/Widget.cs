@@ -440,6 +440,10 @@ namespace Android.Widget
         public IListAdapter Adapter { get; set; }
         public int HeaderViewsCount => headers.Count;
         public int FooterViewsCount => footers.Count;
+
+        /// <summary>The header and footer views, for the host stand-in that shows the list.</summary>
+        public IReadOnlyList<View> HeaderViews => headers;
+        public IReadOnlyList<View> FooterViews => footers;
         public ChoiceMode ChoiceMode { get; set; }
 
         public int CheckedItemPosition

@@ -6,6 +6,8 @@ using LantaVo.Portable.Api;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Models.Discover;
+using LantaVo.Portable.Resources;
+using Newtonsoft.Json;
 
 namespace LantaVo.Portable.Discover.Services.Merchants
 {
@@ -25,12 +27,22 @@ namespace LantaVo.Portable.Discover.Services.Merchants
 
 		private CancellationTokenSource _requestCancellationTokenSource;
 
+		private const string CouponsFilePath = "/content/{0}/coupons.json";
+		private readonly IStaticFileClient _staticFileClient;
+		private readonly IResourceService _resourceService;
+		private readonly LantaVo.Portable.Services.Merchants.SalesForce.Queries.DiscoverSalesForceMerchantQueryBuilder _merchantsByIdsQueryBuilder = new();
+		private IList<Coupon> _coupons;
+
 		public DiscoverSalesForceMerchantService(ITrackingService trackingService,
 			IDiscoverMerchantService discoverMerchantService,
 			IDiscoverMerchantReponseParser discoverMerchantReponseParser,
 			ISalesForceApiClient salesForceApiClient,
-			IDiscoverSalesForceMerchantQueryBuilder discoverSalesForceMerchantQueryBuilder)
+			IDiscoverSalesForceMerchantQueryBuilder discoverSalesForceMerchantQueryBuilder,
+			IStaticFileClient staticFileClient,
+			IResourceService resourceService)
 		{
+			_staticFileClient = staticFileClient;
+			_resourceService = resourceService;
 			_trackingService = trackingService;
 			_discoverMerchantService = discoverMerchantService;
 			_salesForceApiClient = salesForceApiClient;
@@ -59,6 +71,25 @@ namespace LantaVo.Portable.Discover.Services.Merchants
 			}
 
 			return discoverCityMerchants;
+		}
+
+		public async Task<IList<Coupon>> GetCouponsAsync(bool forceRefresh)
+		{
+			if (_coupons != null && !forceRefresh)
+				return _coupons;
+
+			var response = await _staticFileClient.GetRequestAsync(string.Format(CouponsFilePath, _resourceService.CurrentLanguageCode));
+			if (!response.IsSuccessStatusCode)
+				throw new UnexpectedApiResponseException($"Coupons: {response.StatusCode}");
+
+			_coupons = JsonConvert.DeserializeObject<List<Coupon>>(await response.Content.ReadAsStringAsync());
+			return _coupons;
+		}
+
+		public async Task<DiscoverCityMerchants> GetCouponMerchantsAsync(string[] merchantIds, string latitude, string longitude)
+		{
+			var query = _merchantsByIdsQueryBuilder.GetMerchantsByIds(merchantIds, latitude, longitude);
+			return string.IsNullOrEmpty(query) ? null : await ExecuteSalesForceQueryAsync(query);
 		}
 
 		private async Task<DiscoverCityMerchants> ExecuteSalesForceQueryAsync(string query)

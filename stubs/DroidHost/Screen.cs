@@ -1,0 +1,252 @@
+// Stand-in for the phone's screen and touch input: lists what the top activity shows (its class, its fragments, the
+// texts of its visible views, its dialogs) and finds what a `tap <text or id>` or `type <id> <text>` line means.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Support.Design.Internal;
+using Android.Views;
+using Android.Widget;
+
+namespace LantaVo.DroidHost
+{
+    sealed class Screen
+    {
+        /// <summary>One thing on the screen: the line printed for it and what a tap on it does.</summary>
+        sealed class Entry
+        {
+            public string Line;
+            public string Id;
+            public string Text;
+            public Action Tap;
+            public EditText Field;
+        }
+
+        readonly Activities activities;
+        readonly Layouts layouts;
+        readonly List<Dialog> dialogs = new List<Dialog>();
+        string last;
+
+        public Screen(Activities activities, Layouts layouts)
+        {
+            this.activities = activities;
+            this.layouts = layouts;
+        }
+
+        public void DialogShown(Dialog dialog) => dialogs.Add(dialog);
+
+        public Dialog TopDialog
+        {
+            get {
+                dialogs.RemoveAll(d => !d.IsShowing);
+                return dialogs.LastOrDefault();
+            }
+        }
+
+        /// <summary>Prints the screen when it differs from the one printed last.</summary>
+        public void PrintIfChanged()
+        {
+            var text = string.Join(Environment.NewLine, Lines());
+            if (text == last || last == null && activities.Top == null)
+                return;
+            last = text;
+            Console.WriteLine(text);
+            Console.Out.Flush();
+        }
+
+        IEnumerable<string> Lines()
+        {
+            var activity = activities.Top;
+            if (activity == null) {
+                yield return "== no activity";
+                yield break;
+            }
+            yield return "== " + activity.GetType().FullName;
+            foreach (var fragment in activities.Fragments(activity))
+                yield return "   fragment " + fragment.GetType().FullName;
+            foreach (var entry in Entries(activity, false))
+                yield return "   " + entry.Line;
+            var dialog = TopDialog;
+            if (dialog != null) {
+                yield return "   -- dialog";
+                foreach (var entry in DialogEntries(dialog))
+                    yield return "      " + entry.Line;
+            }
+        }
+
+        /// <summary>What the user can see and touch: the dialog on top alone when there is one, else the activity's
+        /// content and its dialog fragments.</summary>
+        IEnumerable<Entry> Entries(Activity activity, bool touchable)
+        {
+            var dialog = TopDialog;
+            if (touchable && dialog != null)
+                return DialogEntries(dialog);
+            var entries = new List<Entry>();
+            Walk(activity.FindViewById(Android.Resource.Id.Content), entries);
+            foreach (var overlay in activities.Overlays(activity))
+                Walk(overlay, entries);
+            return entries;
+        }
+
+        IEnumerable<Entry> DialogEntries(Dialog dialog)
+        {
+            var entries = new List<Entry>();
+            if (dialog is AlertDialog alert) {
+                if (!string.IsNullOrEmpty(alert.Title))
+                    entries.Add(new Entry { Line = "title " + Quote(alert.Title), Text = alert.Title });
+                if (!string.IsNullOrEmpty(alert.Message))
+                    entries.Add(new Entry { Line = "message " + Quote(alert.Message), Text = alert.Message });
+                Walk(alert.View, entries);
+                if (alert.PositiveText != null)
+                    entries.Add(new Entry { Line = "button " + Quote(alert.PositiveText), Text = alert.PositiveText, Tap = () => alert.PerformButton(AlertDialog.ButtonPositive) });
+                if (alert.NegativeText != null)
+                    entries.Add(new Entry { Line = "button " + Quote(alert.NegativeText), Text = alert.NegativeText, Tap = () => alert.PerformButton(AlertDialog.ButtonNegative) });
+            }
+            return entries;
+        }
+
+        void Walk(View view, List<Entry> entries)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+                return;
+            var id = layouts.IdName(view.Id);
+            string kind = view.GetType().Name;
+            string named = kind + (id == null ? "" : " " + id);
+            switch (view) {
+                case BottomNavigationItemView item:
+                    var title = Texts(item).FirstOrDefault() ?? string.Empty;
+                    entries.Add(new Entry { Line = "tab " + (id ?? "") + " " + Quote(title), Id = id, Text = title, Tap = () => Nothing(item.PerformClick()) });
+                    return;
+                case EditText field:
+                    var hint = string.IsNullOrEmpty(field.Hint) ? (field.Parent as Android.Support.Design.Widget.TextInputLayout)?.Hint : field.Hint;
+                    entries.Add(new Entry {
+                        Line = named + " " + Quote(field.Text) + (string.IsNullOrEmpty(hint) ? "" : " hint " + Quote(hint)),
+                        Id = id, Text = field.Text, Field = field, Tap = () => Click(field),
+                    });
+                    return;
+                case CompoundButton check:
+                    entries.Add(new Entry { Line = named + (check.Checked ? " [x] " : " [ ] ") + Quote(check.Text), Id = id, Text = check.Text, Tap = () => check.PerformClick() });
+                    return;
+                case Button button:
+                    entries.Add(new Entry { Line = named + " " + Quote(button.Text), Id = id, Text = button.Text, Tap = () => Click(button) });
+                    return;
+                case TextView text:
+                    if (!string.IsNullOrEmpty(text.Text) || text.Hint != null)
+                        entries.Add(new Entry { Line = named + " " + Quote(text.Text), Id = id, Text = text.Text, Tap = () => Click(text) });
+                    return;
+                case TextSwitcher switcher:
+                    entries.Add(new Entry { Line = named + " " + Quote(switcher.CurrentText), Id = id, Text = switcher.CurrentText, Tap = () => Click(switcher) });
+                    return;
+                case ImageButton image:
+                    entries.Add(new Entry { Line = named, Id = id, Tap = () => Click(image) });
+                    return;
+                case ProgressBar progress:
+                    entries.Add(new Entry { Line = named + (progress.Indeterminate ? " (busy)" : "") });
+                    return;
+                case Toolbar toolbar:
+                    entries.Add(new Entry { Line = named + (string.IsNullOrEmpty(toolbar.Title) ? "" : " " + Quote(toolbar.Title)), Id = id, Text = toolbar.Title, Tap = () => Nothing(toolbar.PerformNavigationClick()) });
+                    break;
+                case ListView list:
+                    WalkList(list, entries);
+                    return;
+            }
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    Walk(group.GetChildAt(i), entries);
+        }
+
+        /// <summary>A list's headers, the rows its adapter makes (a tap on a row's text taps the row), and its
+        /// footers.</summary>
+        void WalkList(ListView list, List<Entry> entries)
+        {
+            var id = layouts.IdName(list.Id);
+            foreach (var header in list.HeaderViews)
+                Walk(header, entries);
+            var adapter = list.Adapter;
+            for (int position = 0; adapter != null && position < adapter.Count; position++) {
+                var row = adapter.GetView(position, null, list);
+                var rows = new List<Entry>();
+                Walk(row, rows);
+                int at = list.HeaderViewsCount + position;
+                long itemId = adapter.GetItemId(position);
+                var texts = string.Join(" | ", rows.Where(r => !string.IsNullOrEmpty(r.Text)).Select(r => r.Text));
+                entries.Add(new Entry {
+                    Line = $"row {(id == null ? "" : id + " ")}{position} {Quote(texts)}",
+                    Text = rows.Select(r => r.Text).FirstOrDefault(t => !string.IsNullOrEmpty(t)),
+                    Tap = () => list.PerformItemClick(row, at, itemId),
+                });
+                foreach (var entry in rows.Where(r => r.Field != null || r.Tap != null && r.Text == null))
+                    entries.Add(entry);
+            }
+            foreach (var footer in list.FooterViews)
+                Walk(footer, entries);
+        }
+
+        static IEnumerable<string> Texts(View view)
+        {
+            if (view is TextView text && !string.IsNullOrEmpty(text.Text))
+                yield return text.Text;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (var child in Texts(group.GetChildAt(i)))
+                        yield return child;
+        }
+
+        /// <summary>A tap: the view's click handlers, else those of the nearest view around it that has some.</summary>
+        static void Click(View view)
+        {
+            if (!view.Enabled) {
+                Console.WriteLine("[host] that view is disabled");
+                return;
+            }
+            for (View target = view; target != null; target = target.Parent)
+                if (target.PerformClick())
+                    return;
+            Nothing(false);
+        }
+
+        static void Nothing(bool handled)
+        {
+            if (!handled)
+                Console.WriteLine("[host] the tap does nothing");
+        }
+
+        static string Quote(string text) => "\"" + (text ?? string.Empty).Replace("\r", "").Replace("\n", " / ") + "\"";
+
+        Entry Find(string key, Func<Entry, bool> usable)
+        {
+            var activity = activities.Top;
+            if (activity == null)
+                return null;
+            var entries = Entries(activity, true).Where(usable).ToList();
+            bool Same(string a) => a != null && string.Equals(a.Trim(), key.Trim(), StringComparison.OrdinalIgnoreCase);
+            return entries.FirstOrDefault(e => Same(e.Id)) ?? entries.FirstOrDefault(e => Same(e.Text))
+                ?? entries.FirstOrDefault(e => e.Text != null && e.Text.IndexOf(key.Trim(), StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+
+        /// <summary>`tap <text or id>`: the first visible thing with that id name or text (or holding the text).</summary>
+        public void Tap(string key)
+        {
+            var entry = Find(key, e => e.Tap != null);
+            if (entry == null)
+                Console.WriteLine($"[host] nothing to tap called \"{key}\"");
+            else
+                entry.Tap();
+        }
+
+        /// <summary>`type <id> <text>`: the field with that id name (or hint) gets the text, as if typed.</summary>
+        public void Type(string key, string text)
+        {
+            if (activities.Top == null)
+                return;
+            var entry = Find(key, e => e.Field != null)
+                ?? Entries(activities.Top, true).FirstOrDefault(e => e.Field != null && string.Equals(e.Field.Hint, key, StringComparison.OrdinalIgnoreCase));
+            if (entry == null) {
+                Console.WriteLine($"[host] no text field called \"{key}\"");
+                return;
+            }
+            entry.Field.RequestFocus();
+            entry.Field.Text = text;
+        }
+    }
+}
