@@ -117,6 +117,25 @@ namespace LantaVo.Stubs.Server
                     }).ToList()).ToList()
             }));
 
+            // The refund calculator's rules, one per tax-free country, made from the seed countries: the VAT in the price less the
+            // operator's fee, from the minimum purchase on; the version changes whenever the rules do.
+            app.MapGet("/api/forms/refundmanual", (HttpRequest request) =>
+            {
+                if (string.IsNullOrEmpty(request.Query["apikey"])) return Results.Json(Store.Error("ApiKeyMissing", "The apikey query parameter is required."), statusCode: 401);
+                var rules = Store.Countries.Where(c => Store.Bool(c, "taxFree")).Select(c => new
+                {
+                    countryCode = (int)Store.Num(c, "numCode"),
+                    refundRule = 1,
+                    vatRate = Store.Dec(c, "vat"),
+                    minGrossAmount = Store.Dec(c, "minPurchase"),
+                    rounding = "Down",
+                    roundingStep = 0.01m,
+                    refundTable = new[] { new { amount = Store.Dec(c, "minPurchase"), refundAmount = 0m, rounding = true, percent = new { @base = "vat", rate = 100m - Store.Dec(c, "feePct") } } }
+                }).ToList();
+                var hash = System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(System.Text.Json.JsonSerializer.Serialize(rules)));
+                return Results.Ok(new { version = Convert.ToHexString(hash, 0, 4).ToLowerInvariant(), countryRefundRuleInfo = rules });
+            });
+
             // Trip API
             app.MapGet("/api/Cyronia/1.0/Trip/{docId}", (string docId, HttpRequest request, string purchaseAmount = null, string language = null) =>
             {

@@ -162,22 +162,28 @@ namespace LantaVo.Stubs.Server
                 }
             });
 
-            app.MapGet("/api/passbook/{passType}/{docId}", (string passType, string docId, string purchaseAmount = null, string language = "en") =>
+            // Mars v2 serves the same passes under its own root.
+            foreach (var root in new[] { "/api", "/api/v2" })
+                app.MapGet(root + "/passbook/{passType}/{docId}", (string passType, string docId, string purchaseAmount = null, string language = "en") =>
+                    FormPass(passType, docId, purchaseAmount, language));
+        }
+
+        /// <summary>The pass of a tax-free form, once its id and purchase amount match.</summary>
+        static IResult FormPass(string passType, string docId, string purchaseAmount, string language)
+        {
+            lock (Store.Gate)
             {
-                lock (Store.Gate)
+                var (form, error) = Refunds.Check(docId, purchaseAmount);
+                if (error != null) return error;
+                var merchant = Store.Merchant(Store.Str(form, "merchantId"));
+                var serial = string.Join("-", docId, Store.Inv(Store.Dec(form, "amount")), language ?? "en");
+                return Passbook.Pass(passType, serial, "Tax-free form " + docId, docId, "generic", new
                 {
-                    var (form, error) = Refunds.Check(docId, purchaseAmount);
-                    if (error != null) return error;
-                    var merchant = Store.Merchant(Store.Str(form, "merchantId"));
-                    var serial = string.Join("-", docId, Store.Inv(Store.Dec(form, "amount")), language ?? "en");
-                    return Passbook.Pass(passType, serial, "Tax-free form " + docId, docId, "generic", new
-                    {
-                        primaryFields = new[] { new { key = "refund", label = "Refund", value = $"{Store.Inv(Refunds.RefundOf(form))} {Refunds.Currency(form)}" } },
-                        secondaryFields = new[] { new { key = "shop", label = "Shop", value = Store.Str(merchant, "storeName") } },
-                        auxiliaryFields = new[] { new { key = "status", label = "Status", value = Store.Str(form, "status") } }
-                    });
-                }
-            });
+                    primaryFields = new[] { new { key = "refund", label = "Refund", value = $"{Store.Inv(Refunds.RefundOf(form))} {Refunds.Currency(form)}" } },
+                    secondaryFields = new[] { new { key = "shop", label = "Shop", value = Store.Str(merchant, "storeName") } },
+                    auxiliaryFields = new[] { new { key = "status", label = "Status", value = Store.Str(form, "status") } }
+                });
+            }
         }
     }
 }

@@ -11,9 +11,9 @@ namespace LantaVo.Stubs.Server
 {
     public static class MemberApi
     {
-        const string PasswordRuleMessage = "NewPassword does not match the password requirements.Please enter a password that contains a mixture of letters and numbers between 8-20 characters long, including one uppercase letter.";
+        internal const string PasswordRuleMessage = "NewPassword does not match the password requirements.Please enter a password that contains a mixture of letters and numbers between 8-20 characters long, including one uppercase letter.";
 
-        static bool PasswordFollowsRule(string password) =>
+        internal static bool PasswordFollowsRule(string password) =>
             password != null && password.Length >= 8 && password.Length <= 20
             && password.Any(char.IsDigit) && password.Any(char.IsUpper) && password.All(char.IsLetterOrDigit);
 

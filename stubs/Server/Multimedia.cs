@@ -21,7 +21,7 @@ namespace LantaVo.Stubs.Server
         class Token { public string Operation, Resource, Identifier; public DateTimeOffset Expires; }
         class StoredFile { public string Name, Extension, ContentType; public byte[] Bytes; }
 
-        static readonly Dictionary<string, Token> Tokens = new Dictionary<string, Token>();
+        static readonly Dictionary<string, List<Token>> Tokens = new Dictionary<string, List<Token>>();
         static readonly Dictionary<string, StoredFile> Files = new Dictionary<string, StoredFile>();
         static readonly Dictionary<int, List<StoredFile>> Documents = new Dictionary<int, List<StoredFile>>();
         static int _lastDocumentId = 5000;
@@ -33,8 +33,40 @@ namespace LantaVo.Stubs.Server
         {
             var header = request.Headers.Authorization.ToString();
             if (!header.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase)) return null;
-            return Tokens.TryGetValue(header.Substring(7).Trim(), out var token) && token.Expires > DateTimeOffset.UtcNow && token.Operation == operation ? token : null;
+            return Tokens.TryGetValue(header.Substring(7).Trim(), out var scopes)
+                ? scopes.FirstOrDefault(token => token.Expires > DateTimeOffset.UtcNow && token.Operation == operation) : null;
         }
+
+        /// <summary>
+        /// A token for one or more scopes (operation.resource[.identifier], e.g. "create.passport" or
+        /// "read.passport.5001"), valid for an hour; null when a scope is unknown. Callers hold Store.Gate.
+        /// </summary>
+        internal static string Issue(IEnumerable<string> scopes)
+        {
+            var granted = new List<Token>();
+            foreach (var scope in scopes)
+            {
+                var parts = (scope ?? "").Split('.', 3);
+                if (parts.Length < 2 || !Operations.Contains(parts[0]) || !Resources.Contains(parts[1])) return null;
+                granted.Add(new Token { Operation = parts[0], Resource = parts[1], Identifier = parts.Length > 2 ? parts[2] : null, Expires = DateTimeOffset.UtcNow.AddHours(1) });
+            }
+            if (granted.Count == 0) return null;
+            var value = Convert.ToHexString(Guid.NewGuid().ToByteArray()).ToLowerInvariant();
+            Tokens[value] = granted;
+            return value;
+        }
+
+        /// <summary>Keeps a file as a new multimedia document of its own and gives its id. Callers hold Store.Gate.</summary>
+        internal static int Save(string extension, string contentType, byte[] bytes)
+        {
+            var file = new StoredFile { Name = Guid.NewGuid().ToString("N"), Extension = extension, ContentType = contentType, Bytes = bytes };
+            Files[file.Name + file.Extension] = file;
+            Documents[++_lastDocumentId] = new List<StoredFile> { file };
+            return _lastDocumentId;
+        }
+
+        /// <summary>The first file of a multimedia document, or null. Callers hold Store.Gate.</summary>
+        internal static byte[] Content(int id) => Documents.TryGetValue(id, out var files) ? files.FirstOrDefault()?.Bytes : null;
 
         static string FileUrl(HttpRequest request, StoredFile f) => $"{StaticFiles.Server(request)}{Root}/Resources/Files/{f.Name}{f.Extension}";
 
@@ -77,12 +109,10 @@ namespace LantaVo.Stubs.Server
             {
                 string scope = request.Query["scope"];
                 if (string.IsNullOrEmpty(scope) && request.HasFormContentType) scope = (await request.ReadFormAsync())["scope"];
-                var parts = (scope ?? "").Split('.', 3);
-                if (parts.Length < 2 || !Operations.Contains(parts[0]) || !Resources.Contains(parts[1]))
+                string value;
+                lock (Store.Gate) value = Issue(new[] { scope });
+                if (value == null)
                     return Results.BadRequest(new { error = "invalid_scope", error_description = $"Unknown scope '{scope}'." });
-                var value = Convert.ToHexString(Guid.NewGuid().ToByteArray()).ToLowerInvariant();
-                lock (Store.Gate)
-                    Tokens[value] = new Token { Operation = parts[0], Resource = parts[1], Identifier = parts.Length > 2 ? parts[2] : null, Expires = DateTimeOffset.UtcNow.AddHours(1) };
                 return Results.Ok(new { access_token = value, token_type = "Bearer", expires_in = 3600, scope });
             });
 

@@ -1,4 +1,4 @@
-// Stand-in for the LantaVo servers (member API, Mars v1, developer API, trip API, static files, multimedia, Magnolia, Salesforce, IP lookup):
+// Stand-in for the LantaVo servers (member API, Mars v1 and v2, the sign-in service, developer API, trip API, static files, multimedia, Magnolia, Salesforce, IP lookup):
 // one program on 127.0.0.1, port from the first argument (default 5080), state in memory, seeded from Data/.
 // The apps reach it through LANTAVO_SERVER, which replaces the scheme and host of every base URL, so each server keeps its own paths.
 using System;
@@ -31,8 +31,22 @@ namespace LantaVo.Stubs.Server
             Store.Load(Path.Combine(AppContext.BaseDirectory, "Data"));
 
             var app = builder.Build();
+            // Mars v2 takes its API key as the "apikey" query parameter; a request without one is refused.
+            app.Use(async (context, next) =>
+            {
+                if (context.Request.Path.StartsWithSegments("/api/v2") && string.IsNullOrEmpty(context.Request.Query["apikey"]))
+                {
+                    context.Response.StatusCode = 401;
+                    await context.Response.WriteAsJsonAsync(Store.Error("ApiKeyMissing", "The apikey query parameter is required."));
+                    return;
+                }
+                await next();
+            });
             MemberApi.Map(app);
             Mars.Map(app);
+            MarsV2.Map(app);
+            MarsInvoices.Map(app);
+            SignIn.Map(app);
             DeveloperApi.Map(app);
             StaticFiles.Map(app);
             Multimedia.Map(app);

@@ -36,13 +36,14 @@ namespace LantaVo.Stubs.Server
             Information = Store.Get(p, "information")?.AsArray().Select(i => new { Headline = Store.Str(i, "headline"), Text = Store.Str(i, "text") })
         };
 
-        /// <summary>A file kept as it is, in the language asked for or else in English; "{server}" becomes this server's address.</summary>
-        static IResult SeedFile(string lang, string name, HttpRequest request)
+        /// <summary>A file kept as it is, in the language asked for or else in English; "{server}" becomes this server's address, "{lang}" the language when given.</summary>
+        static IResult SeedFile(string lang, string name, HttpRequest request, string language = null)
         {
             if (!Regex.IsMatch(name, @"^[A-Za-z0-9_\-]+\.json$") || !Regex.IsMatch(lang, @"^[A-Za-z_\-]+$")) return Results.NotFound();
             var path = new[] { lang, "en" }.Select(l => Path.Combine(Store.DataDir, "Static", l, name)).FirstOrDefault(File.Exists);
             if (path == null) return Results.NotFound();
-            return Results.Text(File.ReadAllText(path).Replace("{server}", Server(request)), "application/json");
+            var text = File.ReadAllText(path).Replace("{server}", Server(request));
+            return Results.Text(language == null ? text : text.Replace("{lang}", language), "application/json");
         }
 
         public static void Map(IEndpointRouteBuilder app)
@@ -153,6 +154,48 @@ namespace LantaVo.Stubs.Server
             }));
 
             app.MapGet("/content/{lang}/homecards.json", (string lang, HttpRequest request) => SeedFile(lang, "homecards.json", request));
+
+            // Coupons: the seed file, with each coupon's pass served beside it.
+            app.MapGet("/content/{lang}/coupons.json", (string lang, HttpRequest request) => SeedFile(lang, "coupons.json", request, lang));
+            app.MapGet("/content/{lang}/coupons/{id}.pkpass", (string lang, string id) =>
+            {
+                var path = new[] { lang, "en" }.Select(l => Path.Combine(Store.DataDir, "Static", l, "coupons.json")).FirstOrDefault(File.Exists);
+                var coupon = path == null ? null : JsonNode.Parse(File.ReadAllText(path)).AsArray().FirstOrDefault(c => Store.Str(c, "id") == id);
+                if (coupon == null) return Results.NotFound();
+                return Passbook.Pass("pass.com.cyronia.ios.CyroNia.coupon", id, Store.Str(coupon, "title"), Store.Str(coupon, "promoCode"), "coupon", new
+                {
+                    primaryFields = new[] { new { key = "offer", label = "Offer", value = Store.Str(coupon, "title") } },
+                    secondaryFields = new[] { new { key = "where", label = "Where", value = Store.Str(coupon, "subtitle") } },
+                    auxiliaryFields = new[] { new { key = "code", label = "Code", value = Store.Str(coupon, "promoCode") } }
+                });
+            });
+
+            // Reference lists made from the seed countries: destinations (those with tax-free shopping) and the sign-up countries.
+            app.MapGet("/{lang}/countries.json", (string lang, HttpRequest request) => Results.Ok(Store.Countries.Where(c => Store.Bool(c, "taxFree")).Select(c => new
+            {
+                Country = lang.StartsWith("zh") ? Store.Str(c, "nameZh") : Store.Str(c, "name"),
+                CountryCode = Store.Str(c, "iso3"),
+                CountryCodeA2 = Store.Str(c, "iso2"),
+                WelcomeText = Fmt("Shop tax free in {0} and get back part of the {1}% VAT.", Store.Str(c, "name"), Store.Inv(Store.Dec(c, "vat"))),
+                ImageUrl = ImageUrl(request, $"countries/{Store.Str(c, "iso3")}", "Cinema", "800x400"),
+                CountryCodeNumeric = (int)Store.Num(c, "numCode"),
+                CurrencyCode = Store.Str(c, "currency"),
+                Informations = new[]
+                {
+                    new { Headline = "VAT", Text = Fmt("{0}%", Store.Inv(Store.Dec(c, "vat"))) },
+                    new { Headline = "Minimum purchase", Text = Fmt("{0} {1} on one form", Store.Inv(Store.Dec(c, "minPurchase")), Store.Str(c, "currency")) },
+                    new { Headline = "Refund", Text = Fmt("The VAT in the price less a {0}% fee", Store.Inv(Store.Dec(c, "feePct"))) }
+                }
+            }).ToList()));
+
+            app.MapGet("/{lang}/signupcountries.json", (string lang) => Results.Ok(Store.Countries.Select(c => new
+            {
+                CountryName = lang.StartsWith("zh") ? Store.Str(c, "nameZh") : Store.Str(c, "name"),
+                CountryCode = Store.Str(c, "iso3"),
+                CountryCodeNum = Store.Str(c, "numCode"),
+                CurrencyCode = Store.Str(c, "currency"),
+                Prefix = Store.Str(c, "dialCode")
+            }).OrderBy(c => c.CountryName).ToList()));
 
             // App settings and app version notices: /{lang}/AppSettingsiOS.json, /{lang}/AppVersionAndroid.json, ...
             app.MapGet("/{lang}/{name}.json", (string lang, string name, HttpRequest request) => SeedFile(lang, name + ".json", request));

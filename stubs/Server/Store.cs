@@ -17,6 +17,10 @@ namespace LantaVo.Stubs.Server
         public string Password;
         public string CardNumber;
         public DateTimeOffset CreatedAt;
+        // Mars v2: the sign-in service's id of the account, the verifications made, the documents linked by hand.
+        public string AzureId;
+        public readonly List<JsonObject> Verifications = new List<JsonObject>();
+        public readonly HashSet<string> DocIds = new HashSet<string>();
         public string Email => Store.Str(Profile, "EmailAddress");
         public bool IsMember => !string.IsNullOrEmpty(Email);
         public JsonNode Passport => Store.Get(Profile, "Passport") ?? Store.Get(Profile, "Document");

@@ -153,6 +153,7 @@ namespace LantaVo.iOS
             _container.RegisterSingletonType<P.Services.Travellers.ITravellerRepository, P.Services.Travellers.TravellerRepository>();
             _container.RegisterSingletonType<P.Services.Travellers.ICreateTravellerDetailsValidator, P.Services.Travellers.CreateTravellerDetailsValidator>();
             _container.RegisterSingletonType<P.Services.Login.ILoginService, P.Services.Login.LoginService>();
+            _container.RegisterSingletonType<P.Services.Login.ILoginProvider, P.Services.Login.AzureLoginProvider>();
             _container.RegisterSingletonType<P.Onboarding.Services.AppVersion.IAppVersionService, P.Onboarding.Services.AppVersion.AppVersionService>();
             _container.RegisterSingletonType<P.Onboarding.Services.AppVersion.IAppVersionResponseParser, P.Onboarding.Services.AppVersion.AppVersionResponseParser>();
 

@@ -14,7 +14,7 @@ namespace LantaVo.iOS.Services
     /// current navigation controller, which may be swapped for another one, such as a tab's
     /// navigation stack.
     /// </summary>
-    public class NavigationService : INavigationService, IIosNavigationService
+    public partial class NavigationService : INavigationService, IIosNavigationService
     {
         public const string UnknownScreenName = "-- UNKNOWN --";
 

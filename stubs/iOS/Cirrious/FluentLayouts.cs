@@ -27,11 +27,11 @@ namespace Cirrious.FluentLayouts.Touch
         public NSLayoutAttribute Attribute { get; }
         internal FluentLayout Previous { get; }
 
-        FluentLayout Make(NSLayoutRelation relation, nfloat constant) => new FluentLayout(View, Attribute, relation, constant) { Previous = Previous };
+        FluentLayout Make(NSLayoutRelation relation, double constant) => new FluentLayout(View, Attribute, relation, (nfloat)constant) { Previous = Previous };
 
-        public FluentLayout EqualTo(nfloat constant = default) => Make(NSLayoutRelation.Equal, constant);
-        public FluentLayout GreaterThanOrEqualTo(nfloat constant = default) => Make(NSLayoutRelation.GreaterThanOrEqual, constant);
-        public FluentLayout LessThanOrEqualTo(nfloat constant = default) => Make(NSLayoutRelation.LessThanOrEqual, constant);
+        public FluentLayout EqualTo(double constant = 0) => Make(NSLayoutRelation.Equal, constant);
+        public FluentLayout GreaterThanOrEqualTo(double constant = 0) => Make(NSLayoutRelation.GreaterThanOrEqual, constant);
+        public FluentLayout LessThanOrEqualTo(double constant = 0) => Make(NSLayoutRelation.LessThanOrEqual, constant);
     }
 
     public class FluentLayout
@@ -85,21 +85,21 @@ namespace Cirrious.FluentLayouts.Touch
 
         public float Priority => _priority;
 
-        public FluentLayout Plus(nfloat constant)
+        public FluentLayout Plus(double constant)
         {
-            Constant += constant;
+            Constant += (nfloat)constant;
             return this;
         }
 
-        public FluentLayout Minus(nfloat constant)
+        public FluentLayout Minus(double constant)
         {
-            Constant -= constant;
+            Constant -= (nfloat)constant;
             return this;
         }
 
-        public FluentLayout WithMultiplier(nfloat multiplier)
+        public FluentLayout WithMultiplier(double multiplier)
         {
-            Multiplier = multiplier;
+            Multiplier = (nfloat)multiplier;
             return this;
         }
 
@@ -189,20 +189,20 @@ namespace Cirrious.FluentLayouts.Touch
 
     public static class AdvancedFluentLayoutExtensions
     {
-        static nfloat P(nfloat? padding) => padding ?? 0;
+        static nfloat P(double? padding) => (nfloat)(padding ?? 0);
 
-        public static FluentLayout AtTopOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Top().EqualTo(P(padding)).TopOf(parentView);
-        public static FluentLayout AtBottomOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Bottom().EqualTo(-P(padding)).BottomOf(parentView);
-        public static FluentLayout AtLeftOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Left().EqualTo(P(padding)).LeftOf(parentView);
-        public static FluentLayout AtRightOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Right().EqualTo(-P(padding)).RightOf(parentView);
-        public static FluentLayout AtLeadingOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Leading().EqualTo(P(padding)).LeadingOf(parentView);
-        public static FluentLayout AtTrailingOf(this UIView view, UIView parentView, nfloat? padding = null) => view.Trailing().EqualTo(-P(padding)).TrailingOf(parentView);
-        public static FluentLayout Below(this UIView view, UIView previous, nfloat? padding = null) => view.Top().EqualTo(P(padding)).BottomOf(previous);
-        public static FluentLayout Above(this UIView view, UIView next, nfloat? padding = null) => view.Bottom().EqualTo(-P(padding)).TopOf(next);
-        public static FluentLayout ToRightOf(this UIView view, UIView previous, nfloat? padding = null) => view.Left().EqualTo(P(padding)).RightOf(previous);
-        public static FluentLayout ToLeftOf(this UIView view, UIView next, nfloat? padding = null) => view.Right().EqualTo(-P(padding)).LeftOf(next);
-        public static FluentLayout ToLeadingOf(this UIView view, UIView next, nfloat? padding = null) => view.Trailing().EqualTo(-P(padding)).LeadingOf(next);
-        public static FluentLayout ToTrailingOf(this UIView view, UIView previous, nfloat? padding = null) => view.Leading().EqualTo(P(padding)).TrailingOf(previous);
+        public static FluentLayout AtTopOf(this UIView view, UIView parentView, double? padding = null) => view.Top().EqualTo(P(padding)).TopOf(parentView);
+        public static FluentLayout AtBottomOf(this UIView view, UIView parentView, double? padding = null) => view.Bottom().EqualTo(-P(padding)).BottomOf(parentView);
+        public static FluentLayout AtLeftOf(this UIView view, UIView parentView, double? padding = null) => view.Left().EqualTo(P(padding)).LeftOf(parentView);
+        public static FluentLayout AtRightOf(this UIView view, UIView parentView, double? padding = null) => view.Right().EqualTo(-P(padding)).RightOf(parentView);
+        public static FluentLayout AtLeadingOf(this UIView view, UIView parentView, double? padding = null) => view.Leading().EqualTo(P(padding)).LeadingOf(parentView);
+        public static FluentLayout AtTrailingOf(this UIView view, UIView parentView, double? padding = null) => view.Trailing().EqualTo(-P(padding)).TrailingOf(parentView);
+        public static FluentLayout Below(this UIView view, UIView previous, double? padding = null) => view.Top().EqualTo(P(padding)).BottomOf(previous);
+        public static FluentLayout Above(this UIView view, UIView next, double? padding = null) => view.Bottom().EqualTo(-P(padding)).TopOf(next);
+        public static FluentLayout ToRightOf(this UIView view, UIView previous, double? padding = null) => view.Left().EqualTo(P(padding)).RightOf(previous);
+        public static FluentLayout ToLeftOf(this UIView view, UIView next, double? padding = null) => view.Right().EqualTo(-P(padding)).LeftOf(next);
+        public static FluentLayout ToLeadingOf(this UIView view, UIView next, double? padding = null) => view.Trailing().EqualTo(-P(padding)).LeadingOf(next);
+        public static FluentLayout ToTrailingOf(this UIView view, UIView previous, double? padding = null) => view.Leading().EqualTo(P(padding)).TrailingOf(previous);
         public static FluentLayout WithSameLeft(this UIView view, UIView other) => view.Left().EqualTo().LeftOf(other);
         public static FluentLayout WithSameRight(this UIView view, UIView other) => view.Right().EqualTo().RightOf(other);
         public static FluentLayout WithSameTop(this UIView view, UIView other) => view.Top().EqualTo().TopOf(other);
@@ -212,7 +212,7 @@ namespace Cirrious.FluentLayouts.Touch
         public static FluentLayout WithSameCenterX(this UIView view, UIView other) => view.CenterX().EqualTo().CenterXOf(other);
         public static FluentLayout WithSameCenterY(this UIView view, UIView other) => view.CenterY().EqualTo().CenterYOf(other);
 
-        public static IEnumerable<FluentLayout> FullSizeOf(this UIView view, UIView parentView, nfloat? padding = null)
+        public static IEnumerable<FluentLayout> FullSizeOf(this UIView view, UIView parentView, double? padding = null)
             => new[] { view.AtTopOf(parentView, padding), view.AtBottomOf(parentView, padding), view.AtLeftOf(parentView, padding), view.AtRightOf(parentView, padding) };
 
         // The same shorthands chained after another layout of the same view.
@@ -222,18 +222,18 @@ namespace Cirrious.FluentLayouts.Touch
             return next;
         }
 
-        public static FluentLayout AtTopOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtTopOf(parentView, padding));
-        public static FluentLayout AtBottomOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtBottomOf(parentView, padding));
-        public static FluentLayout AtLeftOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtLeftOf(parentView, padding));
-        public static FluentLayout AtRightOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtRightOf(parentView, padding));
-        public static FluentLayout AtLeadingOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtLeadingOf(parentView, padding));
-        public static FluentLayout AtTrailingOf(this FluentLayout layout, UIView parentView, nfloat? padding = null) => Chain(layout, layout.View.AtTrailingOf(parentView, padding));
-        public static FluentLayout Below(this FluentLayout layout, UIView previous, nfloat? padding = null) => Chain(layout, layout.View.Below(previous, padding));
-        public static FluentLayout Above(this FluentLayout layout, UIView next, nfloat? padding = null) => Chain(layout, layout.View.Above(next, padding));
-        public static FluentLayout ToRightOf(this FluentLayout layout, UIView previous, nfloat? padding = null) => Chain(layout, layout.View.ToRightOf(previous, padding));
-        public static FluentLayout ToLeftOf(this FluentLayout layout, UIView next, nfloat? padding = null) => Chain(layout, layout.View.ToLeftOf(next, padding));
-        public static FluentLayout ToLeadingOf(this FluentLayout layout, UIView next, nfloat? padding = null) => Chain(layout, layout.View.ToLeadingOf(next, padding));
-        public static FluentLayout ToTrailingOf(this FluentLayout layout, UIView previous, nfloat? padding = null) => Chain(layout, layout.View.ToTrailingOf(previous, padding));
+        public static FluentLayout AtTopOf(this FluentLayout layout, UIView parentView, double? padding = null) => Chain(layout, layout.View.AtTopOf(parentView, padding));
+        public static FluentLayout AtBottomOf(this FluentLayout layout, UIView parentView, double? padding = null) => Chain(layout, layout.View.AtBottomOf(parentView, padding));
+        public static FluentLayout AtLeftOf(this FluentLayout layout, UIView parentView, double? padding = null) => Chain(layout, layout.View.AtLeftOf(parentView, padding));
+        public static FluentLayout AtRightOf(this FluentLayout layout, UIView parentView, double? padding = null) => Chain(layout, layout.View.AtRightOf(parentView, padding));
+        public static FluentLayout AtLeadingOf(this FluentLayout layout, UIView parentView, double? padding = null) => Chain(layout, layout.View.AtLeadingOf(parentView, padding));
+        public static FluentLayout AtTrailingOf(this FluentLayout layout, UIView parentView, double? padding = null) => Chain(layout, layout.View.AtTrailingOf(parentView, padding));
+        public static FluentLayout Below(this FluentLayout layout, UIView previous, double? padding = null) => Chain(layout, layout.View.Below(previous, padding));
+        public static FluentLayout Above(this FluentLayout layout, UIView next, double? padding = null) => Chain(layout, layout.View.Above(next, padding));
+        public static FluentLayout ToRightOf(this FluentLayout layout, UIView previous, double? padding = null) => Chain(layout, layout.View.ToRightOf(previous, padding));
+        public static FluentLayout ToLeftOf(this FluentLayout layout, UIView next, double? padding = null) => Chain(layout, layout.View.ToLeftOf(next, padding));
+        public static FluentLayout ToLeadingOf(this FluentLayout layout, UIView next, double? padding = null) => Chain(layout, layout.View.ToLeadingOf(next, padding));
+        public static FluentLayout ToTrailingOf(this FluentLayout layout, UIView previous, double? padding = null) => Chain(layout, layout.View.ToTrailingOf(previous, padding));
         public static FluentLayout WithSameLeft(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameLeft(other));
         public static FluentLayout WithSameRight(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameRight(other));
         public static FluentLayout WithSameTop(this FluentLayout layout, UIView other) => Chain(layout, layout.View.WithSameTop(other));
@@ -246,10 +246,10 @@ namespace Cirrious.FluentLayouts.Touch
 
     public static class FluentLayoutAnchorExtensions
     {
-        public static FluentLayout AtBottomOfSafeArea(this UIView view, UIView parentView, nfloat? padding = null)
+        public static FluentLayout AtBottomOfSafeArea(this UIView view, UIView parentView, double? padding = null)
             => view.Bottom().EqualTo(-(padding ?? 0)).Of(parentView.SafeAreaLayoutGuide, NSLayoutAttribute.Bottom);
 
-        public static FluentLayout AtTopOfSafeArea(this UIView view, UIView parentView, nfloat? padding = null)
+        public static FluentLayout AtTopOfSafeArea(this UIView view, UIView parentView, double? padding = null)
             => view.Top().EqualTo(padding ?? 0).Of(parentView.SafeAreaLayoutGuide, NSLayoutAttribute.Top);
     }
 }

@@ -220,6 +220,14 @@ namespace Foundation
             get => base[key as NSObject] as TValue;
             set => base[key as NSObject] = value as NSObject;
         }
+
+        public static NSDictionary<TKey, TValue> FromObjectsAndKeys(TValue[] objects, TKey[] keys, nint count)
+        {
+            var dictionary = new NSDictionary<TKey, TValue>();
+            for (var i = 0; i < count && i < objects.Length && i < keys.Length; i++)
+                dictionary.Map[keys[i] as NSObject] = objects[i] as NSObject;
+            return dictionary;
+        }
     }
 
     public class NSMutableDictionary : NSDictionary

@@ -166,7 +166,7 @@ namespace Foundation
             _handle = NativeHandle.Zero;
         }
 
-        public bool Equals(NSObject obj) => ReferenceEquals(this, obj);
+        public bool Equals(NSObject obj) => Equals((object)obj);
 
         public override bool Equals(object obj) => ReferenceEquals(this, obj);
 

@@ -254,7 +254,7 @@ namespace UIKit
                 _constraints.Add(constraint);
         }
 
-        public virtual void AddConstraints(NSLayoutConstraint[] constraints)
+        public virtual void AddConstraints(params NSLayoutConstraint[] constraints)
         {
             foreach (var constraint in constraints)
                 AddConstraint(constraint);
@@ -262,7 +262,7 @@ namespace UIKit
 
         public virtual void RemoveConstraint(NSLayoutConstraint constraint) => _constraints.Remove(constraint);
 
-        public virtual void RemoveConstraints(NSLayoutConstraint[] constraints)
+        public virtual void RemoveConstraints(params NSLayoutConstraint[] constraints)
         {
             foreach (var constraint in constraints)
                 _constraints.Remove(constraint);
