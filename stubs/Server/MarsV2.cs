@@ -67,7 +67,7 @@ namespace LantaVo.Stubs.Server
             var mobile = Store.Get(p, "Mobile");
             var passport = t.Passport;
             var language = Store.Get(p, "PreferredLanguage");
-            var documentChecks = t.Verifications.Where(v => Store.Str(v, "VerificationName") == MrzScanDataMatch).Select(v => (JsonNode)Store.Num(v, "Id")).ToArray();
+            var documentChecks = t.Verifications.Where(v => Store.Str(v, "VerificationName") == MrzScanDataMatch).Select(v => v["Id"].DeepClone()).ToArray();
             return new JsonObject
             {
                 ["AzureId"] = t.AzureId,
@@ -108,7 +108,7 @@ namespace LantaVo.Stubs.Server
                     ["verificationIds"] = new JsonArray(documentChecks),
                     ["images"] = Store.Get(passport, "images")?.DeepClone()
                 },
-                ["VerificationIds"] = new JsonArray(t.Verifications.Select(v => (JsonNode)Store.Num(v, "Id")).ToArray()),
+                ["VerificationIds"] = new JsonArray(t.Verifications.Select(v => v["Id"].DeepClone()).ToArray()),
                 ["Verifications"] = new JsonArray(t.Verifications.Select(v => v.DeepClone()).ToArray()),
                 ["AutoCaptureDocument"] = Store.Bool(p, "AutoCaptureDocument"),
                 ["gbMarketingOptIn"] = Store.Get(p, "GbMarketingOptIn")?.DeepClone(),
@@ -725,6 +725,8 @@ namespace LantaVo.Stubs.Server
                     var forms = docIds.Select(Store.Form).ToList();
                     if (forms.Count == 0 || forms.Any(f => f == null))
                         return Results.Ok(new { responseCode = 2, responseDescription = "Unknown tax-free form." });
+                    if (forms.Any(f => Store.Str(f, "status") is "COMPLETED" or "VOIDED" or "EXPIRED" or "REJECTED_BY_CUSTOMS"))
+                        return Results.Ok(new { responseCode = 3, responseDescription = "A tax-free form is closed." });
                     var target = WalletTarget("Alipay", loginId);
                     foreach (var id in docIds) FormTargets[id] = target.Ncid;
                     return Results.Ok(new { alipayReferenceId = $"{target.Ncid}-{Store.Str(body, "outOrderNo")}", responseCode = 0, responseDescription = "OK" });

@@ -11,6 +11,7 @@ namespace LantaVo.Portable.Common
         DDM,
         Jarltech,
         PAX,
-        VeriFone
+        VeriFone,
+        Stripe
     }
 }

@@ -8,6 +8,12 @@ namespace LantaVo.Portable.Common
         FingerprintAuthenticationRequired,
         PasswordReseted,
         WhereToFindDocId,
-        AddedOtherPurchases
+        AddedOtherPurchases,
+        None,
+        RepeatPasswordReset,
+        ShouldForwardToBanks,
+        // The iOS screens' names for the two dialogs above.
+        WhereToFindDocID = WhereToFindDocId,
+        PasswordRecovered = PasswordReseted
     }
 }

@@ -26,6 +26,14 @@ namespace LantaVo.Portable.Common
         public RelayCommand ScanDocumentCommand { get; private set; }
         public RelayCommand OpenPermissionsSettingsCommand { get; private set; }
 
+        /// <summary>
+        /// For screens that are built without location services: GeolocationService stays null.
+        /// </summary>
+        protected LocationViewModel(INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService)
+            : base(navigationService, trackingService, resourceService)
+        {
+        }
+
         protected LocationViewModel(INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService, IDialogService dialogService,
             IGeolocationService geolocationService, IPlatformService platformService) : base(navigationService, trackingService, resourceService, dialogService)
         {
@@ -37,6 +45,8 @@ namespace LantaVo.Portable.Common
         /// Asks for location permission (modal window)
         /// </summary>
         /// <param name="showSettings">If Location Permission is Denied: if true show settings page, else continue</param>
+        public void RequestLocationPermission(bool handleCheckPermissionAlert) => RequestLocationPermission(showSettings: handleCheckPermissionAlert);
+
         public async void RequestLocationPermission(bool showSettings = false, bool withBackgroundLocation = true)
         {
             try

@@ -250,6 +250,11 @@ namespace LantaVo.Portable.Common
         protected Services.Login.ILoginService LoginService { get; }
 
         public RelayCommand ScanPassportCommand { get; private set; }
+
+        /// <summary>
+        /// Scans an identity document; a screen may set its own scan in its place.
+        /// </summary>
+        public RelayCommand ScanDocumentCommand { get; protected set; }
         public RelayCommand OpenPermissionsSettingsCommand { get; private set; }
 
         protected ScanViewModel(INavigationService navigationService,
@@ -273,6 +278,7 @@ namespace LantaVo.Portable.Common
             GenderMapping = genderMapping;
 
             ScanPassportCommand = new RelayCommand(OnScanPassport);
+            ScanDocumentCommand = new RelayCommand(OnScanDocument);
             OpenPermissionsSettingsCommand = new RelayCommand(OpenPermissionsSettings);
         }
 
@@ -511,6 +517,11 @@ namespace LantaVo.Portable.Common
             PassportExpiryDate = null;
             Gender = null;
             SelectedCountryOfIssue = null;
+        }
+
+        private void OnScanDocument()
+        {
+            _scannerService.ScanDocument(OnScanStarted, OnDocumentScanSuccessful, OnScanError, OnScanCanceled);
         }
 
         private void OnScanPassport()

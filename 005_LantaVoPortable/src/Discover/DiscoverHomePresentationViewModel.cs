@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
+using LantaVo.Portable.Api.Magnolia;
 using LantaVo.Portable.Common;
+using LantaVo.Portable.Merchants;
+using LantaVo.Portable.Models.Dto;
+using LantaVo.Portable.Storage;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Onboarding;
@@ -15,7 +20,7 @@ namespace LantaVo.Portable.Discover
     /// View model for the discover home screen: traveller info, a shuffled set of top cities and
     /// shortcuts to search, refund and destination screens.
     /// </summary>
-    public class DiscoverHomePresentationViewModel : ViewModelBase
+    public class DiscoverHomePresentationViewModel : LocationViewModel
     {
         /// <summary>
         /// Must match the number of DiscoverHomeLabelTopCity resources, which are numbered from 1
@@ -26,8 +31,12 @@ namespace LantaVo.Portable.Discover
         private readonly ITravellerCache _travellerCache;
         private readonly IDeeplinkService _deeplinkService;
 
+        private readonly ILocalCache _localCache;
+        private readonly IMagnoliaApiClient _magnoliaApiClient;
+
         private Traveller _currentTraveller;
         private IList<string> _topCities;
+        private IEnumerable<CarouselCardItem> _topDestinations;
 
         protected override string PageName
         {
@@ -62,6 +71,42 @@ namespace LantaVo.Portable.Discover
             }
         }
 
+        /// <summary>
+        /// The city the device is in, or null while it is not known.
+        /// </summary>
+        public City CurrentCity => GeolocationService?.GeoCity;
+
+        /// <summary>
+        /// Refunding in the app is offered in the countries the app settings list for mobile
+        /// validation.
+        /// </summary>
+        public bool IsMobileValidationEnabled
+            => CurrentCity?.CountryCodeTwoLetter is { } countryCode
+               && _localCache?.AppSettings?.MobileValidation?.ActiveCountries?.Contains(countryCode, StringComparer.OrdinalIgnoreCase) == true;
+
+        /// <summary>
+        /// The home cards of the app settings for the current country: a card without active
+        /// countries shows everywhere.
+        /// </summary>
+        public IEnumerable<HomeCard> ValidHomeCards
+            => _localCache?.AppSettings?.HomeCards?.Where(card => string.IsNullOrWhiteSpace(card.ActiveCountries)
+                || (CurrentCity?.CountryCodeTwoLetter is { } countryCode
+                    && card.ActiveCountries.Split(',').Any(c => c.Trim().Equals(countryCode, StringComparison.OrdinalIgnoreCase))))
+               ?? Enumerable.Empty<HomeCard>();
+
+        public IEnumerable<CarouselCardItem> TopDestinations
+        {
+            get { return _topDestinations; }
+            set
+            {
+                _topDestinations = value;
+                RaisePropertyChanged(nameof(TopDestinations));
+            }
+        }
+
+        public RelayCommand<HomeCard> ShowHomeCardCommand { get; private set; }
+        public RelayCommand ShowMobileValidationCommand { get; private set; }
+
         public RelayCommand ShowCitySearchCommand { get; private set; }
         public RelayCommand ShowDestinationInfoCommand { get; private set; }
         public RelayCommand ShowCustomsAndRefundsCommand { get; private set; }
@@ -83,6 +128,34 @@ namespace LantaVo.Portable.Discover
             ShowCustomsAndRefundsCommand = new RelayCommand(ShowCustomsAndRefunds);
             ShowRefundCalculatorCommand = new RelayCommand(ShowRefundCalculator);
             DeeplinkNavigationCommand = new RelayCommand(OnDeeplinkNavigation);
+            ShowHomeCardCommand = new RelayCommand<HomeCard>(ShowHomeCard);
+            ShowMobileValidationCommand = new RelayCommand(ShowMobileValidation);
+        }
+
+        public DiscoverHomePresentationViewModel(INavigationService navigationService,
+                                                    ITrackingService trackingService,
+                                                    IResourceService resourceService,
+                                                    ITravellerCache travellerCache,
+                                                    IDeeplinkService deeplinkService,
+                                                    IDialogService dialogService,
+                                                    IGeolocationService geolocationService,
+                                                    IPlatformService platformService,
+                                                    ILocalCache localCache,
+                                                    IMagnoliaApiClient magnoliaApiClient)
+            : base(navigationService, trackingService, resourceService, dialogService, geolocationService, platformService)
+        {
+            _travellerCache = travellerCache;
+            _deeplinkService = deeplinkService;
+            _localCache = localCache;
+            _magnoliaApiClient = magnoliaApiClient;
+
+            ShowCitySearchCommand = new RelayCommand(ShowCitySearch);
+            ShowDestinationInfoCommand = new RelayCommand(ShowDestinationInfo);
+            ShowCustomsAndRefundsCommand = new RelayCommand(ShowCustomsAndRefunds);
+            ShowRefundCalculatorCommand = new RelayCommand(ShowRefundCalculator);
+            DeeplinkNavigationCommand = new RelayCommand(OnDeeplinkNavigation);
+            ShowHomeCardCommand = new RelayCommand<HomeCard>(ShowHomeCard);
+            ShowMobileValidationCommand = new RelayCommand(ShowMobileValidation);
         }
 
         protected override void OnInit()
@@ -91,6 +164,33 @@ namespace LantaVo.Portable.Discover
 
             CurrentTraveller = _travellerCache.Retrieve();
             InitTopCities();
+            if (_magnoliaApiClient != null)
+            {
+                DoWorkAsync(LoadTopDestinationsAsync).Forget();
+            }
+        }
+
+        /// <summary>
+        /// Each top destination becomes a carousel card that opens the destination info.
+        /// </summary>
+        private async Task LoadTopDestinationsAsync()
+        {
+            var destinations = await _magnoliaApiClient.GetTopDestinations(ResourceService.CurrentLanguageCode);
+            TopDestinations = destinations?.Select(destination => new CarouselCardItem(
+                destination.Image,
+                destination.Title,
+                string.Join(" | ", new[] { destination.Vat, destination.MinimalPurchaseAmount }.Where(part => !string.IsNullOrWhiteSpace(part))),
+                () => NavigationService.Navigate(NavigationTargets.MoreDestinationInfo, destination.CountryKey))).ToList();
+        }
+
+        private void ShowHomeCard(HomeCard homeCard)
+        {
+            NavigationService.Navigate(AppPages.HomeCardInfo, homeCard);
+        }
+
+        private void ShowMobileValidation()
+        {
+            NavigationService.Navigate(AppPages.RefundValidationValidationInfo);
         }
 
         private void ShowRefundCalculator()

@@ -44,6 +44,18 @@ namespace LantaVo.Portable.Discover
         }
 
 
+        /// <summary>
+        /// The short names of the seven days, Monday to Sunday, in the current UI language.
+        /// </summary>
+        public string[] Days
+        {
+            get
+            {
+                var names = System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat.AbbreviatedDayNames;
+                return names.Skip(1).Concat(names.Take(1)).ToArray();
+            }
+        }
+
         public RelayCommand ViewOnMapCommand { get; private set; }
         public RelayCommand ContactMerchantCommand { get; private set; }
         public RelayCommand ShowDestinationInfoCommand { get; private set; }

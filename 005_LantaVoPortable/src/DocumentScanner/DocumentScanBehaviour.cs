@@ -6,6 +6,9 @@ namespace LantaVo.Portable.DocumentScanner
     public enum DocumentScanBehaviour
     {
         Default,
-        Custom
+        Custom,
+        ScanOrChooseImage,
+        SelectFromGalleryOnly,
+        AlwaysUpload
     }
 }

@@ -7,6 +7,12 @@ namespace LantaVo.Portable.DocumentScanner
     {
         ProofOfResidence,
         Document,
-        Selfie
+        Selfie,
+        Passport,
+        FrontOfCard,
+        BackOfCard,
+        Invoice,
+        VerificationDocuments,
+        NotSet
     }
 }

@@ -9,6 +9,9 @@ using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Merchants;
 using LantaVo.Portable.Onboarding;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Services;
+using ITravellerRepository = LantaVo.Portable.Services.Travellers.ITravellerRepository;
+using LantaVo.Portable.Services.Validators;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Utilities;
@@ -53,6 +56,38 @@ namespace LantaVo.Portable.Home
             get { return !_loginService.UserIsLoggedIn; }
         }
 
+        /// <summary>
+        /// Whether the refund calculator is offered on the discover screen.
+        /// </summary>
+        public static bool RefundCalculatorEnabled { get; set; } = true;
+
+        /// <summary>
+        /// The invoice candidates the traveller's validation depends on; screens listen to its
+        /// changes.
+        /// </summary>
+        public readonly ITaxFreeFormRepository _taxFreeFormRepository;
+        private readonly ITravellerValidator _travellerValidator;
+        private readonly ITravellerRepository _travellerRepository;
+
+        /// <summary>
+        /// Raised when the traveller's data have been validated after the invoice candidates were
+        /// fetched.
+        /// </summary>
+        public event Action ValidationEvent;
+
+        public bool IsUserGuest => IsNotLoggedIn;
+
+        /// <summary>
+        /// Only a signed-in traveller with stored details is validated.
+        /// </summary>
+        public bool ShouldValidateTraveller() => !IsUserGuest && _travellerValidator != null && _travellerRepository?.Load() != null;
+
+        public bool IsTravellerValid()
+        {
+            var traveller = _travellerRepository?.Load();
+            return traveller == null || _travellerValidator == null || _travellerValidator.Validate(traveller).IsValid;
+        }
+
         public RelayCommand LogoutCommand { get; private set; }
         public RelayCommand DeeplinkNavigationCommand { get; private set; }
 
@@ -88,9 +123,58 @@ namespace LantaVo.Portable.Home
             DeeplinkNavigationCommand = new RelayCommand(OnDeeplinkNavigation);
         }
 
+        public HomePresentationViewModel(
+            INavigationService navigationService,
+            ITrackingService trackingService,
+            IResourceService resourceService,
+            IDialogService dialogService,
+            ILoginService loginService,
+            IGeoLocationService geoLocationService,
+            IOnlineResourceRepository onlineResourceRepository,
+            IOnlineResourceService onlineResourceService,
+            IPreferencesService preferencesService,
+            IDeeplinkService deeplinkService,
+            IGeoFenceManagerService geoFenceManagerService,
+            ITaxFreeFormRepository taxFreeFormRepository,
+            ITravellerValidator travellerValidator,
+            ITravellerRepository travellerRepository)
+            : this(navigationService, trackingService, resourceService, dialogService, loginService, geoLocationService,
+                onlineResourceRepository, onlineResourceService, preferencesService, deeplinkService, geoFenceManagerService)
+        {
+            _taxFreeFormRepository = taxFreeFormRepository;
+            _travellerValidator = travellerValidator;
+            _travellerRepository = travellerRepository;
+        }
+
+        /// <summary>
+        /// Fetches the invoice candidates the validation depends on, then tells the screens that
+        /// the traveller can be validated.
+        /// </summary>
+        private async void ValidateTravellerAsync()
+        {
+            try
+            {
+                if (_taxFreeFormRepository != null)
+                {
+                    await _taxFreeFormRepository.FetchCandidatesIfNeeded();
+                }
+
+                ValidationEvent?.Invoke();
+            }
+            catch (Exception ex)
+            {
+                TrackingService.TrackException(ex.Message, false, ex);
+            }
+        }
+
         protected override async void OnInit()
         {
             base.OnInit();
+
+            if (ShouldValidateTraveller())
+            {
+                ValidateTravellerAsync();
+            }
 
             // The order matters: the membership card comes first after registration, then tracking
             // starts if the OS already allows it, and only a user who was never asked sees the

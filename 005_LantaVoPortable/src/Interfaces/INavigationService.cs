@@ -4,6 +4,12 @@ namespace LantaVo.Portable.Interfaces
 	{
 	    string CurrentScreenName { get; }
 
+	    /// <summary>
+	    /// The object a screen leaves for the next one to call back (e.g. the screen to return to);
+	    /// a service that keeps none gives null.
+	    /// </summary>
+	    object CallbackObjectInstance { get => null; set { } }
+
 		void GoBack();
 
 		/// <summary>

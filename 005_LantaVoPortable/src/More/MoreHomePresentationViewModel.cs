@@ -2,6 +2,7 @@ using LantaVo.Portable.Common;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Models.More;
+using LantaVo.Portable.Onboarding;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
@@ -17,12 +18,32 @@ namespace LantaVo.Portable.More
         #region Private Members
 
         private readonly IPlatformService _platformServices;
+        private readonly ITravellerCache _travellerCache;
+        private Traveller _currentTraveller;
 
         #endregion        
 
         #region Properties
 
         protected override string PageName => TrackingStatics.ScreenName_More;
+
+        /// <summary>
+        /// The signed-in traveller, or null for a guest; the menu is built again when it changes.
+        /// </summary>
+        public Traveller CurrentTraveller
+        {
+            get { return _currentTraveller; }
+            set
+            {
+                _currentTraveller = value;
+                RaisePropertyChanged(nameof(CurrentTraveller));
+            }
+        }
+
+        /// <summary>
+        /// The version line at the foot of the menu, e.g. "Version 2.4.1".
+        /// </summary>
+        public string CurrentAppEnvironmentAndVersion => $"Version {_platformServices.GetAppCurrentVersion()}";
 
         #region Commands
         public RelayCommand ShowLantaVoProcessInfoCommand { get; private set; }
@@ -36,6 +57,7 @@ namespace LantaVo.Portable.More
         public RelayCommand ShowContacUsCommand { get; private set; }
         public RelayCommand<string> ShowInviteFriendsDialogCommand { get; private set; }
         public RelayCommand ShowWeChatCommand { get; private set; }
+        public RelayCommand ShowOpenSocialCommand => ShowWeChatCommand;
         public RelayCommand ShowRateThisAppCommand { get; private set; }
         #endregion
 
@@ -90,6 +112,21 @@ namespace LantaVo.Portable.More
             ShowInviteFriendsDialogCommand = new RelayCommand<string>(InviteFriends);
             ShowWeChatCommand = new RelayCommand(OpenSocialLink);
             ShowRateThisAppCommand = new RelayCommand(OpenStoreRatingRequest);
+        }
+
+        public MoreHomePresentationViewModel(IPlatformService platformServices, INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService, ITravellerCache travellerCache)
+            : this(platformServices, navigationService, trackingService, resourceService)
+        {
+            _travellerCache = travellerCache;
+        }
+
+        protected override void OnInit()
+        {
+            base.OnInit();
+            if (_travellerCache != null)
+            {
+                CurrentTraveller = _travellerCache.Retrieve();
+            }
         }
         #endregion
 

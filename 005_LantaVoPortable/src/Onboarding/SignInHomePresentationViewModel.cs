@@ -24,12 +24,19 @@ namespace LantaVo.Portable.Onboarding
         public RelayCommand GoToLoginScreenCommand { get; private set; }
         public RelayCommand ContinueAsGuestCommand { get; private set; }
         public RelayCommand AutoLoginCommand { get; private set; }
+        public RelayCommand GoToSignUpCommand => CreateAccountCommand;
+        public RelayCommand GoToSignInCommand => GoToLoginScreenCommand;
 
 
 
         protected override string PageName => TrackingStatics.ScreenName_SignInHome;
 
         public bool TouchIdEnabledPreferenceSetting => _preferencesService.GetBool(SettingsKeys.GeneralSettings_TouchIdEnabled_Bool);
+
+        /// <summary>
+        /// Signing in by Touch ID is offered when it is switched on and credentials are stored.
+        /// </summary>
+        public bool IsAutoLoginEnabled => TouchIdEnabledPreferenceSetting && _credentialsService.HasCredentials();
 
         public SignInHomePresentationViewModel(INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService,  IPreferencesService preferencesService, ICredentialsService credentialsService, ILoginService loginService, IDialogService dialogService)
             : base(navigationService, trackingService, resourceService)

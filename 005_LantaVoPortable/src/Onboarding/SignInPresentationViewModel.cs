@@ -102,6 +102,8 @@ namespace LantaVo.Portable.Onboarding
         public RelayCommand RedirectToHomeScreenCommand { get; private set; }
 
 
+        public bool IsGuest => !_loginService.UserIsLoggedIn;
+
         public SignInPresentationViewModel(INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService, IDialogService dialogService, ILoginService loginService, IPreferencesService preferencesService)
             : base(navigationService, trackingService, resourceService)
         {

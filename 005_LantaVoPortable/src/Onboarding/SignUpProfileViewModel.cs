@@ -34,6 +34,11 @@ namespace LantaVo.Portable.Onboarding
         public RelayCommand ShowTermsAndConditionsCommand { get; private set; }
         public RelayCommand ShowPrivacyPolicyCommand { get; private set; }
 
+        /// <summary>
+        /// Loads the country lists the form needs when they are not there yet.
+        /// </summary>
+        public RelayCommand ValidateResourcesLoadedCommand { get; private set; }
+
         public bool IsMarketingEnabled => false; //Feature currently disabled
 
         public SignUpProfileViewModel(INavigationService navigationService, ITrackingService trackingService,
@@ -49,6 +54,7 @@ namespace LantaVo.Portable.Onboarding
             SignUpCommand = new RelayCommand(this, OnSignUp);
             ShowTermsAndConditionsCommand = new RelayCommand(this, ShowTermsAndConditions);
             ShowPrivacyPolicyCommand = new RelayCommand(this, ShowPrivacyPolicy);
+            ValidateResourcesLoadedCommand = new RelayCommand(this, () => DoWorkAsync(InitialiseData, null, true).Forget());
         }
 
         protected override void OnInit()

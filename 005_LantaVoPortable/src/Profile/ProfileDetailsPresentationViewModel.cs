@@ -96,21 +96,6 @@ namespace LantaVo.Portable.Profile
 			private set { _currentTraveller = value; }
 		}
 
-		/// <summary>
-		/// Each ErrorFieldAndMessage property holds the server error for one field, or null when
-		/// that field has no error. ResetValidationProperties nulls them all before each save.
-		/// </summary>
-		ErrorFieldAndMessage _passportExpiryDateValidationProperty;
-		public ErrorFieldAndMessage PassportExpiryDateValidationProperty
-		{
-			get { return _passportExpiryDateValidationProperty; }
-			set
-			{
-				_passportExpiryDateValidationProperty = value;
-				RaisePropertyChanged(nameof(PassportExpiryDateValidationProperty));
-			}
-		}
-
 		ErrorFieldAndMessage _streetValidationProperty;
 		public ErrorFieldAndMessage StreetValidationProperty
 		{
@@ -141,17 +126,6 @@ namespace LantaVo.Portable.Profile
 			{
 				_townValidationProperty = value;
 				RaisePropertyChanged(nameof(TownValidationProperty));
-			}
-		}
-
-		ErrorFieldAndMessage _genderValidationProperty;
-		public ErrorFieldAndMessage GenderValidationProperty
-		{
-			get { return _genderValidationProperty; }
-			set
-			{
-				_genderValidationProperty = value;
-				RaisePropertyChanged(nameof(GenderValidationProperty));
 			}
 		}
 

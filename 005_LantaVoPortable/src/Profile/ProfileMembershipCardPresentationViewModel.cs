@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading.Tasks;
 using LantaVo.Portable.Onboarding;
 using LantaVo.Portable.Legacy;
@@ -27,6 +28,8 @@ namespace LantaVo.Portable.Profile
         readonly IBarcodeGenerator _barcodeGenerator;
 
 		readonly IOnlineResourceService _onlineResourceService;
+
+		readonly LantaVo.Portable.Services.IMarsService _marsService;
 
 		Dictionary<string, string> _countriesOfIssue;
 		Dictionary<string, string> _countriesOfResidence;
@@ -114,6 +117,53 @@ namespace LantaVo.Portable.Profile
 			}
 		}
 
+		/// <summary>
+		/// The passport number under the name the card view reads.
+		/// </summary>
+		public string DocumentNumber => PassportNumber;
+
+		string _barcodeStringValue;
+		/// <summary>
+		/// The loyalty card id the barcode encodes; null or empty shows no barcode.
+		/// </summary>
+		public string BarcodeStringValue
+		{
+			get { return _barcodeStringValue; }
+			private set
+			{
+				_barcodeStringValue = value;
+				RaisePropertyChanged(nameof(BarcodeStringValue));
+			}
+		}
+
+		Stream _pass;
+		/// <summary>
+		/// The membership card as a wallet pass (.pkpass), or null until it has been downloaded.
+		/// </summary>
+		public Stream Pass
+		{
+			get { return _pass; }
+			private set
+			{
+				_pass = value;
+				RaisePropertyChanged(nameof(Pass));
+			}
+		}
+
+		bool _shouldReload;
+		/// <summary>
+		/// Set once the traveller's details have been read again, so the card is drawn anew.
+		/// </summary>
+		public bool ShouldReload
+		{
+			get { return _shouldReload; }
+			private set
+			{
+				_shouldReload = value;
+				RaisePropertyChanged(nameof(ShouldReload));
+			}
+		}
+
         byte[] _barcodeImageBytyeArray;
         public byte[] BarcodeImageByteArray
         {
@@ -136,6 +186,12 @@ namespace LantaVo.Portable.Profile
 			_onlineResourceService = onlineResourceService;
 		}
 
+		public ProfileMembershipCardPresentationViewModel(ITravellerCache travellerCache, IBarcodeGenerator barcodeGenerator, INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService, ITravellerService travellerService, IAppleWalletService appleWalletService, IOnlineResourceService onlineResourceService, LantaVo.Portable.Services.IMarsService marsService)
+			: this(travellerCache, barcodeGenerator, navigationService, trackingService, resourceService, travellerService, appleWalletService, onlineResourceService)
+		{
+			_marsService = marsService;
+		}
+
         protected override async void OnInit()
         {
 			await InitAsync();
@@ -149,6 +205,17 @@ namespace LantaVo.Portable.Profile
 			_countriesOfIssue = await _onlineResourceService.GetCountriesOfIssue();
 			_countriesOfResidence = await _onlineResourceService.GetCountriesOfResidence();
 			RefreshTraveller();
+			if (_marsService != null)
+			{
+				try
+				{
+					Pass = await _marsService.GetProfilePkPass();
+				}
+				catch (Exception ex)
+				{
+					_trackingService.TrackException(ex.Message, false, ex);
+				}
+			}
 		}
 
 		private void RefreshTraveller()
@@ -165,6 +232,8 @@ namespace LantaVo.Portable.Profile
 				CountryOfIssueCode = _countriesOfIssue.TryGetKeyOrDefault(traveller.CountryOfIssueCode == "D" ? "DEU" : traveller.CountryOfIssueCode, traveller.CountryOfIssueCode == "D" ? "DEU" : traveller.CountryOfIssueCode);
 				CountryOfResidenceCode = _countriesOfResidence.TryGetKeyOrDefault(traveller.CountryOfResidenceCode, traveller.CountryOfResidenceCode);
 				BarcodeImageByteArray = _barcodeGenerator.Generate(traveller.LoyaltyCardId, _barcodeWidth, _barcodeHeight);
+				BarcodeStringValue = traveller.LoyaltyCardId;
+				ShouldReload = true;
 			}
 		}
 

@@ -232,6 +232,43 @@ namespace LantaVo.Portable.Profile
             }
         }
 
+		/// <summary>
+		/// Each ErrorFieldAndMessage property holds the server error for one field, or null when
+		/// that field has no error. ResetValidationProperties nulls them all before each save.
+		/// </summary>
+		ErrorFieldAndMessage _passportExpiryDateValidationProperty;
+		public ErrorFieldAndMessage PassportExpiryDateValidationProperty
+		{
+			get { return _passportExpiryDateValidationProperty; }
+			set
+			{
+				_passportExpiryDateValidationProperty = value;
+				RaisePropertyChanged(nameof(PassportExpiryDateValidationProperty));
+			}
+		}
+
+		ErrorFieldAndMessage _genderValidationProperty;
+		public ErrorFieldAndMessage GenderValidationProperty
+		{
+			get { return _genderValidationProperty; }
+			set
+			{
+				_genderValidationProperty = value;
+				RaisePropertyChanged(nameof(GenderValidationProperty));
+			}
+		}
+
+		ErrorFieldAndMessage _dateOfBirthValidationProperty;
+		public ErrorFieldAndMessage DateOfBirthValidationProperty
+		{
+			get { return _dateOfBirthValidationProperty; }
+			set
+			{
+				_dateOfBirthValidationProperty = value;
+				RaisePropertyChanged(nameof(DateOfBirthValidationProperty));
+			}
+		}
+
         /// <summary>
         /// The traveller service is kept here; all other services go to ScanViewModel unchanged.
         /// </summary>

@@ -7,6 +7,7 @@ using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.RefundTracker.Services;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Services.Invoice;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Utilities;
@@ -21,6 +22,7 @@ namespace LantaVo.Portable.RefundTracker
 	{
 		#region Services
 		private readonly ILocalCache _localCache;
+		private readonly LantaVo.Portable.Services.IMarsService _marsV2Service;
 		#endregion
 
 		#region Constructor
@@ -34,6 +36,13 @@ namespace LantaVo.Portable.RefundTracker
 			ShowLantaVoProcessInfoCommand = new RelayCommand(ShowLantaVoProcessInfo);
 			ShowContacUsCommand = new RelayCommand(ShowContactUs);
 			ShowFaqCommand = new RelayCommand(ShowFaq);
+			ShowRequestedTffInvoiceDetailsCommand = new RelayCommand<RequestedTffInvoice>(ShowRequestedTffInvoiceDetails);
+		}
+
+		public RefundTrackerDetailsPresentationViewModel(INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService, IDialogService dialogService, ILocalCache localCache, IMarsService marsService, LantaVo.Portable.Services.IMarsService marsV2Service)
+			: this(navigationService, trackingService, resourceService, dialogService, localCache, marsService)
+		{
+			_marsV2Service = marsV2Service;
 		}
 		#endregion
 
@@ -83,7 +92,75 @@ namespace LantaVo.Portable.RefundTracker
 		public RelayCommand ShowLantaVoProcessInfoCommand { get; private set; }
 		public RelayCommand ShowContacUsCommand { get; private set; }
 		public RelayCommand ShowFaqCommand { get; private set; }
+		public RelayCommand<RequestedTffInvoice> ShowRequestedTffInvoiceDetailsCommand { get; private set; }
+
+		/// <summary>
+		/// Set by the screen: shows the tax-free form, or adds the refund's pass to the wallet.
+		/// Buttons of the screen invoke them.
+		/// </summary>
+		public Action PresentTaxFree { get; set; }
+		public Action PresentRefundPkPass { get; set; }
 		#endregion
+
+		/// <summary>
+		/// Downloads the current refund's wallet pass; null when it could not be had (the error
+		/// has been shown).
+		/// </summary>
+		public async Task<Stream> DownloadRefundPassFileAsync()
+		{
+			if (CurrentRefundDocument == null)
+			{
+				return null;
+			}
+
+			RefundPassFile = null;
+			await GetRefundPassFileAsync();
+			return RefundPassFile;
+		}
+
+		/// <summary>
+		/// The current refund's tax-free form as a PDF; null when it could not be had.
+		/// </summary>
+		public Task<Stream> DownloadTFF()
+			=> DownloadDocumentAsync((docId, amount) => _marsV2Service.DownloadTFFAsync(docId, amount));
+
+		/// <summary>
+		/// The current refund's invoice as a PDF; null when it could not be had.
+		/// </summary>
+		public Task<Stream> DownloadInvoice()
+			=> DownloadDocumentAsync((docId, amount) => _marsV2Service.DownloadInvoiceAsync(docId, amount));
+
+		private async Task<Stream> DownloadDocumentAsync(Func<string, decimal, Task<Stream>> download)
+		{
+			if (CurrentRefundDocument == null || _marsV2Service == null)
+			{
+				return null;
+			}
+
+			Stream document = null;
+			await DoWorkAsync(async () =>
+			{
+				try
+				{
+					document = await download(CurrentRefundDocument.DocId, CurrentRefundDocument.PurchaseAmount);
+				}
+				catch (Exception exc)
+				{
+					TrackingService.TrackException(exc.Message, false, exc);
+					await DialogService.ShowErrorAsync(
+						ResourceService.GetString("CommonErrorNetworkError"),
+						ResourceService.GetString("CommonErrorTitle"),
+						ResourceService.GetString("CommonLabelOk"),
+						null);
+				}
+			});
+			return document;
+		}
+
+		private void ShowRequestedTffInvoiceDetails(RequestedTffInvoice invoice)
+		{
+			NavigationService.Navigate(AppPages.RequestedTffInvoiceDetails, invoice);
+		}
 
 		#region public functions
 		protected override void OnInit()

@@ -69,7 +69,6 @@ namespace LantaVo.Portable.RefundValidation
         public RelayCommand ShowMapCommand { get; }
         public RelayCommand ShowNoCustomDesksErrorCommand { get; }
         public RelayCommand ShowPassportReaderCommand { get; }
-        public RelayCommand ScanDocumentCommand { get; }
         public AsyncRelayCommand ProcessPassportScanCommand { get; }
         public AsyncRelayCommand ProcessFacialRecognitionCommand { get; }
         public RelayCommand ShowTermsAndConditionsCommand { get; }

@@ -1,6 +1,4 @@
-using LantaVo.Portable.Models.RefundValidation;
-
-namespace LantaVo.Portable.RefundValidation
+namespace LantaVo.Portable.Models.RefundValidation
 {
     /// <summary>
     /// What the screens of one self validation share: the traveller's transactions, the one being edited and the refund

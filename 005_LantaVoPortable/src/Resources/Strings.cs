@@ -9,7 +9,7 @@ namespace LantaVo.Portable.Resources
     /// its text. Members are public const, so every assembly that references them copies the
     /// literal in at compile time and sees a changed value only after it is rebuilt.
     /// </summary>
-    public static class Strings
+    public abstract class Strings
     {
         public const string AppStoreErrorNotPossibleToShow = "AppStoreErrorNotPossibleToShow";
 
@@ -930,6 +930,24 @@ namespace LantaVo.Portable.Resources
         public const string WhereToFindDocIdDialogLabelTitle = "WhereToFindDocIdDialogLabelTitle";
 
         public const string InvalidRefundBands = "InvalidRefundBands";
+
+        public const string CommonButtonBack = "CommonButtonBack";
+
+        public const string MarketingNotificationsDescriptionLabelText = "MarketingNotificationsDescriptionLabelText";
+
+        public const string MarketingNotificationsLabelText = "MarketingNotificationsLabelText";
+
+        public const string NotificationSettingsPageTitle = "NotificationSettingsPageTitle";
+
+        public const string ProfileDeleteAccount = "ProfileDeleteAccount";
+
+        public const string ProfileDeleteConfirmMessage = "ProfileDeleteConfirmMessage";
+
+        public const string ProfileDeleteKeepMessage = "ProfileDeleteKeepMessage";
+
+        public const string ProfileDeleteSadMessage = "ProfileDeleteSadMessage";
+
+        public const string ProfileDeleteWarningMessage = "ProfileDeleteWarningMessage";
 
     }
 }

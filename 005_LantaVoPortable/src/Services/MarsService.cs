@@ -217,8 +217,7 @@ namespace LantaVo.Portable.Services
 
         /// <summary>
         /// Compares the given list with the kept one, in order, by id, status, status text and refund; a missing list
-        /// on either side counts as unchanged. With a tpid, only the transactions on that traveller's travel document
-        /// are compared.
+        /// on either side counts as unchanged.
         /// </summary>
         public Task<bool> IsDataModified(IEnumerable<TransactionInfo> newData, long? tpid = null)
         {
@@ -495,7 +494,7 @@ namespace LantaVo.Portable.Services
         #region Invoice candidates and tax-free form requests
 
         /// <summary>
-        /// Makes an invoice candidate of an uploaded invoice image; the country is the one the traveller chose for it.
+        /// Makes an invoice candidate of an uploaded invoice image for the traveller; the call names no country.
         /// </summary>
         public async Task<InvoiceReference> CreateInvoiceCandidateAsync(DocumentId documentId, TravellerId travellerId)
         {

@@ -21,6 +21,7 @@ namespace LantaVo.Portable.Statics
 
         public static readonly string UserPermissionsSettings = "UserPermissionsSettings";
         public static readonly string UserPermissionsSettingsGeoLocation = "UserPermissionsSettingsGeoLocation";
+        public static readonly string UserPermissionsSettingsGeolocation = UserPermissionsSettingsGeoLocation;
 
         public static readonly string RefundTrackerLastDocumentSettings = "RefundTrackerLastDocumentSettings";
         public static readonly string RefundTrackerLastDocumentSettingsDocumentId = "RefundTrackerLastDocumentSettingsDocumentId";

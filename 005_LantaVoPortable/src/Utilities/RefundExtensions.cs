@@ -9,9 +9,16 @@ namespace LantaVo.Portable.Utilities
         /// Only these three statuses count as in progress. Every other status, including any added
         /// later, yields false, and a null refund throws.
         /// </summary>
-        public static bool IsInProgress(this RefundDocument refund)
+        public static bool IsInProgress(this RefundDocument refund) => IsInProgress(refund.TxnStatus);
+
+        /// <summary>
+        /// A transaction is open while its refund is in progress, by the rule above.
+        /// </summary>
+        public static bool IsOpen(this TransactionInfo transaction) => IsInProgress(transaction.TxnStatus);
+
+        private static bool IsInProgress(RefundTransactionStatus status)
         {
-            switch (refund.TxnStatus)
+            switch (status)
             {
                 case RefundTransactionStatus.StampNeeded:
                 case RefundTransactionStatus.RefundPending:

@@ -1,5 +1,5 @@
-// Stands in for Xamarin.iOS UIKit.UIApplication, UIApplicationDelegate, UIWindow, UIKeyboard and UIGraphics. Main
-// makes the app delegate and calls FinishedLaunching, then OnActivated; one shared application keeps the windows,
+// Stands in for Xamarin.iOS UIKit.UIApplication, UIApplicationDelegate, UIWindow, UIKeyboard and UIGraphics (Main and
+// the main thread are in UIApplicationMain.cs). One shared application keeps the windows,
 // the status bar state and the URLs it was asked to open (there is no other app to open them). UIGraphics keeps a
 // stack of image contexts whose image is a blank one of the context's size.
 using System;
@@ -114,70 +114,6 @@ namespace UIKit
         public virtual void BeginIgnoringInteractionEvents() { }
 
         public virtual void EndIgnoringInteractionEvents() { }
-
-        // Makes the app delegate and starts the app on this thread, which becomes the main thread: FinishedLaunching,
-        // then the app becomes active, then the work queued for the main thread runs.
-        public static void Main(string[] args, Type principalClass, Type delegateClass)
-        {
-            var mainThread = new MainThreadContext();
-            System.Threading.SynchronizationContext.SetSynchronizationContext(mainThread);
-            MainThreadContext.App = mainThread;
-            var app = SharedApplication;
-            app.Delegate = (UIApplicationDelegate)Activator.CreateInstance(delegateClass);
-            app.Delegate.FinishedLaunching(app, null);
-            app.ApplicationState = UIApplicationState.Active;
-            app.Delegate.OnActivated(app);
-            NSNotificationCenter.DefaultCenter.PostNotificationName(DidBecomeActiveNotification, null);
-            mainThread.RunPending();
-        }
-
-        public static void Main(string[] args, string principalClassName, string delegateClassName)
-            => Main(args, null, Type.GetType(delegateClassName, true));
-
-        public static void EnsureUIThread() { }
-    }
-
-    // The main thread of the stand-in host: work posted to it from other threads waits in a queue until the host
-    // runs it on the main thread.
-    sealed class MainThreadContext : System.Threading.SynchronizationContext
-    {
-        readonly System.Collections.Concurrent.BlockingCollection<(System.Threading.SendOrPostCallback callback, object state)> _queue
-            = new System.Collections.Concurrent.BlockingCollection<(System.Threading.SendOrPostCallback, object)>();
-        readonly int _threadId = Environment.CurrentManagedThreadId;
-
-        internal static MainThreadContext App { get; set; }
-
-        internal bool IsMainThread => Environment.CurrentManagedThreadId == _threadId;
-
-        public override void Post(System.Threading.SendOrPostCallback d, object state) => _queue.Add((d, state));
-
-        public override void Send(System.Threading.SendOrPostCallback d, object state)
-        {
-            if (IsMainThread)
-            {
-                d(state);
-                return;
-            }
-            using var done = new System.Threading.ManualResetEventSlim();
-            Exception failure = null;
-            Post(_ =>
-            {
-                try { d(state); }
-                catch (Exception e) { failure = e; }
-                finally { done.Set(); }
-            }, null);
-            done.Wait();
-            if (failure != null)
-                throw failure;
-        }
-
-        public override System.Threading.SynchronizationContext CreateCopy() => this;
-
-        internal void RunPending()
-        {
-            while (_queue.TryTake(out var item))
-                item.callback(item.state);
-        }
     }
 
     public partial class UIWindow : UIView

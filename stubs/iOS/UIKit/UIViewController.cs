@@ -135,6 +135,7 @@ namespace UIKit
             _ = View;
             ViewWillAppear(false);
             ViewDidAppear(false);
+            CameUp?.Invoke(this);
             PresentedViewController?.Appear();
         }
 

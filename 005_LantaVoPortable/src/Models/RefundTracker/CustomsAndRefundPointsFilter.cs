@@ -16,6 +16,14 @@ namespace LantaVo.Portable.Models.RefundTracker
         /// <summary>
         /// get only 'refund points'
         /// </summary>
-        RefundPoint
+        RefundPoint,
+        /// <summary>
+        /// The iOS screens' names: no filter shows all points, customs and refunds as above, and
+        /// own offices are the refund offices.
+        /// </summary>
+        None = All,
+        Customs = CustomsDesk,
+        Refunds = RefundPoint,
+        OwnOffices = RefundPoint
     }
 }

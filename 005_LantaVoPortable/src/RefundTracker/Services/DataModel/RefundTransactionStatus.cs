@@ -15,6 +15,23 @@ namespace LantaVo.Portable.RefundTracker.Services.DataModel
         RefundPending,
         Completed,
         Expired,
-        FormReceived
+        FormReceived,
+        // The statuses below are the ones the screens name; no server status string maps to them yet.
+        TF_APPROVED,
+        TF_CASH_REFUND_READY,
+        Released,
+        CashRefund,
+        CashPayment,
+        CashRefundOpen,
+        ActiveCompensationVoucher,
+        ConfirmedRefund,
+        ConfirmedPayment,
+        ConfirmedRefundOpen,
+        ActionRequired,
+        NotCompliant,
+        Rejected,
+        RequestCancelled,
+        Refunded,
+        P18CustomsPointCheckPending
     }
 }

@@ -1,0 +1,206 @@
+// Stands in for Xamarin.iOS UIApplication.Main and the main run loop: plays the phone's part for the app. Main makes
+// the app delegate and calls FinishedLaunching (then OnActivated), on this thread, which becomes the main thread. It
+// prints each screen that comes up (the class of the controller on top and the texts its views show) and then reads
+// user actions from standard input, one a line, until the input ends:
+//   tap <text or id>     taps the thing with that id or text: a button or other control, a text, a view with a tap
+//                        gesture, a table row, a tab, a bar button item, an alert's action. The id is the view's
+//                        AccessibilityIdentifier or the name of the field (or property) that holds it in the
+//                        controller or in a view of the app, with or without its leading underscore; case is ignored.
+//                        Without a thing of that id, the first one whose text is the given one (or holds it) is used.
+//   type <id> <text>     types the text into the text field (or search bar) with that id, placeholder or text: the
+//                        field starts editing, the old text goes and each character is offered as a key press
+//                        (ShouldChangeCharacters, then EditingChanged)
+//   back                 the back button: an alert's cancel action, else the top navigation controller's left bar
+//                        button item (where the screen puts its own back button) or a pop, else dismissing what is
+//                        presented
+// What the app posts to the main thread (InvokeOnMainThread, MainThread, the continuations of awaits started on it)
+// runs between the lines, until the app is idle or waits on the user; a step that keeps it busy longer than a minute
+// is left running. Lines starting with # are skipped.
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Foundation;
+
+namespace UIKit
+{
+    public partial class UIApplication
+    {
+        static readonly TimeSpan Quiet = TimeSpan.FromSeconds(5);
+        static readonly TimeSpan Patience = TimeSpan.FromSeconds(60);
+
+        public static void Main(string[] args, Type principalClass, Type delegateClass)
+        {
+            var mainThread = new MainThreadContext();
+            SynchronizationContext.SetSynchronizationContext(mainThread);
+            MainThreadContext.App = mainThread;
+            Microsoft.Maui.ApplicationModel.MainThread.SetMainThread(mainThread);
+            Microsoft.Maui.Devices.DeviceInfo.SetPlatform(Microsoft.Maui.Devices.DevicePlatform.iOS);
+            Microsoft.Maui.Devices.DeviceDisplay.SetMainDisplayInfo(new Microsoft.Maui.Devices.DisplayInfo(
+                UIScreen.MainScreen.Bounds.Width * UIScreen.MainScreen.Scale, UIScreen.MainScreen.Bounds.Height * UIScreen.MainScreen.Scale, UIScreen.MainScreen.Scale));
+
+            var screen = new HostScreen();
+            UIViewController.CameUp = screen.CameUp;
+            var app = SharedApplication;
+            Run(mainThread, screen, () =>
+            {
+                app.Delegate = (UIApplicationDelegate)Activator.CreateInstance(delegateClass);
+                app.Delegate.FinishedLaunching(app, null);
+                app.ApplicationState = UIApplicationState.Active;
+                app.Delegate.OnActivated(app);
+                NSNotificationCenter.DefaultCenter.PostNotificationName(DidBecomeActiveNotification, null);
+            });
+
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                line = line.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                    continue;
+                Console.WriteLine("> " + line);
+                var parts = line.Split(' ', 2);
+                var rest = parts.Length > 1 ? parts[1].Trim() : string.Empty;
+                switch (parts[0].ToLowerInvariant())
+                {
+                    case "tap":
+                        Run(mainThread, screen, () => screen.Tap(rest));
+                        break;
+                    case "type":
+                        var field = rest.Split(' ', 2);
+                        Run(mainThread, screen, () => screen.Type(field[0], field.Length > 1 ? field[1] : string.Empty));
+                        break;
+                    case "back":
+                        Run(mainThread, screen, screen.Back);
+                        break;
+                    default:
+                        Console.WriteLine("[host] unknown action; use: tap <text or id> | type <id> <text> | back");
+                        break;
+                }
+            }
+        }
+
+        public static void Main(string[] args, string principalClassName, string delegateClassName)
+            => Main(args, null, Type.GetType(delegateClassName, true));
+
+        // Does a step on the main thread, runs what it set going until the app is idle, and prints the screen if it
+        // changed.
+        static void Run(MainThreadContext mainThread, HostScreen screen, Action step)
+        {
+            mainThread.Execute(step);
+            if (!mainThread.RunUntilIdle(screen.WaitsOnUser, Quiet, Patience))
+                Console.WriteLine($"[host] the app is still busy after {Patience.TotalSeconds} s; reading on");
+            screen.PrintIfChanged();
+        }
+
+        public static void EnsureUIThread() { }
+    }
+
+    public partial class UIViewController
+    {
+        // Told each time a controller has come on screen (after ViewDidAppear).
+        internal static Action<UIViewController> CameUp;
+    }
+
+    // The main thread of the stand-in host: work posted to it from any thread waits in a queue until the host runs it.
+    sealed class MainThreadContext : SynchronizationContext
+    {
+        readonly Queue<(SendOrPostCallback callback, object state)> _queue = new Queue<(SendOrPostCallback, object)>();
+        readonly int _threadId = Environment.CurrentManagedThreadId;
+        int _running;
+        int _stuck;
+
+        internal static MainThreadContext App { get; set; }
+
+        internal bool IsMainThread => Environment.CurrentManagedThreadId == _threadId;
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            lock (_queue)
+            {
+                _queue.Enqueue((d, state));
+                Monitor.PulseAll(_queue);
+            }
+        }
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            if (IsMainThread)
+            {
+                d(state);
+                return;
+            }
+            using var done = new ManualResetEventSlim();
+            Exception failure = null;
+            Post(_ =>
+            {
+                try { d(state); }
+                catch (Exception e) { failure = e; }
+                finally { done.Set(); }
+            }, null);
+            done.Wait();
+            if (failure != null)
+                throw failure;
+        }
+
+        public override SynchronizationContext CreateCopy() => this;
+
+        // Async void methods started on the main thread count as running until they end.
+        public override void OperationStarted() => Interlocked.Increment(ref _running);
+
+        public override void OperationCompleted()
+        {
+            Interlocked.Decrement(ref _running);
+            lock (_queue)
+                Monitor.PulseAll(_queue);
+        }
+
+        // Runs the action; what it throws is told, as the app's exception handler would, and the app goes on.
+        internal void Execute(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("[host] unhandled on the main thread: " + e);
+            }
+        }
+
+        // Runs the posted work until the app is idle: nothing queued for a short while and no async void method
+        // running, unless the app waits on the user or nothing has moved for `quiet` (a method that waits for good;
+        // it is not waited for again). Gives up after `limit` and then returns false.
+        internal bool RunUntilIdle(Func<bool> waitsOnUser, TimeSpan quiet, TimeSpan limit)
+        {
+            var end = DateTime.UtcNow + limit;
+            var moved = DateTime.UtcNow;
+            while (true)
+            {
+                (SendOrPostCallback callback, object state) item;
+                lock (_queue)
+                {
+                    if (_queue.Count == 0)
+                    {
+                        var running = Volatile.Read(ref _running);
+                        _stuck = Math.Min(_stuck, running);
+                        var busy = running > _stuck && !waitsOnUser();
+                        if (busy && DateTime.UtcNow - moved >= quiet)
+                        {
+                            _stuck = running;
+                            busy = false;
+                        }
+                        var left = end - DateTime.UtcNow;
+                        if (left <= TimeSpan.Zero)
+                            return !busy;
+                        Monitor.Wait(_queue, TimeSpan.FromMilliseconds(Math.Min(busy ? 200 : 250, left.TotalMilliseconds)));
+                        if (_queue.Count == 0 && !busy)
+                            return true;
+                        continue;
+                    }
+                    item = _queue.Dequeue();
+                    moved = DateTime.UtcNow;
+                }
+                Execute(() => item.callback(item.state));
+            }
+        }
+    }
+}
