@@ -4,7 +4,7 @@
 // the texts it shows). Then it reads user actions from standard input, one a line, until the input ends:
 //   tap <text or id>     taps the view (button, text, tab, list row, dialog button) with that id name or text;
 //                        a toolbar's id taps its navigation (back) arrow
-//   type <id> <text>     types the text into the text field with that id name
+//   type <id> <text>     types the text into the text field with that id name (a spinner: picks that choice)
 //   back                 the back button
 // The app's code runs on one thread, the main loop; what it posts there (and the continuations of its awaits) runs
 // before the next line is read.
@@ -40,7 +40,11 @@ namespace LantaVo.DroidHost
             Android.Content.Res.AssetManager.Folder = Path.Combine(folder, "Assets");
             var manifest = Path.Combine(folder, "Resources", "AndroidManifest.xml");
             if (File.Exists(manifest))
-                Context.AppPackageName = (string) XDocument.Load(manifest).Root.Attribute("package") ?? string.Empty;
+                Install(XDocument.Load(manifest).Root);
+
+            // The stand-in phone has its location switched on (no position fix comes, though).
+            Android.Locations.LocationManager.EnabledProviders.Add(Android.Locations.LocationManager.GpsProvider);
+            Android.Locations.LocationManager.EnabledProviders.Add(Android.Locations.LocationManager.NetworkProvider);
 
             var types = app.GetTypes();
             var applicationType = types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>(false) != null && typeof(Application).IsAssignableFrom(t));
@@ -57,6 +61,7 @@ namespace LantaVo.DroidHost
             Android.App.Host.ShowDialog = dialog => loop.OnMain(() => screen.DialogShown(dialog));
             FragmentManager.Changed += (sender, manager) => loop.OnMain(() => activities.FragmentsChanged(manager));
             Toast.Shown += (sender, toast) => Console.WriteLine("[toast] " + toast.Text);
+            Android.Support.V4.App.ActivityCompat.Host = (activity, permissions, requestCode) => loop.OnMain(() => AskPermissions(activity, permissions, requestCode));
 
             Run(loop, () => application.OnCreate(), screen);
             var launcher = types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>(false)?.MainLauncher == true);
@@ -108,6 +113,43 @@ namespace LantaVo.DroidHost
             if (!loop.RunUntilIdle(() => screen.TopDialog != null, Quiet, Patience))
                 Console.WriteLine($"[host] the app is still busy after {Patience.TotalSeconds} s; reading on");
             screen.PrintIfChanged();
+        }
+
+        /// <summary>The system's question when the app asks for permissions: Allow grants them all, Deny (or back)
+        /// grants none; the activity gets the answer.</summary>
+        static void AskPermissions(Activity activity, string[] permissions, int requestCode)
+        {
+            bool answered = false;
+            void Answer(bool allow)
+            {
+                if (answered)
+                    return;
+                answered = true;
+                if (allow)
+                    foreach (var permission in permissions)
+                        Android.Support.V4.Content.ContextCompat.Granted.Add(permission);
+                var results = permissions.Select(p => Android.Support.V4.Content.ContextCompat.CheckSelfPermission(activity, p)).ToArray();
+                activity.PerformRequestPermissionsResult(requestCode, permissions, results);
+            }
+            var names = string.Join(", ", permissions.Select(p => p.Substring(p.LastIndexOf('.') + 1)));
+            var dialog = new AlertDialog.Builder(activity)
+                .SetTitle("Allow the app to use: " + names + "?")
+                .SetPositiveButton("Allow", (sender, e) => Answer(true))
+                .SetNegativeButton("Deny", (sender, e) => Answer(false))
+                .Create();
+            dialog.DismissEvent += (sender, e) => Answer(false);
+            dialog.Show();
+        }
+
+        /// <summary>The package as its manifest describes it: name, version and the permissions it asks for.</summary>
+        static void Install(XElement manifest)
+        {
+            XNamespace android = "http://schemas.android.com/apk/res/android";
+            Context.AppPackageName = (string) manifest.Attribute("package") ?? string.Empty;
+            var app = Android.Content.PM.PackageManager.App;
+            app.VersionName = (string) manifest.Attribute(android + "versionName") ?? app.VersionName;
+            app.VersionCode = (int?) manifest.Attribute(android + "versionCode") ?? app.VersionCode;
+            app.RequestedPermissions = manifest.Elements("uses-permission").Select(p => (string) p.Attribute(android + "name")).ToList();
         }
 
         static Application Make(Type type)

@@ -19,7 +19,8 @@ namespace LantaVo.DroidHost
             public string Id;
             public string Text;
             public Action Tap;
-            public EditText Field;
+            public string Hint;
+            public Action<string> Type;
         }
 
         readonly Activities activities;
@@ -121,7 +122,11 @@ namespace LantaVo.DroidHost
                     var hint = string.IsNullOrEmpty(field.Hint) ? (field.Parent as Android.Support.Design.Widget.TextInputLayout)?.Hint : field.Hint;
                     entries.Add(new Entry {
                         Line = named + " " + Quote(field.Text) + (string.IsNullOrEmpty(hint) ? "" : " hint " + Quote(hint)),
-                        Id = id, Text = field.Text, Field = field, Tap = () => Click(field),
+                        Id = id, Text = field.Text, Hint = hint, Tap = () => Click(field),
+                        Type = typed => {
+                            field.RequestFocus();
+                            field.Text = typed;
+                        },
                     });
                     return;
                 case CompoundButton check:
@@ -146,6 +151,15 @@ namespace LantaVo.DroidHost
                 case Toolbar toolbar:
                     entries.Add(new Entry { Line = named + (string.IsNullOrEmpty(toolbar.Title) ? "" : " " + Quote(toolbar.Title)), Id = id, Text = toolbar.Title, Tap = () => Nothing(toolbar.PerformNavigationClick()) });
                     break;
+                case Spinner spinner:
+                    var choices = Choices(spinner);
+                    int at = spinner.SelectedItemPosition;
+                    var chosen = at >= 0 && at < choices.Count ? choices[at] : string.Empty;
+                    entries.Add(new Entry {
+                        Line = $"{named} {Quote(chosen)} ({choices.Count} choices)", Id = id, Text = chosen,
+                        Type = typed => Pick(spinner, choices, typed),
+                    });
+                    return;
                 case ListView list:
                     WalkList(list, entries);
                     return;
@@ -175,11 +189,33 @@ namespace LantaVo.DroidHost
                     Text = rows.Select(r => r.Text).FirstOrDefault(t => !string.IsNullOrEmpty(t)),
                     Tap = () => list.PerformItemClick(row, at, itemId),
                 });
-                foreach (var entry in rows.Where(r => r.Field != null || r.Tap != null && r.Text == null))
+                foreach (var entry in rows.Where(r => r.Type != null || r.Tap != null && r.Text == null))
                     entries.Add(entry);
             }
             foreach (var footer in list.FooterViews)
                 Walk(footer, entries);
+        }
+
+        /// <summary>The text of each entry a spinner's adapter makes.</summary>
+        static List<string> Choices(Spinner spinner)
+        {
+            var choices = new List<string>();
+            for (int i = 0; spinner.Adapter != null && i < spinner.Adapter.Count; i++)
+                choices.Add(string.Join(" ", Texts(spinner.Adapter.GetView(i, null, spinner))));
+            return choices;
+        }
+
+        /// <summary>Picks the spinner entry with that text (or the one entry holding it).</summary>
+        static void Pick(Spinner spinner, List<string> choices, string text)
+        {
+            int at = choices.FindIndex(c => string.Equals(c, text, StringComparison.OrdinalIgnoreCase));
+            var holding = choices.Select((c, i) => (c, i)).Where(x => x.c.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
+            if (at < 0 && holding.Count == 1)
+                at = holding[0].i;
+            if (at < 0)
+                Console.WriteLine($"[host] no single choice \"{text}\" in: {string.Join(" | ", choices)}");
+            else
+                spinner.SetSelection(at);
         }
 
         static IEnumerable<string> Texts(View view)
@@ -220,11 +256,12 @@ namespace LantaVo.DroidHost
                 return null;
             var entries = Entries(activity, true).Where(usable).ToList();
             bool Same(string a) => a != null && string.Equals(a.Trim(), key.Trim(), StringComparison.OrdinalIgnoreCase);
-            return entries.FirstOrDefault(e => Same(e.Id)) ?? entries.FirstOrDefault(e => Same(e.Text))
-                ?? entries.FirstOrDefault(e => e.Text != null && e.Text.IndexOf(key.Trim(), StringComparison.OrdinalIgnoreCase) >= 0);
+            var holding = entries.Where(e => e.Text != null && e.Text.IndexOf(key.Trim(), StringComparison.OrdinalIgnoreCase) >= 0).ToList();
+            return entries.FirstOrDefault(e => Same(e.Id)) ?? entries.FirstOrDefault(e => Same(e.Text)) ?? (holding.Count == 1 ? holding[0] : null);
         }
 
-        /// <summary>`tap <text or id>`: the first visible thing with that id name or text (or holding the text).</summary>
+        /// <summary>`tap <text or id>`: the first visible thing with that id name or text (or the one thing holding the
+        /// text).</summary>
         public void Tap(string key)
         {
             var entry = Find(key, e => e.Tap != null);
@@ -234,19 +271,18 @@ namespace LantaVo.DroidHost
                 entry.Tap();
         }
 
-        /// <summary>`type <id> <text>`: the field with that id name (or hint) gets the text, as if typed.</summary>
+        /// <summary>`type <id> <text>`: the text field with that id name (or hint) gets the text, as if typed; a spinner
+        /// with that id name gets the choice with that text picked.</summary>
         public void Type(string key, string text)
         {
             if (activities.Top == null)
                 return;
-            var entry = Find(key, e => e.Field != null)
-                ?? Entries(activities.Top, true).FirstOrDefault(e => e.Field != null && string.Equals(e.Field.Hint, key, StringComparison.OrdinalIgnoreCase));
-            if (entry == null) {
-                Console.WriteLine($"[host] no text field called \"{key}\"");
-                return;
-            }
-            entry.Field.RequestFocus();
-            entry.Field.Text = text;
+            var entry = Find(key, e => e.Type != null)
+                ?? Entries(activities.Top, true).FirstOrDefault(e => e.Type != null && string.Equals(e.Hint, key, StringComparison.OrdinalIgnoreCase));
+            if (entry == null)
+                Console.WriteLine($"[host] no text field or spinner called \"{key}\"");
+            else
+                entry.Type(text);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using CommonServiceLocator;
 using LantaVo.Droid.Activities;
-using LantaVo.Droid.Activities.Common;
 using LantaVo.Droid.Activities.Discover;
 using LantaVo.Droid.Activities.Home;
 using LantaVo.Droid.Activities.More;

@@ -1,4 +1,5 @@
 using Android.App;
+using Android.Content;
 using Android.Preferences;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Security;

@@ -40,7 +40,7 @@ namespace LantaVo.Portable.Common
         /// Keys are empty, male and female. The empty key maps to the generic gender label, which
         /// also serves as the fallback.
         /// </summary>
-        protected Dictionary<string, string> GenderMapping { get; }
+        public Dictionary<string, string> GenderMapping { get; }
 
         /// <summary>
         /// Set only by OnScanSuccessful. A null scan result leaves them at their previous values.

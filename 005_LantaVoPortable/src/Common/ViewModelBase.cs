@@ -28,7 +28,7 @@ namespace LantaVo.Portable.Common
 
         protected INavigationService NavigationService { get { return _navigationService; } }
         protected ITrackingService TrackingService { get { return _trackingService; } }
-        protected IResourceService ResourceService { get { return _resourceService; } }
+        public IResourceService ResourceService { get { return _resourceService; } }
         protected IDialogService DialogService { get { return _dialogService; } }
         protected IDeeplinkService DeeplinkService { get { return _deeplinkService; } }
 
@@ -159,7 +159,7 @@ namespace LantaVo.Portable.Common
         /// Silent work never touches the count or the message. Starts and finishes must pass the
         /// same isSilent value, or the count drifts.
         /// </summary>
-        protected virtual void StartWork(bool isSilent = false)
+        public virtual void StartWork(bool isSilent = false)
         {
             if (!isSilent)
             {

@@ -3,6 +3,8 @@ using System.Threading.Tasks;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
+using LantaVo.Portable.Models.Onboarding;
+using LantaVo.Portable.Storage;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
@@ -19,6 +21,12 @@ namespace LantaVo.Portable.Onboarding
         private readonly ICredentialsService _credentialsService;
         private readonly ILoginService _loginService;
         private readonly IDialogService _dialogService;
+        private readonly ILocalCache _localCache;
+
+        /// <summary>
+        /// The remote app settings the splash screen fetched (e.g. whether guests may go on).
+        /// </summary>
+        public AppSettings AppSettings => _localCache?.AppSettings;
 
         public RelayCommand CreateAccountCommand { get; private set; }
         public RelayCommand GoToLoginScreenCommand { get; private set; }
@@ -50,6 +58,12 @@ namespace LantaVo.Portable.Onboarding
             _credentialsService = credentialsService;
             _loginService = loginService;
             _dialogService = dialogService;
+        }
+
+        public SignInHomePresentationViewModel(INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService, IPreferencesService preferencesService, ICredentialsService credentialsService, ILoginService loginService, IDialogService dialogService, ILocalCache localCache)
+            : this(navigationService, trackingService, resourceService, preferencesService, credentialsService, loginService, dialogService)
+        {
+            _localCache = localCache;
         }
 
         private void OnContinueAsGuest()

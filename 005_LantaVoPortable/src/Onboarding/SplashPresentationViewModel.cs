@@ -9,6 +9,8 @@ using LantaVo.Portable.Utilities;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Models.Onboarding;
 using LantaVo.Portable.Onboarding.Services.AppVersion;
+using LantaVo.Portable.Services.RemoteSettings;
+using LantaVo.Portable.Storage;
 
 
 namespace LantaVo.Portable.Onboarding
@@ -27,6 +29,13 @@ namespace LantaVo.Portable.Onboarding
         private readonly IDialogService _dialogService;
 		private readonly IDeeplinkService _deeplinkService;
 		private readonly ICacheClearingService _cacheClearingService;
+		private readonly IAppSettingsService _appSettingsService;
+		private readonly ILocalCache _localCache;
+
+		/// <summary>
+		/// The remote app settings, once the start flow has fetched them.
+		/// </summary>
+		public AppSettings AppSettings => _localCache?.AppSettings;
 
 		protected override string PageName
 		{
@@ -52,6 +61,32 @@ namespace LantaVo.Portable.Onboarding
 			TryAutoLoginCommand = new RelayCommand (TryAutoLogin);
 		}
 
+		public SplashPresentationViewModel (INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService,
+											ILoginService loginService, ICredentialsService credentialsService, IPreferencesService preferencesService, IAppVersionService appVersionService,
+											IPlatformService platformService, IDialogService dialogService, IDeeplinkService deeplinkService, ICacheClearingService cacheClearingService,
+											IAppSettingsService appSettingsService, ILocalCache localCache)
+			: this (navigationService, trackingService, resourceService, loginService, credentialsService, preferencesService, appVersionService,
+					platformService, dialogService, deeplinkService, cacheClearingService)
+		{
+			_appSettingsService = appSettingsService;
+			_localCache = localCache;
+		}
+
+		/// <summary>
+		/// Fetches the remote app settings into the local cache; the start goes on without them
+		/// when they cannot be had.
+		/// </summary>
+		private async Task LoadAppSettingsAsync()
+		{
+			if (_appSettingsService == null)
+			{
+				return;
+			}
+
+			await _appSettingsService.GetLatestAppSettingsAsync();
+			RaisePropertyChanged(nameof(AppSettings));
+		}
+
 		private async void TryAutoLogin ()
 		{
 			TrackingService.TrackEvent (TrackingStatics.Event_AutoLogin, TrackingStatics.Parameter_Splash_Start, string.Empty);
@@ -62,6 +97,8 @@ namespace LantaVo.Portable.Onboarding
 		{
 			try
 			{
+				await LoadAppSettingsAsync();
+
 				// Accepting the store update ends the start flow with no navigation; declining
 				// continues normally.
 				if (await CheckForLatestVersionAsync() == true)

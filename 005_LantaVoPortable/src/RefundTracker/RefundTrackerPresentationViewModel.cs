@@ -27,7 +27,7 @@ namespace LantaVo.Portable.RefundTracker
     /// Lists the signed-in user's or guest's refunds, split into pending and completed, and links
     /// scanned passport details to the device so their purchases can be found.
     /// </summary>
-    public class RefundTrackerPresentationViewModel : ScanViewModel
+    public partial class RefundTrackerPresentationViewModel : ScanViewModel
     {
         private readonly ILocalCache _localCache;
         private readonly IMarsService _marsService;

@@ -7,7 +7,7 @@ namespace LantaVo.Portable.Utilities
     /// <summary>
     /// A command made by a view model for itself.
     /// </summary>
-    public interface IOwnedCommand
+    public interface IOwnedCommand : ICommand
     {
         ViewModelBase Owner { get; }
     }
@@ -27,5 +27,11 @@ namespace LantaVo.Portable.Utilities
 
             command.Execute(parameter);
         }
+
+        /// <summary>
+        /// The same, for callers that name the tracked handler "tag".
+        /// </summary>
+        public static void ExecuteAndTrack(this IOwnedCommand command, object parameter = null, [CallerMemberName] string tag = null)
+            => ExecuteAndTrack((ICommand)command, parameter, trackMethodName: tag);
     }
 }

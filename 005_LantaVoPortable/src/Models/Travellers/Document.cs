@@ -30,7 +30,7 @@ namespace LantaVo.Portable.Models.Travellers
         public long[] VerificationIds { get; init; }
 
         [JsonProperty("images")]
-        public Image[] Images { get; init; }
+        public Image[] Images { get; set; }
 
         [JsonIgnore]
         public List<Verification> Verifications { get; set; }

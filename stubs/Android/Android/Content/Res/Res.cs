@@ -1,6 +1,6 @@
 // Stand-in for Android.Content.Res (Mono.Android): resources (strings, drawables, colours, sizes), the asset folder,
 // configurations and colour lists. The host stand-in loads 003's resource values (Strings, Colors, Dimensions) and
-// sets the asset folder; a value it has not loaded reads as empty.
+// sets the asset folder; a string it has not loaded is not found (as on Android), other values read as empty.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,7 +20,8 @@ namespace Android.Content.Res
 
         public static Resources System { get; } = new Resources();
 
-        public string GetString(int id) => Strings.TryGetValue(id, out var text) ? text : string.Empty;
+        public string GetString(int id) =>
+            Strings.TryGetValue(id, out var text) ? text : throw new NotFoundException($"String resource ID #0x{id:x}");
 
         public string GetString(int id, params Java.Lang.Object[] formatArgs) => string.Format(GetString(id), formatArgs);
 
@@ -37,6 +38,12 @@ namespace Android.Content.Res
         public void UpdateConfiguration(Configuration config, Android.Util.DisplayMetrics metrics) => Configuration = config;
 
         public Theme NewTheme() => new Theme();
+
+        [Register("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]
+        public class NotFoundException : Java.Lang.Exception
+        {
+            public NotFoundException(string name) : base(name) { }
+        }
 
         [Register("android/content/res/Resources$Theme", DoNotGenerateAcw = true)]
         public sealed class Theme : Java.Lang.Object
