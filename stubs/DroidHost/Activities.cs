@@ -35,7 +35,7 @@ namespace LantaVo.DroidHost
         {
             var type = intent.Component;
             if (type == null || !typeof(Activity).IsAssignableFrom(type)) {
-                Console.WriteLine($"[host] no activity for the intent (action {intent.Action ?? "none"}, data {intent.Data})");
+                Console.WriteLine($"[host] no app here handles the intent (action {intent.Action ?? "none"}{(intent.Data == null ? "" : ", data " + intent.Data)})");
                 return;
             }
             var previous = Top;

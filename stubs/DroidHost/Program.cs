@@ -6,8 +6,8 @@
 //                        a toolbar's id taps its navigation (back) arrow
 //   type <id> <text>     types the text into the text field with that id name (a spinner: picks that choice)
 //   back                 the back button
-// The app's code runs on one thread, the main loop; what it posts there (and the continuations of its awaits) runs
-// before the next line is read.
+// LANTAVO_SERVER must name the server stand-in (stubs/Server). The app's code runs on one thread, the main loop; what
+// it posts there (and the continuations of its awaits) runs before the next line is read.
 using System;
 using System.IO;
 using System.Linq;
@@ -28,6 +28,11 @@ namespace LantaVo.DroidHost
 
         static int Main(string[] args)
         {
+            // The app talks to the servers' stand-in only, never to the hosts its code names.
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("LANTAVO_SERVER"))) {
+                Console.Error.WriteLine("[host] set LANTAVO_SERVER to the server stand-in (e.g. http://127.0.0.1:5080)");
+                return 2;
+            }
             var loop = new MainLoop();
             SynchronizationContext.SetSynchronizationContext(loop);
             Android.App.Host.MainThread = loop;

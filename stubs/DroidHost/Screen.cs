@@ -2,6 +2,7 @@
 // texts of its visible views, its dialogs) and finds what a `tap <text or id>` or `type <id> <text>` line means.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Android.App;
 using Android.Support.Design.Internal;
@@ -98,6 +99,16 @@ namespace LantaVo.DroidHost
                 if (!string.IsNullOrEmpty(alert.Message))
                     entries.Add(new Entry { Line = "message " + Quote(alert.Message), Text = alert.Message });
                 Walk(alert.View, entries);
+                if (dialog is DatePickerDialog picker)
+                    entries.Add(new Entry {
+                        Line = "date " + picker.Date.ToString("yyyy-MM-dd") + " (type date <yyyy-mm-dd>)", Id = "date",
+                        Type = typed => {
+                            if (DateTime.TryParseExact(typed, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var date))
+                                picker.PerformDateSet(date);
+                            else
+                                Console.WriteLine("[host] a date is written yyyy-mm-dd");
+                        },
+                    });
                 if (alert.PositiveText != null)
                     entries.Add(new Entry { Line = "button " + Quote(alert.PositiveText), Text = alert.PositiveText, Tap = () => alert.PerformButton(AlertDialog.ButtonPositive) });
                 if (alert.NegativeText != null)
@@ -121,7 +132,8 @@ namespace LantaVo.DroidHost
                 case EditText field:
                     var hint = string.IsNullOrEmpty(field.Hint) ? (field.Parent as Android.Support.Design.Widget.TextInputLayout)?.Hint : field.Hint;
                     entries.Add(new Entry {
-                        Line = named + " " + Quote(field.Text) + (string.IsNullOrEmpty(hint) ? "" : " hint " + Quote(hint)),
+                        Line = named + " " + Quote(field.Text) + (string.IsNullOrEmpty(hint) ? "" : " hint " + Quote(hint))
+                            + (string.IsNullOrEmpty(field.Error) ? "" : " error " + Quote(field.Error)),
                         Id = id, Text = field.Text, Hint = hint, Tap = () => Click(field),
                         Type = typed => {
                             field.RequestFocus();
@@ -163,6 +175,9 @@ namespace LantaVo.DroidHost
                 case ListView list:
                     WalkList(list, entries);
                     return;
+                case Android.Support.Design.Widget.TextInputLayout input when !string.IsNullOrEmpty(input.Error):
+                    entries.Add(new Entry { Line = named + " error " + Quote(input.Error), Id = id });
+                    break;
             }
             if (view is ViewGroup group)
                 for (int i = 0; i < group.ChildCount; i++)

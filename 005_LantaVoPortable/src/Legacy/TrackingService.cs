@@ -47,6 +47,8 @@ namespace LantaVo.Portable.Legacy
         public void InitialiseTracker(string trackingId)
         {
             TrackingId = trackingId;
+            foreach (var gateway in _gateways.OfType<Utilities.IGoogleAnalyticsGateway>())
+                gateway.InitialiseTracker(trackingId);
         }
 
         public void TrackScreen(string name)

@@ -20,7 +20,7 @@ namespace LantaVo.Portable.Profile
 	/// plus the cached record, sends it, and maps any field errors from the server back onto the
 	/// matching validation properties.
 	/// </summary>
-	public class ProfileDetailsPresentationViewModel : ProfileViewModelBase
+	public class ProfileDetailsPresentationViewModel : ProfileViewModelTraveller
 	{
 		readonly ITravellerCache _travellerCache;
 
@@ -176,6 +176,25 @@ namespace LantaVo.Portable.Profile
 			ShowCustomerServiceCommand = new RelayCommand(ShowCustomerService);
 			// The first entry is the "Gender" label itself and acts as a placeholder.
 			// SetTravellerProperties falls back to it when the cached gender has no mapping.
+			PossibleGenders = new List<string>()
+			{
+				ResourceService.GetString("ProfileDetailsLabelGender"),
+				ResourceService.GetString("ProfileDetailsLabelGenderMale"),
+				ResourceService.GetString("ProfileDetailsLabelGenderFemale")
+			};
+		}
+
+		public ProfileDetailsPresentationViewModel(INavigationService navigationService, ITrackingService trackingService, IResourceService resourceService, IDialogService dialogService, IScannerService scannerService, IPlatformService platformService, IOnlineResourceService onlineResourceService, ITravellerService travellerService, ITravellerCache travellerCache,
+			LantaVo.Portable.Services.Travellers.ITravellerRepository travellerRepository, LantaVo.Portable.Services.Validators.ITravellerIdentityValidator identityValidator, IUnsavedDataActionChooser unsavedDataActionChooser)
+			: base(navigationService, trackingService, resourceService, dialogService, scannerService, platformService, onlineResourceService, travellerService, travellerRepository, identityValidator, unsavedDataActionChooser)
+		{
+			_travellerCache = travellerCache;
+			_travellerService = travellerService;
+			UpdateTravellerCommand = new RelayCommand(OnUpdateTraveller);
+			ResetViewModelCommand = new RelayCommand(ResetViewModel);
+			ShowTermsAndConditionsCommand = new RelayCommand(ShowTermsAndConditions);
+			ShowPrivacyPolicyCommand = new RelayCommand(ShowPrivacyPolicy);
+			ShowCustomerServiceCommand = new RelayCommand(ShowCustomerService);
 			PossibleGenders = new List<string>()
 			{
 				ResourceService.GetString("ProfileDetailsLabelGender"),
@@ -416,6 +435,7 @@ namespace LantaVo.Portable.Profile
 			// Data loading is started without awaiting it, so the traveller fields below are
 			// filled from the cache before loading finishes.
 			DoWorkAsync(InitialiseData).ConfigureAwait(false);
+			DoWorkAsync(LoadTravellerIdentityAsync).Forget();
 
             // The form is filled only once. After a save or back navigation, edits stay in place
             // until ResetViewModel clears CurrentTraveller.

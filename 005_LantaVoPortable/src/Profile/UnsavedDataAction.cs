@@ -7,6 +7,8 @@ namespace LantaVo.Portable.Profile
     {
         Delete,
         Save,
-        Cancel
+        Cancel,
+        // The iOS name of Delete: the changes are discarded.
+        Discard = Delete
     }
 }

@@ -122,6 +122,28 @@ namespace LantaVo.Portable.RefundTracker
             ShowGoToSettingsDialogCommand = new RelayCommand(ShowGoToSettings);
         }
 
+        public RefundTrackerRegisterPresentationViewModel(
+            INavigationService navigationService,
+            ITrackingService trackingService,
+            IResourceService resourceService,
+            IDialogService dialogService,
+            IScannerService scannerService,
+            IMarsService marsService,
+            IPlatformService platformServices,
+            ILocalCache localCache,
+            LantaVo.Portable.Services.Login.ILoginService loginService)
+            : this(navigationService, trackingService, resourceService, dialogService, scannerService, marsService, platformServices, localCache)
+        {
+            _loginService = loginService;
+        }
+
+        private readonly LantaVo.Portable.Services.Login.ILoginService _loginService;
+
+        /// <summary>
+        /// A refund is tracked as a guest unless a traveller is signed in.
+        /// </summary>
+        public bool IsGuest => _loginService?.UserIsLoggedIn != true;
+
         public void RequestCameraPermission(Action permissionGranted, Action permissionDenied)
         {
             _platformServices.RequestCameraPermission(permissionGranted, permissionDenied);

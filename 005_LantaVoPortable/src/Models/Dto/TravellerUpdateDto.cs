@@ -1,3 +1,4 @@
+using LantaVo.Portable.Models.AccountVerification;
 using Newtonsoft.Json;
 using LantaVo.Portable.Models.Travellers;
 

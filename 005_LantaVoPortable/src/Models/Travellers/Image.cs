@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace LantaVo.Portable.Models.Travellers
+namespace LantaVo.Portable.Models.AccountVerification
 {
     /// <summary>
     /// An image of the traveller (e.g. a selfie) or of their document, kept by the multimedia service.
