@@ -563,6 +563,7 @@ namespace LantaVo.Droid
             public const int ChangeLanguageActionBarTitle = 0x7f060017;
             public const int ChangePasswordActionBarTitle = 0x7f060018;
             public const int Common_Kilometers = 0x7f060019;
+            public const int CommonButtonBack = 0x7f060229;
             public const int contactUs = 0x7f060038;
             public const int country_of_issue = 0x7f060039;
             public const int country_of_residence = 0x7f06003a;
@@ -598,6 +599,8 @@ namespace LantaVo.Droid
             public const int LocationLandingNoResultsMessage = 0x7f060027;
             public const int login_password_button_hide = 0x7f06004b;
             public const int login_password_button_show = 0x7f06004c;
+            public const int MarketingNotificationsDescriptionLabelText = 0x7f06022a;
+            public const int MarketingNotificationsLabelText = 0x7f06022b;
             public const int misc_away = 0x7f06004d;
             public const int more_faq_toolbar = 0x7f06004e;
             public const int more_refundcalculator_toolbar = 0x7f06004f;
@@ -610,6 +613,7 @@ namespace LantaVo.Droid
             public const int MoreHomeTitle = 0x7f06002d;
             public const int MorePrivacyPolicyTitle = 0x7f06002e;
             public const int MoreRefundCalculatorDisclaimerTitle = 0x7f06002f;
+            public const int NotificationSettingsPageTitle = 0x7f06022c;
             public const int OpeningHours = 0x7f060030;
             public const int optOut = 0x7f060051;
             public const int password_recovery_title = 0x7f060052;
@@ -621,6 +625,11 @@ namespace LantaVo.Droid
             public const int profile_account_settings_btn = 0x7f060056;
             public const int profile_refund_method_toolbar_title = 0x7f060057;
             public const int profile_title_toolbar = 0x7f060058;
+            public const int ProfileDeleteAccount = 0x7f06022d;
+            public const int ProfileDeleteConfirmMessage = 0x7f06022e;
+            public const int ProfileDeleteKeepMessage = 0x7f06022f;
+            public const int ProfileDeleteSadMessage = 0x7f060230;
+            public const int ProfileDeleteWarningMessage = 0x7f060231;
             public const int qr_scanner_scan_qr_code = 0x7f060059;
             public const int react_fragment_toc_checkbox = 0x7f06005a;
             public const int refund_history = 0x7f06005b;
@@ -634,6 +643,7 @@ namespace LantaVo.Droid
             public const int refund_tracker_register_title = 0x7f060063;
             public const int refund_tracker_select_filter_empty_message_own_customes = 0x7f060064;
             public const int refund_tracker_select_filter_empty_message_refund_points = 0x7f060065;
+            public const int RefundTrackerDetailsLabelWalletDisclaimer = 0x7f060228;
             public const int RefundTrackerPointListFilter_ViewTitle = 0x7f060033;
             public const int scanner_passport_title = 0x7f060066;
             public const int Shop = 0x7f060034;

@@ -5,6 +5,10 @@ using LantaVo.Portable.Common;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Utilities;
+using LantaVo.Portable.Services;
+using LantaVo.Portable.Services.Validators;
+using LantaVo.Portable.Storage;
+using TravellerRepository = LantaVo.Portable.Services.Travellers.ITravellerRepository;
 
 namespace LantaVo.Portable.Profile
 {
@@ -54,6 +58,87 @@ namespace LantaVo.Portable.Profile
         public RelayCommand SignUpCommand { get; private set; }
         public RelayCommand LoginCommand { get; private set; }
 
+		readonly TravellerRepository _travellerRepository;
+		readonly ITravellerValidator _travellerValidator;
+		readonly ILocalCache _localCache;
+		TravellerValidationResult _travellerValidation = new TravellerValidationResult();
+		bool? _hasRefundTarget;
+
+		/// <summary>
+		/// The invoice candidates and the country lists the profile rows read.
+		/// </summary>
+		public ITaxFreeFormRepository TaxFreeFormRepository { get; }
+		public IOnlineResourceService OnlineResourceService { get; }
+
+		/// <summary>
+		/// Which sections of the signed-in traveller's profile are complete.
+		/// </summary>
+		public TravellerValidationResult TravellerValidation
+		{
+			get { return _travellerValidation; }
+			private set
+			{
+				_travellerValidation = value;
+				RaisePropertyChanged(nameof(TravellerValidation));
+			}
+		}
+
+		/// <summary>
+		/// Whether the traveller has a refund target; null while no traveller is stored.
+		/// </summary>
+		public bool? HasRefundTarget
+		{
+			get { return _hasRefundTarget; }
+			private set
+			{
+				_hasRefundTarget = value;
+				RaisePropertyChanged(nameof(HasRefundTarget));
+			}
+		}
+
+		/// <summary>
+		/// The identity verification row is offered when the app settings switch it on.
+		/// </summary>
+		public bool IsVerificationEnabled => _localCache?.AppSettings?.Profile?.IsVerificationEnabled == true;
+
+		public RelayCommand RefreshTravellerCommand { get; private set; }
+		public RelayCommand ShowIdentityVerificationCommand { get; private set; }
+		public RelayCommand ShowRefundTargetCommand { get; private set; }
+		public RelayCommand ShowContactDetailsCommand { get; private set; }
+		public RelayCommand ShowPermanentAddressCommand { get; private set; }
+		public RelayCommand ShowTripDetailsCommand { get; private set; }
+
+		public ProfileHomePresentationViewModel(INavigationService navigationService, ILoginService loginService, ITrackingService trackingService, IResourceService resourceService, ITravellerCache travellerCache,
+			ITaxFreeFormRepository taxFreeFormRepository, IOnlineResourceService onlineResourceService, TravellerRepository travellerRepository, ITravellerValidator travellerValidator, ILocalCache localCache)
+			: this(navigationService, loginService, trackingService, resourceService, travellerCache)
+		{
+			TaxFreeFormRepository = taxFreeFormRepository;
+			OnlineResourceService = onlineResourceService;
+			_travellerRepository = travellerRepository;
+			_travellerValidator = travellerValidator;
+			_localCache = localCache;
+		}
+
+		/// <summary>
+		/// Reads the traveller again and checks each section of the profile.
+		/// </summary>
+		private void RefreshTraveller()
+		{
+			CurrentTraveller = _travellerCache.Retrieve();
+			var traveller = _travellerRepository?.Load();
+			HasRefundTarget = traveller == null ? null : !string.IsNullOrEmpty(traveller.Ncid) || !string.IsNullOrEmpty(traveller.PreferredRefundTarget);
+			if (traveller != null && _travellerValidator != null)
+			{
+				TravellerValidation = _travellerValidator.Validate(traveller);
+			}
+		}
+
+		private void NavigateToProfilePage(string page)
+		{
+			TrackingService.TrackEvent(TrackingStatics.Event_ButtonClick, page);
+			NavigationService.Navigate(page, false);
+		}
+
 		public ProfileHomePresentationViewModel(INavigationService navigationService, ILoginService loginService, ITrackingService trackingService, IResourceService resourceService, ITravellerCache travellerCache)
 			: base(navigationService, trackingService, resourceService)
 		{
@@ -65,6 +150,12 @@ namespace LantaVo.Portable.Profile
 			ShowReundMethodCommand = new RelayCommand(ShowRefundMethod);
 			SignUpCommand = new RelayCommand(SignUp);
 			LoginCommand = new RelayCommand(Login);
+			RefreshTravellerCommand = new RelayCommand(this, RefreshTraveller);
+			ShowIdentityVerificationCommand = new RelayCommand(this, () => NavigateToProfilePage(AppPages.ProfileAccountVerification));
+			ShowRefundTargetCommand = new RelayCommand(this, () => NavigateToProfilePage(HasRefundTarget == true ? AppPages.ProfileRefundTargetChange : AppPages.ProfileRefundTargetAdd));
+			ShowContactDetailsCommand = new RelayCommand(this, () => NavigateToProfilePage(AppPages.ContactDetails));
+			ShowPermanentAddressCommand = new RelayCommand(this, () => NavigateToProfilePage(AppPages.ProfilePermanentAddress));
+			ShowTripDetailsCommand = new RelayCommand(this, () => NavigateToProfilePage(AppPages.ProfileTravelDetails));
 		}
 
 		private void Login()
