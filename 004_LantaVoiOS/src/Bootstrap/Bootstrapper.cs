@@ -119,6 +119,8 @@ namespace LantaVo.iOS
                 new InjectionConstructor(ServerUrl(ApiResources.MarsApiBaseUrl), ApiResources.MarsApiKey));
             _container.RegisterSingleton<P.Api.IMarsV1ApiClient, MarsV1ApiClient>(
                 new InjectionConstructor(ServerUrl(ApiResources.MarsApiBaseUrl), ApiResources.MarsApiKey));
+            _container.RegisterSingleton<P.Api.Mars.IMarsV2ApiClient, P.Api.Mars.MarsV2ApiClient>(
+                new InjectionConstructor(ServerUrl(ApiResources.MarsApiBaseUrl), ApiResources.MarsApiKey, new ResolvedParameter<P.Services.Login.ILoginProvider>()));
             _container.RegisterSingleton<P.Api.ISalesForceApiClient, SalesForceApiClient>(
                 new InjectionConstructor(ServerUrl(ApiResources.SalesForceAuthUrl), ServerUrl(ApiResources.SalesForceServiceUrl),
                     ApiResources.SalesForceClientId, ApiResources.SalesForceClientSecret, ApiResources.SalesForceUserName,
@@ -164,6 +166,18 @@ namespace LantaVo.iOS
             _container.RegisterSingletonType<P.Services.ITransactionsRepository, P.Services.TransactionsRepository>();
             _container.RegisterSingletonType<P.Strategies.IMemberStrategy, P.Strategies.MarsV2MemberStrategy>();
             _container.RegisterSingletonType<P.Strategies.IPaymentStrategy, P.Strategies.MarsV2PaymentStrategy>();
+            _container.RegisterSingletonType<P.Strategies.ITffStrategy, P.Strategies.TffStrategy>();
+            _container.RegisterSingletonType<P.Strategies.IMultimediaTokenStrategy, P.Strategies.MarsV2MultimediaTokenStrategy>();
+            _container.RegisterSingletonType<P.Services.Multimedia.IMultimediaService, P.Services.Multimedia.MultimediaService>();
+            _container.RegisterSingletonType<P.Profile.Services.Validators.IProfileValidator, P.Profile.Services.Validators.ProfileValidator>();
+            _container.RegisterSingletonType<P.Services.Validators.ITravellerValidator, P.Services.Validators.TravellerDataValidator>();
+            _container.RegisterSingletonType<P.Services.Validators.ITravellerAddressValidator, P.Services.Validators.TravellerAddressValidator>();
+            _container.RegisterSingletonType<P.Services.Validators.ITravellerIdentityValidator, P.Services.Validators.TravellerIdentityValidator>();
+            _container.RegisterSingletonType<P.Services.Validators.ITravellerContactDetailsValidator, P.Services.Validators.TravellerContactDetailsValidator>();
+            _container.RegisterSingletonType<P.Services.Validators.ITravellerDocumentVerificationValidator, P.Services.Validators.TravellerDocumentVerificationValidator>();
+            _container.RegisterSingletonType<P.Services.Validators.ITravellerRefundValidator, P.Services.Validators.TravellerRefundValidator>();
+            _container.RegisterSingletonType<P.Services.Validators.ITravellerTravelDetailsValidator, P.Services.Validators.TravellerTravelDetailsValidator>();
+            _container.RegisterSingletonType<P.Services.RemoteSettings.IAppSettingsService, P.Services.RemoteSettings.AppSettingsService>();
             _container.RegisterSingletonType<P.Profile.IBarcodeGenerator, P.Profile.BarcodeGenerator>();
             _container.RegisterSingletonType<P.Interfaces.IAppleWalletService, AppleWalletService>();
 
@@ -184,6 +198,7 @@ namespace LantaVo.iOS
             // Refund calculator.
             _container.RegisterSingletonType<P.RefundCalculator.IRefundCalculator, P.RefundCalculator.RefundCalculator>();
             _container.RegisterSingletonType<P.RefundCalculator.ICountryRefundRuleRepository, P.Legacy.CountryRefundRuleRepository>();
+            _container.RegisterSingletonType<P.RefundCalculator.IRefundManualParser, P.RefundCalculator.RefundManualParser>();
             _container.RegisterSingletonType<P.RefundCalculator.Services.Validators.IRefundCalculatorValidator, P.RefundCalculator.Services.Validators.RefundCalculatorValidator>();
             _container.RegisterSingletonType<P.More.Services.CurrencyConversion.ICurrencyConversionService, P.More.Services.CurrencyConversion.CurrencyConversionService>();
         }

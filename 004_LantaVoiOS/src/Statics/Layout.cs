@@ -52,6 +52,8 @@ namespace LantaVo.iOS.Statics
 		#endregion
 
 		public static readonly float ButtonStandardHeight = 50;
+		public static readonly float ConstraintMargin = 16f;
+		public static readonly float ConstraintDoubleMargin = ConstraintMargin * 2;
 		/// <summary>
 		/// Scales with screen height: on an 812 point tall screen this is about 48.7 points.
 		/// </summary>

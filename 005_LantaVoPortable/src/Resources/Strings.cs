@@ -635,6 +635,12 @@ namespace LantaVo.Portable.Resources
 
         public const string ProfileRefundMethodLabelScreenTitle = "ProfileRefundMethodLabelScreenTitle";
 
+        public const string ProfileRefundSaveNCPTAsPreferred = "ProfileRefundSaveNCPTAsPreferred";
+
+        public const string ProfileRefundSaveNCPTTransactionMessage = "ProfileRefundSaveNCPTTransactionMessage";
+
+        public const string ProfileRefundTargetTitleAdd = "ProfileRefundTargetTitleAdd";
+
         /// <summary>
         /// The value has to match its resource entry character for character, "ToSmall" included,
         /// or the lookup misses.

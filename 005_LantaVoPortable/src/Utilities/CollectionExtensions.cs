@@ -8,6 +8,23 @@ namespace LantaVo.Portable.Utilities
     {
         public static bool HasItems<T>(this IEnumerable<T> items) => items != null && items.Any();
 
+        public static bool IsInRange<T>(this IEnumerable<T> items, int index) => items != null && index >= 0 && index < items.Count();
+
+        /// <summary>
+        /// The index of the first item that matches, or -1.
+        /// </summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> match)
+        {
+            var index = 0;
+            foreach (var item in items ?? Enumerable.Empty<T>())
+            {
+                if (match(item))
+                    return index;
+                index++;
+            }
+            return -1;
+        }
+
         public static void AddOrUpdate<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue value)
             => dictionary[key] = value;
 
@@ -33,6 +50,15 @@ namespace LantaVo.Portable.Utilities
         public static IEnumerable<T> Yield<T>(this T item)
         {
             yield return item;
+        }
+
+        /// <summary>
+        /// The item alone, when the predicate holds; nothing otherwise.
+        /// </summary>
+        public static IEnumerable<T> YieldWhen<T>(this T item, Func<bool> predicate)
+        {
+            if (predicate())
+                yield return item;
         }
 
         public static IIterator<T> GetIterator<T>(this IEnumerable<T> items) => EnumerableIterator<T>.GetIterator(items);

@@ -21,6 +21,14 @@ namespace LantaVo.Portable.Utilities
         }
 
         /// <summary>
+        /// Like ToDouble, but a missing or malformed value gives null.
+        /// </summary>
+        public static double? ConvertToDoubleFromString(this string value)
+        {
+            return double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var result) ? result : null;
+        }
+
+        /// <summary>
         /// Distances of customs and refund points are in metres; the text shows kilometres with
         /// one decimal. No distance gives an empty text.
         /// </summary>
@@ -58,7 +66,7 @@ namespace LantaVo.Portable.Utilities
         /// Keeps the digits of a document id and groups them in fours, joined by the separator,
         /// e.g. "123456789" with " " gives "1234 5678 9".
         /// </summary>
-        public static string ToMaskedDocId(this string docId, string separator)
+        public static string ToMaskedDocId(this string docId, string separator = " ")
         {
             var digits = Regex.Replace(docId ?? string.Empty, @"\D", string.Empty);
             var groups = Enumerable.Range(0, (digits.Length + 3) / 4)

@@ -75,6 +75,18 @@ namespace LantaVo.Portable.Utilities
             return masked + emailAddress.Substring(at);
         }
 
+        /// <summary>
+        /// Hides all but the last four characters of a number shown on screen, e.g. a passport number
+        /// "AB1234567" gives "*****4567".
+        /// </summary>
+        public static string Mask(this string value)
+        {
+            if (string.IsNullOrEmpty(value) || value.Length <= 4)
+                return value;
+
+            return new string('*', value.Length - 4) + value[^4..];
+        }
+
         public static string RemoveAccents(this string text)
         {
             if (string.IsNullOrEmpty(text))

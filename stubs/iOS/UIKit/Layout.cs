@@ -184,6 +184,13 @@ namespace UIKit
         public void RemoveConstraints(IEnumerable<Cirrious.FluentLayouts.Touch.FluentLayout> fluentLayouts)
             => RemoveConstraints(fluentLayouts.ToArray());
 
+        readonly Dictionary<UILayoutConstraintAxis, float> _contentHuggingPriorities = new Dictionary<UILayoutConstraintAxis, float>();
+
+        public float ContentHuggingPriority(UILayoutConstraintAxis axis)
+            => _contentHuggingPriorities.TryGetValue(axis, out var priority) ? priority : (float)UILayoutPriority.DefaultLow;
+
+        public void SetContentHuggingPriority(float priority, UILayoutConstraintAxis axis) => _contentHuggingPriorities[axis] = priority;
+
         UILayoutGuide _safeArea;
 
         public UILayoutGuide SafeAreaLayoutGuide => _safeArea ??= new UILayoutGuide(this);

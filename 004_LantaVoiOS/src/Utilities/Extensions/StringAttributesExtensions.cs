@@ -88,7 +88,7 @@ namespace LantaVo.iOS.Utilities.Extensions
         }
 
         // Strings
-        public static NSMutableAttributedString CreateTextAttributes(string text, double letterSpacing = 0, UIFont font = null, UIColor foregroundColor = null, bool underlined = false, int start = 0, int length = 0, float lineHeight = 0, bool isCenterAligned = false)
+        public static NSMutableAttributedString CreateTextAttributes(this string text, double letterSpacing = 0, UIFont font = null, UIColor foregroundColor = null, bool underlined = false, int start = 0, int length = 0, float lineHeight = 0, bool isCenterAligned = false)
         {
             // Unlike SetTextAttributes, this has no null check, so a null text throws here.
             if (length == 0)

@@ -247,7 +247,7 @@ namespace LantaVo.iOS.Utilities.Extensions
             return newImage.ImageWithRenderingMode(UIImageRenderingMode.AlwaysOriginal);
         }
 
-        public static UIImage Base64ToImage(string base64String)
+        public static UIImage Base64ToImage(this string base64String)
         {
             NSData convert = new NSData(base64String, NSDataBase64DecodingOptions.IgnoreUnknownCharacters);
             return new UIImage(convert);

@@ -57,7 +57,7 @@ namespace LantaVo.iOS.Utilities.TableView
             /// The arguments leave BadgeIsVisible and GetSubtitle null. Use the Row overload to set
             /// them.
             /// </summary>
-            internal FluentRowBuilder AddRow(string stringResourceName, RelayCommand command, UIColor fontColor, string bundleName = "", bool disclosure = true, object commandParameter = null)
+            internal FluentRowBuilder AddRow(string stringResourceName, RelayCommand command, UIColor fontColor, string bundleName = "", bool disclosure = true, object commandParameter = null, string accessibilityIdentifier = null)
             {
                 rows.Add(new Section.Row()
 				{
@@ -66,7 +66,8 @@ namespace LantaVo.iOS.Utilities.TableView
                     FontColor = fontColor,
                     BundleName = bundleName,
                     Disclosure = disclosure,
-                    CommandParameter = commandParameter
+                    CommandParameter = commandParameter,
+                    AccessibilityIdentifier = accessibilityIdentifier
                 });
 
                 return this;

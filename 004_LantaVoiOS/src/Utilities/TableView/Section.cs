@@ -39,6 +39,11 @@ namespace LantaVo.iOS.Utilities.TableView
             public object CommandParameter { get; set; }
 
             /// <summary>
+            /// Accessibility identifier given to the row's cell
+            /// </summary>
+            public string AccessibilityIdentifier { get; set; }
+
+            /// <summary>
             /// text color assigned for this row
             /// </summary>
             public UIColor FontColor { get; set; }

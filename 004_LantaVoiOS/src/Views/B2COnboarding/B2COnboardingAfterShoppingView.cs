@@ -28,6 +28,14 @@ namespace LantaVo.iOS.Views.B2COnboarding
         readonly INavigationService _navigationService;
         readonly B2COnboardingViewController _b2conboardingViewController;
 
+        public B2COnboardingAfterShoppingView(IResourceService resourceService, INavigationService navigationService, B2COnboardingViewController b2conboardingViewController)
+        {
+            _resourceService = resourceService;
+            _navigationService = navigationService;
+            _b2conboardingViewController = b2conboardingViewController;
+            CreateLayout();
+        }
+
         void CreateLayout()
         {
             // Every subview and the view itself opt out of autoresizing masks, because position

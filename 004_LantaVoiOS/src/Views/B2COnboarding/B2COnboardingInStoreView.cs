@@ -4,7 +4,6 @@ using UIKit;
 using CoreGraphics;
 using LantaVo.Portable.Resources;
 using LantaVo.iOS.Utilities.Extensions;
-using static LantaVo.iOS.Views.Statics.UIViewStatics;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using Cirrious.FluentLayouts.Touch;
 using Foundation;
@@ -32,6 +31,13 @@ namespace LantaVo.iOS.Views.B2COnboarding
         /// can size this card.
         /// </summary>
         public override CGSize IntrinsicContentSize => this.GetIntrinsicContentSize();
+
+        public B2COnboardingInStoreView(IResourceService resourceService, INavigationService navigationService)
+        {
+            _resourceService = resourceService;
+            _navigationService = navigationService;
+            CreateLayout();
+        }
 
         /// <summary>
         /// Builds subviews before constraints; every view must be added to this view before
@@ -103,19 +109,19 @@ namespace LantaVo.iOS.Views.B2COnboarding
         void CreateLayoutConstraints()
         {
             this.AddConstraints(
-          _topImage.AtTopOf(this, topPadding: 10f),
+          _topImage.AtTopOf(this, padding: 10f),
           _topImage.WithSameCenterX(this),
 
-          _sectionTitle.Below(_topImage, paddingTop: 20f),
+          _sectionTitle.Below(_topImage, padding: 20f),
           _sectionTitle.WithSameCenterX(this),
 
-          _sectionDescription.Below(_sectionTitle, paddingTop: 20f),
+          _sectionDescription.Below(_sectionTitle, padding: 20f),
           _sectionDescription.WithSameCenterX(this),
           _sectionDescription.AtLeadingOf(this, padding: 16f),
           _sectionDescription.AtTrailingOf(this, padding: 16f),
 
-          _sectionButton.AtBottomOf(this, bottomPadding: 10f),
-          _sectionButton.Below(_sectionDescription, paddingTop: 20f),
+          _sectionButton.AtBottomOf(this, padding: 10f),
+          _sectionButton.Below(_sectionDescription, padding: 20f),
           _sectionButton.WithSameCenterX(this),
           _sectionButton.AtLeadingOf(this, padding: 16f),
           _sectionButton.AtTrailingOf(this, padding: 16f),

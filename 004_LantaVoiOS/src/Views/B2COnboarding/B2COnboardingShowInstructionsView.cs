@@ -10,7 +10,6 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.RefundTracker.Views;
 using LantaVo.Portable.Resources;
 using UIKit;
-using static LantaVo.iOS.Views.Statics.UIViewStatics;
 
 namespace LantaVo.iOS.Views.B2COnboarding
 {
@@ -30,6 +29,12 @@ namespace LantaVo.iOS.Views.B2COnboarding
         private SmallParagraphLabel _invoiceDetailsAddress;
         private SmallParagraphLabel _invoiceDetailsVATTitle;
         private SmallParagraphLabel _invoiceDetailsVAT;
+
+        public B2COnboardingShowInstructionsView(IResourceService resourceService)
+        {
+            _resourceService = resourceService;
+            CreateLayout();
+        }
 
         /// <summary>
         /// Every view is added in AddSubviews before CreateLayoutConstraints, since constraints
@@ -120,32 +125,32 @@ namespace LantaVo.iOS.Views.B2COnboarding
             // Each row aligns its title to the value's center and pins the value to the trailing
             // edge; the VAT value pinned to the container bottom sets the box height.
             this.AddConstraints(
-                _sectionTitle.AtTopOf(this, topPadding: 24f),
+                _sectionTitle.AtTopOf(this, padding: 24f),
                 _sectionTitle.AtLeadingOf(this, padding: 16),
                 _sectionTitle.AtTrailingOf(this, padding: 16),
 
-                _sectionDescription.Below(_sectionTitle, paddingTop: 48f),
+                _sectionDescription.Below(_sectionTitle, padding: 48f),
                 _sectionDescription.AtLeadingOf(this, padding: 16),
                 _sectionDescription.AtTrailingOf(this, padding: 16),
 
-                _invoiceDetailsContainer.Below(_sectionDescription, paddingTop: 24),
+                _invoiceDetailsContainer.Below(_sectionDescription, padding: 24),
                 _invoiceDetailsContainer.AtLeadingOf(this, padding: 8),
                 _invoiceDetailsContainer.AtTrailingOf(this, padding: 8),
 
-                _invoiceDetailsCompany.AtTopOf(_invoiceDetailsContainer, topPadding: 16),
+                _invoiceDetailsCompany.AtTopOf(_invoiceDetailsContainer, padding: 16),
                 _invoiceDetailsCompany.AtTrailingOf(_invoiceDetailsContainer, padding: 16),
                 _invoiceDetailsCompanyTitle.WithSameCenterY(_invoiceDetailsCompany),
                 _invoiceDetailsCompanyTitle.AtLeadingOf(_invoiceDetailsContainer, padding: 16),
 
-                _invoiceDetailsAddress.Below(_invoiceDetailsCompany, paddingTop: 32),
+                _invoiceDetailsAddress.Below(_invoiceDetailsCompany, padding: 32),
                 _invoiceDetailsAddress.AtTrailingOf(_invoiceDetailsContainer, padding: 16),
                 _invoiceDetailsAddress.AtLeadingOf(_invoiceDetailsCompanyTitle, padding: 100),
                 _invoiceDetailsAddressTitle.WithSameCenterY(_invoiceDetailsAddress),
                 _invoiceDetailsAddressTitle.AtLeadingOf(_invoiceDetailsContainer, padding: 16),
 
-                _invoiceDetailsVAT.Below(_invoiceDetailsAddress, paddingTop: 32),
+                _invoiceDetailsVAT.Below(_invoiceDetailsAddress, padding: 32),
                 _invoiceDetailsVAT.AtTrailingOf(_invoiceDetailsContainer, padding: 16),
-                _invoiceDetailsVAT.AtBottomOf(_invoiceDetailsContainer, bottomPadding: 16),
+                _invoiceDetailsVAT.AtBottomOf(_invoiceDetailsContainer, padding: 16),
                 _invoiceDetailsVATTitle.WithSameCenterY(_invoiceDetailsVAT),
                 _invoiceDetailsVATTitle.AtLeadingOf(_invoiceDetailsContainer, padding: 16)
             );

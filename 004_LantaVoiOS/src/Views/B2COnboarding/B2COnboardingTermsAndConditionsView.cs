@@ -31,6 +31,13 @@ namespace LantaVo.iOS.Views.B2COnboarding
 		readonly IResourceService _resourceService;
 		readonly INavigationService _navigationService;
 
+		public B2COnboardingTermsAndConditionsView(IResourceService resourceService, INavigationService navigationService)
+		{
+			_resourceService = resourceService;
+			_navigationService = navigationService;
+			CreateLayout();
+		}
+
 		void CreateLayout()
 		{
 			TranslatesAutoresizingMaskIntoConstraints = false;

@@ -29,6 +29,14 @@ namespace LantaVo.iOS.Views.B2COnboarding
 		private readonly B2COnboardingViewController _b2conboardingViewController;
 		public event EventHandler CloseRequested;
 
+		public B2COnboardingView(IResourceService resourceService, INavigationService navigationService, B2COnboardingViewController b2conboardingViewController)
+		{
+			_resourceService = resourceService;
+			_navigationService = navigationService;
+			_b2conboardingViewController = b2conboardingViewController;
+			CreateLayout();
+		}
+
 		private void CreateLayout()
 		{
 			this.BackgroundColor = UIColor.White;

@@ -29,6 +29,14 @@ namespace LantaVo.iOS.Views.B2COnboarding
 		private readonly INavigationService _navigationService;
 		private readonly B2COnboardingViewController _b2conboardingViewController;
 
+		public B2COnboardingViewScrollContent(IResourceService resourceService, INavigationService navigationService, B2COnboardingViewController b2conboardingViewController)
+		{
+			_resourceService = resourceService;
+			_navigationService = navigationService;
+			_b2conboardingViewController = b2conboardingViewController;
+			CreateLayout();
+		}
+
 		private void CreateLayout()
 		{
 			this.BackgroundColor = UIColor.White;

@@ -2,16 +2,14 @@ using System;
 using System.Linq;
 using CoreGraphics;
 using Foundation;
-using LantaVo.iOS.Configs;
-using LantaVo.iOS.Dependencies;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
-using LantaVo.iOS.Views.Common.Controls.Colors;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Views.Discover.DiscoverGeoFence;
 using LantaVo.Portable.Models.Discover;
 using LantaVo.Portable.Resources;
 using UIKit;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.Coupon
 {

@@ -6,10 +6,10 @@ using PassKit;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.ViewControllers;
-using LantaVo.iOS.Views.Common.Touch;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Legacy;
 using UIKit;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.Coupon
 {

@@ -5,10 +5,10 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.Portable.Discover;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Statics;
-using LantaVo.Portable.Analytics.Tracking;
 using System.ComponentModel;
 using System;
 using LantaVo.Portable.Common;
+using LantaVo.Portable.Utilities;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Discover

@@ -5,6 +5,7 @@ using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.iOS.Views.Discover.DiscoverMerchantMap;
 using LantaVo.Portable.Discover;
+using LantaVo.Portable.Utilities;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Discover

@@ -2,6 +2,7 @@ using Cirrious.FluentLayouts.Touch;
 using System;
 using Foundation;
 using LantaVo.Portable.Discover;
+using LantaVo.Portable.Utilities;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using UIKit;
 using LantaVo.iOS.Statics;

@@ -3,6 +3,7 @@ using System;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.Discover.DiscoverGeoFence;
 using LantaVo.Portable.Discover;
+using LantaVo.Portable.Utilities;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Discover

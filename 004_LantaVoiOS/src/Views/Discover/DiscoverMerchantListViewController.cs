@@ -5,6 +5,7 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.Discover.DiscoverMerchantList;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.Portable.Discover;
+using LantaVo.Portable.Utilities;
 using System;
 using System.ComponentModel;
 using UIKit;

@@ -1,13 +1,12 @@
 using System.ComponentModel;
 using CommonServiceLocator;
 using LantaVo.iOS.Statics;
-using LantaVo.iOS.Utilities.Analytics;
 using LantaVo.iOS.Views.Discover.DiscoverMerchantList;
 using LantaVo.iOS.Views.Discover.DiscoverMerchantMap;
-using LantaVo.iOS.Views.MyShoppingTrips.RefundTrackerPointList;
 using LantaVo.Portable.Discover;
 using LantaVo.Portable.Models.Discover;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.Discover
 {

@@ -14,6 +14,7 @@ using LantaVo.Portable.Home;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.RefundTracker;
 using LantaVo.Portable.Profile;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.Home
 {

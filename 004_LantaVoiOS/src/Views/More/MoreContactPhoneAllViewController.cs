@@ -1,5 +1,6 @@
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.Portable.More;
+using LantaVo.Portable.Utilities;
 using System.Linq;
 using UIKit;
 using LantaVo.iOS.Views.More.Contact;

@@ -4,6 +4,7 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.More.GeoFence;
 using LantaVo.iOS.Statics;
 using LantaVo.Portable.More;
+using LantaVo.Portable.Utilities;
 using UIKit;
 
 namespace LantaVo.iOS.Views.More

@@ -5,6 +5,7 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.More.Faq;
 using LantaVo.Portable.More;
 using LantaVo.Portable.Models.More;
+using LantaVo.Portable.Utilities;
 using UIKit;
 
 namespace LantaVo.iOS.Views.More;

@@ -2,6 +2,7 @@ using LantaVo.iOS.Statics;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.More.Home;
 using LantaVo.Portable.More;
+using LantaVo.Portable.Utilities;
 using UIKit;
 using CoreGraphics;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using Cirrious.FluentLayouts.Touch;
 using CoreGraphics;
 using Foundation;
 using System;
@@ -8,7 +9,6 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.More.Common;
 using LantaVo.iOS.Views.More.RefundCalculator;
 using LantaVo.Portable;
-using LantaVo.Portable.Constants;
 using LantaVo.Portable.Models.More;
 using LantaVo.Portable.More;
 using LantaVo.Portable.Resources;
@@ -184,7 +184,7 @@ namespace LantaVo.iOS.Views.More
                     case nameof(CountryDropDownViewModel.ShouldShowList):
                         _countriesMenuView.OpenOrCloseMenu(ViewModel.ShouldShowList);
                         break;
-                    case nameof(CountryDropDownViewModel.RefundAmount):
+                    case nameof(MoreRefundCalculatorPresentationViewModel.RefundAmount):
                         // Assumes a country is selected; RefundAmount changes only make sense
                         // after one is chosen.
                         RefreshAmountView(ViewModel.SelectedCountry.CurrencyCode, ViewModel.RefundAmount);

@@ -2,17 +2,16 @@ using System;
 using LantaVo.iOS.Services;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities;
-using LantaVo.iOS.Views.Common.Constants;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Views.Common.ViewControllers;
-using LantaVo.iOS.Views.Common.ViewControllers.UI;
 using LantaVo.Portable.Onboarding;
 using UIKit;
 using LocalAuthentication;
 using System.ComponentModel;
 using Foundation;
 using Cirrious.FluentLayouts.Touch;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.Onboarding
 {

@@ -9,6 +9,7 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Onboarding;
 using UIKit;
+using LantaVo.Portable.Utilities;
 
 
 namespace LantaVo.iOS.Views.Onboarding

@@ -125,7 +125,7 @@ namespace LantaVo.iOS.Views.Profile
 
         public override UIView GetViewForHeader(UITableView tableView, nint section)
         {
-            return new ProfileGenericSectionView(header: null, spaceFromHeader: section == 1 ? 15 : 20, spaceFromTop: section == 1, shouldUseAbsoluteBoundingWidth: true);
+            return new ProfileGenericSectionView(text: null, height: section == 1 ? 15 : 20);
         }
 
         public override nint RowsInSection(UITableView tableView, nint section)

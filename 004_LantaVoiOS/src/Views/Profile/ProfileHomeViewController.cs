@@ -1,18 +1,15 @@
+using LantaVo.Portable.Utilities;
 using System.ComponentModel;
 using CommonServiceLocator;
 using CoreGraphics;
 using UIKit;
-using LantaVo.iOS.Plugin.Analytics.Core;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.Common.Views;
 using LantaVo.iOS.Views.Home;
 using LantaVo.iOS.Views.Profile.Home;
-using LantaVo.Portable.Common.Data.TaxFreeForms;
-using LantaVo.Portable.Common.Tracking;
 using LantaVo.Portable.Profile;
-using LantaVo.Portable.Profile.ProfileFormDetails;
 using LantaVo.Portable.Resources;
 
 namespace LantaVo.iOS.Views.Profile

@@ -1,7 +1,6 @@
 using System;
 using Cirrious.FluentLayouts.Touch;
 using Foundation;
-using LantaVo.iOS.Activities;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.ViewControllers;

@@ -16,6 +16,7 @@ using LantaVo.Portable.Services.Invoice;
 using LantaVo.Portable.RefundTracker;
 using UIKit;
 using IndicatorView = LantaVo.iOS.Views.Common.Views.IndicatorView;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker
 {

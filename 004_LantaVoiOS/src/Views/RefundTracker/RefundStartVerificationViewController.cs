@@ -8,6 +8,7 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.RefundTracker.RefundTrackerList;
 using LantaVo.Portable.RefundTracker;
 using UIKit;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker
 {

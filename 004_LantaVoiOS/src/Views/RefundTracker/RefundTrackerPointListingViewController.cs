@@ -9,10 +9,10 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.RefundTracker.RefundTrackerPointListing;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Models.RefundTracker;
-using LantaVo.Portable.Presentation;
 using LantaVo.Portable.RefundTracker;
 using UIKit;
 using Cirrious.FluentLayouts.Touch;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker
 {

@@ -6,11 +6,11 @@ using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.RefundTracker.RefundTrackerPointSearch;
 using LantaVo.Portable.Common;
-using LantaVo.Portable.Presentation;
 using LantaVo.Portable.RefundTracker;
 using FluentLayoutExtensions = Cirrious.FluentLayouts.Touch.FluentLayoutExtensions;
 using Cirrious.FluentLayouts.Touch;
 using UIKit;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker
 {

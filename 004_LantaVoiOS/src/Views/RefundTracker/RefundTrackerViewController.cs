@@ -52,7 +52,7 @@ namespace LantaVo.iOS.Views.RefundTracker
 
         bool _shownPassportScan;
 
-        bool _isGuest => ViewModel.IsGuest;
+        bool _isGuest => ViewModel.IsGuest != false;
         string _lastScannedPassportNo => ViewModel.LastScannedPassportNo?.Mask();
 
         public override void ViewDidLoad()
@@ -141,7 +141,7 @@ namespace LantaVo.iOS.Views.RefundTracker
             // The empty-state view is created only when there is nothing to show at layout time.
             // Later code checks it for null wherever it may not exist.
             if (!ViewModel.HasItemsToShow())
-                _noRefundsAvailableView = new NoOpenRefundsAvailableView(ResourceService, NavigationService, ViewModel.IsB2CUser, ViewModel.CompletedRefundsAvailable);
+                _noRefundsAvailableView = new NoOpenRefundsAvailableView(ViewModel.IsB2CUser, ViewModel.CompletedRefundsAvailable, ResourceService, NavigationService);
 
             // The refresh control is tinted clear so the system spinner stays hidden; progress is
             // shown by the inline indicator and the loading overlay.
@@ -244,7 +244,7 @@ namespace LantaVo.iOS.Views.RefundTracker
         {
             _addPurchasePresenter.Dismiss();
 
-            if (ViewModel.IsGuest)
+            if (ViewModel.IsGuest != false)
             {
                 _notLoggedInPresenter.Present();
                 return;
@@ -255,7 +255,7 @@ namespace LantaVo.iOS.Views.RefundTracker
 
         void AddInvoicesOnMain(object sender, EventArgs e)
         {
-            if (ViewModel.IsGuest)
+            if (ViewModel.IsGuest != false)
             {
                 _notLoggedInPresenter.Present();
                 return;

@@ -23,6 +23,7 @@ using UserNotifications;
 using static Cirrious.FluentLayouts.Touch.AdvancedFluentLayoutExtensions;
 using static LantaVo.iOS.Utilities.Extensions.FluentLayoutExtensions;
 using static LantaVo.iOS.Utilities.Extensions.UIViewExtensions;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker
 {

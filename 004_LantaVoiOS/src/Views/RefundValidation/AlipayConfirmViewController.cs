@@ -1,3 +1,4 @@
+using LantaVo.Portable.Utilities;
 using System;
 using Cirrious.FluentLayouts.Touch;
 using LantaVo.iOS.Statics;
@@ -6,6 +7,7 @@ using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.iOS.Views.Common.Controls.TextField;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.Portable.RefundValidation;
+using LantaVo.Portable.Models.RefundValidation;
 using Layout = LantaVo.iOS.Statics.Layout;
 using Colors = LantaVo.iOS.Statics.Colors;
 

@@ -1,8 +1,8 @@
+using LantaVo.Portable.Utilities;
 using System;
 using UIKit;
 using Cirrious.FluentLayouts.Touch;
 using LantaVo.iOS.Statics;
-using LantaVo.iOS.Views.Common.Controls.Barcode;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.iOS.Views.Common.Controls.TextField;
 using LantaVo.iOS.Views.Common.Promotions;
@@ -13,7 +13,6 @@ using LantaVo.Portable.Models.RefundValidation;
 using Layout = LantaVo.iOS.Statics.Layout;
 using Texts = LantaVo.iOS.Statics.Texts;
 using Colors = LantaVo.iOS.Statics.Colors;
-using NetworkConstants = LantaVo.Common.Constants.NetworkConstants;
 using LantaVo.Portable.Models.More;
 using LantaVo.Portable.RefundValidation;
 using ObjCRuntime;

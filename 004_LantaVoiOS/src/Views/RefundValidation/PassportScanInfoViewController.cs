@@ -1,8 +1,8 @@
+using LantaVo.Portable.Utilities;
 using System;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Views.Common.ViewControllers;
-using LantaVo.iOS.Views.Main;
 using LantaVo.Portable.RefundValidation;
 using LantaVo.Portable.Common;
 using Cirrious.FluentLayouts.Touch;

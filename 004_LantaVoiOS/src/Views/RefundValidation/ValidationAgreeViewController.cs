@@ -1,7 +1,7 @@
+using LantaVo.Portable.Utilities;
 using System;
 using Cirrious.FluentLayouts.Touch;
 using CoreGraphics;
-using LantaVo.iOS.Controls.Common;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.ViewControllers;

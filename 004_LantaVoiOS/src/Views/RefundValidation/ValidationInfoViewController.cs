@@ -1,3 +1,4 @@
+using LantaVo.Portable.Utilities;
 using System.ComponentModel;
 using Cirrious.FluentLayouts.Touch;
 using LantaVo.iOS.Statics;

@@ -1,5 +1,4 @@
 using CoreGraphics;
-using LantaVo.Portable.Presentation;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Common.Controls

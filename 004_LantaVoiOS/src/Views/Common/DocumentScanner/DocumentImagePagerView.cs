@@ -9,12 +9,12 @@ using Cirrious.FluentLayouts.Touch;
 using Foundation;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
-using LantaVo.iOS.Utilities.Themes;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.iOS.Views.Common.Views;
 using LantaVo.Portable.DocumentScanner;
 using LantaVo.Portable.Identifiers;
 using UIKit;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.Common.DocumentScanner
 {
@@ -30,7 +30,7 @@ namespace LantaVo.iOS.Views.Common.DocumentScanner
         private UIImage[] _images;
 
         // Buttons
-        private UIButton _scanButton;
+        private OutlineButton _scanButton;
 
         private UIView _noImagesContainerView;
         private UIView _imagesContainerView;

@@ -8,7 +8,6 @@ using Foundation;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.More.Common;
-using LantaVo.Portable.Extensions;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Utilities;
 using UIKit;

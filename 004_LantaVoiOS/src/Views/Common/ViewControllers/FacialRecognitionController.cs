@@ -9,6 +9,7 @@ using LantaVo.Portable.Common;
 using LantaVo.Portable.Utilities;
 using Foundation;
 using LantaVo.Portable.Models.Scanner;
+using LantaVo.Portable.ViewModel.Cards;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Common.ViewControllers
@@ -149,7 +150,7 @@ namespace LantaVo.iOS.Views.Common.ViewControllers
                 UnsubscribeEvents();
                 SubscribeEvents();
                 FacialRecognitionInfo.Instance.SelfieImage = encodedString;
-                ((RelayCommand)ViewModel.ProcessFacialRecognitionCommand).ExecuteAndTrack();
+                ViewModel.ProcessFacialRecognitionCommand.ExecuteAndTrack();
             });
         }
     }

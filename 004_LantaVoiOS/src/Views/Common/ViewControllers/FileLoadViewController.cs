@@ -1,7 +1,6 @@
 using System;
 using AVFoundation;
 using LantaVo.iOS.Statics;
-using LantaVo.Portable.Analytics;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Utilities;
 using UIKit;

@@ -10,6 +10,7 @@ using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities;
 using LantaVo.iOS.Views.Common.Controls;
 using LantaVo.iOS.Utilities.Extensions;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.Common.ViewControllers
 {

@@ -7,19 +7,17 @@ using Foundation;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities;
 using LantaVo.iOS.Utilities.Extensions;
-using LantaVo.iOS.Utilities.Navigation;
-using LantaVo.iOS.Utilities.Mapping;
 using LantaVo.iOS.Views.Common.Controls;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Views.Common.Controls.TextField;
 using LantaVo.iOS.Views.Profile.AccountSettings;
 using LantaVo.Portable.Api;
 using LantaVo.Portable.Common;
-using LantaVo.Portable.Extensions;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Resources;
 using UIKit;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.Common.ViewControllers;
 

@@ -68,7 +68,7 @@ public class DiscoverMerchantGeoFenceLandingDescriptionView(DiscoverMerchantGeoF
         base.CreateLayout();
     }
 
-    public void UpdateDestinationInfo(GeofenceInfo destinationInfo)
+    public void UpdateDestinationInfo(GeoFenceInfo destinationInfo)
     {
         // Clears all earlier constraints and subviews so repeated calls don't stack duplicates.
         this.RemoveConstraints(_fluentLayoutConstraints);
@@ -83,9 +83,9 @@ public class DiscoverMerchantGeoFenceLandingDescriptionView(DiscoverMerchantGeoF
         if (destinationInfo != null)
         {
             _title.Text = destinationInfo.LandingPageTitle;
-            _title.ApplyAllTextAttributes(letterSpacing: -0.6, lineSpacing: 30, working: false);
+            _title.ApplyAllTextAttributes(letterSpacing: -0.6, lineHeight: 30, isCenter: false);
             _body.Text = destinationInfo.LandingPageBody;
-            _body.ApplyAllTextAttributes(letterSpacing: -0.5, lineSpacing: 24, working: false);
+            _body.ApplyAllTextAttributes(letterSpacing: -0.5, lineHeight: 24, isCenter: false);
 
             _viewList.Add(_image);
             _viewList.Add(_title);

@@ -22,6 +22,6 @@ public class DiscoverMerchantGeoFenceLandingErrorCell : UITableViewCell
         TextLabel.Lines = 0;
         TextLabel.LineBreakMode = UILineBreakMode.WordWrap;
         TextLabel.Text = text;
-        TextLabel.ApplyAllTextAttributes(letterSpacing: -0.1, lineSpacing: 18, working: false);
+        TextLabel.ApplyAllTextAttributes(letterSpacing: -0.1, lineHeight: 18, isCenter: false);
     }
 }

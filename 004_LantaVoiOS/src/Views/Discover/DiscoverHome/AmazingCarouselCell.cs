@@ -4,6 +4,7 @@ namespace LantaVo.iOS.Views.Discover.DiscoverHome
 	using CoreGraphics;
 	using Portable.Common;
 	using Portable.Discover;
+	using Portable.Utilities;
 	using LantaVo.iOS.Statics;
 	using LantaVo.iOS.Utilities.Extensions;
 	using LantaVo.iOS.Views.Common.Carousel;

@@ -8,12 +8,12 @@ using FFImageLoading;
 using Foundation;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Graphics.Platform;
-using LantaVo.Portable.Common.Events;
 using LantaVo.Portable.Discover;
 using LantaVo.Portable.Home;
 using LantaVo.Portable.Models.Dto;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
+using LantaVo.Portable.Utilities;
 using LantaVo.iOS.Utilities.Extensions;
 using UIKit;
 

@@ -5,7 +5,6 @@ using Foundation;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities;
 using LantaVo.iOS.Utilities.Extensions;
-using LantaVo.iOS.Views.Common.Buttons;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.Portable.Models.Discover;
 using UIKit;

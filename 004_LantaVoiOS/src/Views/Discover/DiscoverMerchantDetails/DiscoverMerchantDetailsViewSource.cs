@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Discover;
-using LantaVo.Portable.Extensions;
 using LantaVo.Portable.Resources;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
@@ -18,6 +17,7 @@ using UIKit;
 using UITableViewAutomaticDimension = UIKit.UITableView;
 using LantaVo.iOS.Views.Discover.Common;
 using LantaVo.Portable.Models.Discover;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.Discover.DiscoverMerchantDetails
 {
@@ -539,13 +539,13 @@ namespace LantaVo.iOS.Views.Discover.DiscoverMerchantDetails
 
         void OnViewOnMapTap()
         {
-            // The returned task is discarded, so a tap never waits for the command to finish.
-            _ = _viewModel.ViewOnMapCommand.ExecuteAndTrack();
+            // The command is not awaited, so a tap never waits for it to finish.
+            _viewModel.ViewOnMapCommand.ExecuteAndTrack();
         }
 
         void OnContactTap()
         {
-            _ = _viewModel.ContactMerchantCommand.ExecuteAndTrack();
+            _viewModel.ContactMerchantCommand.ExecuteAndTrack();
         }
 
         void OnInformationCardTap(UITapGestureRecognizer gesture)
@@ -556,11 +556,11 @@ namespace LantaVo.iOS.Views.Discover.DiscoverMerchantDetails
 
             if (view.CardType == DiscoverMerchantDetailsInformationCell.InformationCardType.DestinationInformation)
             {
-                _ = _viewModel.ShowDestinationInfoCommand.ExecuteAndTrack();
+                _viewModel.ShowDestinationInfoCommand.ExecuteAndTrack();
             }
             else if (view.CardType == DiscoverMerchantDetailsInformationCell.InformationCardType.RefundCalculator)
             {
-                _ = _viewModel.ShowRefundCalculatorCommand.ExecuteAndTrack();
+                _viewModel.ShowRefundCalculatorCommand.ExecuteAndTrack();
             }
         }
     }

@@ -5,6 +5,7 @@ using CommonServiceLocator;
 using LantaVo.iOS.Views.Common;
 using LantaVo.Portable.Discover;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Utilities;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Discover.DiscoverMerchantList

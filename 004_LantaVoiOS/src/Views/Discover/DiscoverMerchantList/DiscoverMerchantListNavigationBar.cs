@@ -8,6 +8,7 @@ using LantaVo.iOS.Views.Common;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.Portable.Discover;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Utilities;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Discover.DiscoverMerchantList

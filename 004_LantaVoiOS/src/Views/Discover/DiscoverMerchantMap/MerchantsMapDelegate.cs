@@ -5,7 +5,6 @@ using MapKit;
 using LantaVo.iOS.Utilities.MapClustering;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Statics;
-using LantaVo.Portable.Extensions;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Discover.DiscoverMerchantMap

@@ -6,7 +6,6 @@ using CoreGraphics;
 using MapKit;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities;
-using LantaVo.iOS.Utilities.ApplicationThemes;
 using LantaVo.iOS.Utilities.MapClustering;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.iOS.Views.Common.ViewControllers;

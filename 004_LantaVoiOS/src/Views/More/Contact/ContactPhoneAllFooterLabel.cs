@@ -5,6 +5,7 @@ using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.Portable.More;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Utilities;
 using UIKit;
 
 namespace LantaVo.iOS.Views.More.Contact

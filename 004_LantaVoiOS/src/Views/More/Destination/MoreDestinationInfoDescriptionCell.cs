@@ -7,7 +7,6 @@ using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.Controls.Labels;
-using LantaVo.Portable.Models.Core;
 using LantaVo.Portable.Models.More;
 using UIKit;
 using static Cirrious.FluentLayouts.Touch.AdvancedFluentLayoutExtensions;

@@ -5,11 +5,11 @@ using CommonServiceLocator;
 using Foundation;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Views.More.Common;
-using LantaVo.Portable.Models.Core;
 using LantaVo.Portable.Models.More;
 using UIKit;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.More;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.More.Destination
 {

@@ -69,7 +69,7 @@ namespace LantaVo.iOS.Views.More.GeoFence
 			base.CreateLayout();
 		}
 
-        public void UpdateDestinationInfo(GeofenceInfo destinationInfo)
+        public void UpdateDestinationInfo(GeoFenceInfo destinationInfo)
 		{
             // Tear down every earlier constraint and subview first, so repeated updates never
             // stack duplicate constraints or views.

@@ -6,6 +6,7 @@ using Foundation;
 using LantaVo.iOS.Utilities;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Models.RefundTracker;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.More.GeoFence
 {

@@ -55,6 +55,7 @@ namespace LantaVo.iOS.Views.More.Home
 			cell.TextLabel.TextColor = UIColor.Black.ColorWithAlpha(0.87f);
 			cell.TextLabel.Text = _resourceService.GetString(row.StringResourceName);
 			cell.TextLabel.TextColor = row.FontColor;
+			cell.AccessibilityIdentifier = row.AccessibilityIdentifier;
 
 			// Rows without a bundle name keep whatever image a reused cell already had.
 			if (!string.IsNullOrEmpty(row.BundleName)) {

@@ -9,6 +9,7 @@ using LantaVo.Portable;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Utilities;
 using UIKit;
+using Cirrious.FluentLayouts.Touch;
 using CoreGraphics;
 
 namespace LantaVo.iOS.Views.More.RefundCalculator

@@ -68,7 +68,7 @@ namespace LantaVo.iOS.Views.Onboarding.Views
 			};
 			// Line height is set after Text so the attributes apply to the current string; setting
 			// Text again later would need this call repeated.
-			_titleLabel.ApplyAllTextAttributes(letterSpaceing: 0.3, lineHeight: 41f, isLastLine: false);
+			_titleLabel.ApplyAllTextAttributes(0.3, 41f, false);
 
 			_descriptionLabel = new ParagraphLabel
 			{
@@ -79,7 +79,7 @@ namespace LantaVo.iOS.Views.Onboarding.Views
 				Text = ResourceService.GetString("PasswordRecoveryLabelSuccessfulInstructions"),
 				TranslatesAutoresizingMaskIntoConstraints = false
 			};
-			_descriptionLabel.ApplyAllTextAttributes(letterSpaceing: -0.5, lineHeight: 24f, isLastLine: false);
+			_descriptionLabel.ApplyAllTextAttributes(-0.5, 24f, false);
 
 			_closeButton = new PrimaryButton(ResourceService, "CommonLabelOk");
 			_closeButton.TouchUpInside += Button_TouchUpInside;

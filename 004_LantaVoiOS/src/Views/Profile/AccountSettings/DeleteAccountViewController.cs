@@ -1,3 +1,4 @@
+using LantaVo.Portable.Utilities;
 using Cirrious.FluentLayouts.Touch;
 using CoreGraphics;
 using System;

@@ -79,7 +79,7 @@ namespace LantaVo.iOS.Views.Profile.ContactDetails
             _emailTextField.Text = ViewModel.Email;
             _emailTextField.TextColor = UIColor.Gray;
 
-            _phonePrefixTextField = new PhonePrefixFloatLabeledTextField(ResourceService, string.Empty, "ContactDetailsPhonePrefixLabelText")
+            _phonePrefixTextField = new PhonePrefixFloatLabeledTextField(ResourceService, string.Empty, "ContactDetailsPhonePrefixLabelText", 0)
                 .WithKeyboardType(UIKeyboardType.PhonePad)
                 .WithAutoLayoutEnabled();
             // Prefix display is normalised to start with '+', while the view model value itself

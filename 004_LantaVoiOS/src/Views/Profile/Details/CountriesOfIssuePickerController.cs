@@ -21,6 +21,8 @@ public class CountriesOfIssuePickerViewModel : UIPickerViewModel
 {
     private readonly Dictionary<string, string> _countriesOfIssue;
 
+    public CountriesOfIssuePickerViewModel(Dictionary<string, string> countriesOfIssue) => _countriesOfIssue = countriesOfIssue;
+
     public override nint GetComponentCount(UIPickerView pickerView) => 1;
 
     public override nint GetRowsInComponent(UIPickerView pickerView, nint component) => _countriesOfIssue.Count;
@@ -43,6 +45,13 @@ public class CountryIssuePickerController : UIViewController
     private UIPickerView _picker;
     private readonly ProfileDetailsViewController _profileDetailsViewController;
     private readonly IResourceService _resourceService;
+
+    public CountryIssuePickerController(ProfileDetailsViewController profileDetailsViewController, DropDownFloatLabeledTextField countryOfIssueDropdownField, IResourceService resourceService)
+    {
+        _profileDetailsViewController = profileDetailsViewController;
+        _countryOfIssueDropdownField = countryOfIssueDropdownField;
+        _resourceService = resourceService;
+    }
 
     public override void ViewDidLoad()
     {

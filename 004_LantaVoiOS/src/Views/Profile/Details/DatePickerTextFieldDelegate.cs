@@ -1,6 +1,5 @@
 using System;
 using UIKit;
-using LantaVo.Api.ServiceConnectivity.Interfaces;
 using LantaVo.Common.Helpers;
 using LantaVo.Portable.Services;
 using LantaVo.Portable.Models.Onboarding;
@@ -17,5 +16,18 @@ namespace LantaVo.iOS.Views.Profile.Details
         readonly DatePickerType _pickerType;
         readonly ProfileDetailsViewController _parentController;
         readonly Action<DateTime> _callback;
+
+        public DatePickerTextFieldDelegate(ProfileDetailsViewController parentController, Action<DateTime> callback, DatePickerType pickerType)
+        {
+            _parentController = parentController;
+            _callback = callback;
+            _pickerType = pickerType;
+        }
+
+        public override bool ShouldBeginEditing(UITextField textField)
+        {
+            _parentController.ShowDatePicker(_callback, _pickerType);
+            return false;
+        }
     }
 }

@@ -9,5 +9,14 @@ namespace LantaVo.iOS.Views.Profile.Details
     public class GenderDropDownTextFieldDelegate : UITextFieldDelegate
     {
         private readonly ProfileDetailsViewController _parentController;
+
+        public GenderDropDownTextFieldDelegate(ProfileDetailsViewController parentController) => _parentController = parentController;
+
+        public override bool ShouldBeginEditing(UITextField textField)
+        {
+            _parentController.ShowGenderPicker();
+            // The picker edits the field; the keyboard stays down.
+            return false;
+        }
     }
 }

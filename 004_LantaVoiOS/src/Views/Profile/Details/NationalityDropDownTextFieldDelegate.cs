@@ -9,5 +9,14 @@ namespace LantaVo.iOS.Views.Profile.Details
 	class NationalityDropDownTextFieldDelegate : UITextFieldDelegate
 	{
 		readonly ProfileDetailsViewController _parentController;
+
+		public NationalityDropDownTextFieldDelegate(ProfileDetailsViewController parentController) => _parentController = parentController;
+
+		public override bool ShouldBeginEditing(UITextField textField)
+		{
+			_parentController.ShowNationalityPicker();
+			// The picker edits the field; the keyboard stays down.
+			return false;
+		}
 	}
 }

@@ -9,7 +9,6 @@ using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.Portable.Profile;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Views.Common.ViewControllers;
-using LantaVo.Portable.Interfaces.Service;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.iOS.Utilities;
 using LantaVo.iOS.Utilities.Extensions;
@@ -24,9 +23,7 @@ using LantaVo.Portable.Utilities;
 using LantaVo.Portable.DocumentScanner;
 using LantaVo.iOS.Views.Common.DocumentScanner;
 using LantaVo.Portable.Identifiers;
-using LantaVo.iOS.Views.Common.Base;
 using System.Threading.Tasks;
-using LantaVo.iOS.Views.Scanner;
 
 
 namespace LantaVo.iOS.Views.Profile.Details
@@ -125,10 +122,10 @@ namespace LantaVo.iOS.Views.Profile.Details
                 _lastNameTextfield.Text = documentScanResult.LastName;
                 // Scanned dates are six digits, year first. For example, "850317" is read with the
                 // yyMMdd pattern before being formatted for display.
-                _dateOfBirthTextField.Text = documentScanResult.DateOfBirth.ToDate("yyMMdd").Value.FormatDateToProfileIdentity();
+                _dateOfBirthTextField.Text = documentScanResult.DateOfBirth.ToDate("yyMMdd").Value.DateTimeToString();
                 _documentTypeDropdownField.Text = ViewModel.DocumentTypeMapping?.TryGetValueOrDefault(documentType, "");
                 _documentNumberTextfield.Text = documentScanResult.DocumentNumber.RemoveSpaces();
-                _documentExpiryDateTextField.Text = documentScanResult.DocumentExpiryDate.ToDate("yyMMdd").Value.FormatDateToProfileIdentity();
+                _documentExpiryDateTextField.Text = documentScanResult.DocumentExpiryDate.ToDate("yyMMdd").Value.DateTimeToString();
                 // CountriesOfIssue is looked up by key here, and the field gets the key matching
                 // the scanned issuing-country code, or an empty string when there is no match or
                 // no list.

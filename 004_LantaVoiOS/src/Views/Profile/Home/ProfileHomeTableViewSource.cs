@@ -1,3 +1,4 @@
+using LantaVo.Portable.Utilities;
 using System;
 using System.Collections.Generic;
 using Cirrious.FluentLayouts.Touch;
@@ -7,7 +8,6 @@ using LantaVo.Portable.Resources;
 using LantaVo.Portable.Services;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
-using LantaVo.iOS.Views.Common.Controls.Cells;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Views.Common.Views;
 using LantaVo.iOS.Views.Profile.Common;
@@ -36,6 +36,17 @@ namespace LantaVo.iOS.Views.Profile.Home
         readonly IResourceService _resourceService;
         readonly MembershipCardView _cardView;
         readonly ITaxFreeFormRepository _taxFreeFormRepository;
+
+        public ProfileHomeTableViewSource(ProfileHomeViewController tableViewController, IResourceService resourceService, LantaVo.Portable.Onboarding.Traveller currentTraveller,
+            ITaxFreeFormRepository taxFreeFormRepository, LantaVo.Portable.Storage.IOnlineResourceService onlineResourceService)
+        {
+            _tableViewController = tableViewController;
+            _viewModel = tableViewController.ViewModel;
+            _resourceService = resourceService;
+            _taxFreeFormRepository = taxFreeFormRepository;
+            // The card shows the view model's current traveller and opens the membership card on tap.
+            _cardView = new MembershipCardView(_viewModel, resourceService, new UITapGestureRecognizer(OnCardTap));
+        }
 
         /// <summary>
         /// A new dictionary is built on every access, so row counts follow the view model at once.

@@ -1,11 +1,12 @@
 namespace LantaVo.iOS.Views.Profile.Home;
 
 using CommonServiceLocator;
+using Portable.Utilities;
 using Portable.Profile;
 using Portable.Resources;
 using UIKit;
-using Common.Controls.Buttons;
-using Common.Controls.Labels;
+using Views.Common.Controls.Buttons;
+using Views.Common.Controls.Labels;
 using Statics;
 using System;
 using Cirrious.FluentLayouts.Touch;

@@ -1,3 +1,4 @@
+using LantaVo.Portable.Utilities;
 using System;
 using CoreGraphics;
 using System.Collections.Generic;
@@ -14,7 +15,6 @@ using LantaVo.iOS.Views.Common.DocumentScanner;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.Profile.TravelDetails;
 using LantaVo.Portable.DocumentScanner;
-using LantaVo.Portable.Extensions;
 using LantaVo.Portable.Identifiers;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.Portable.Models.Scanner;
@@ -94,10 +94,10 @@ namespace LantaVo.iOS.Views.Profile.PermanentAddress
             {
                 Delegate = new ActionableTextFieldDelegate(ShowCountryPicker)
             }.WithAutoLayoutEnabled();
-            _streetTextfield = new FloatLabeledTextField(ResourceService, string.Empty, ResourceService.GetString("CommonLabelStreet"), validateAction: ValidateInput).WithAutoLayoutEnabled();
+            _streetTextfield = new FloatLabeledTextField(ResourceService, string.Empty, ResourceService.GetString("CommonLabelStreet"), assertAction: ValidateInput).WithAutoLayoutEnabled();
             _postalCodeCityContainer = new UIView().WithAutoLayoutEnabled();
             _postalCodeTextfield = new FloatLabeledTextField(ResourceService, string.Empty, ResourceService.GetString("CommonLabelPostalCode")).WithAutoLayoutEnabled();
-            _cityTextfield = new FloatLabeledTextField(ResourceService, string.Empty, ResourceService.GetString("CommonLabelCity"), validateAction: ValidateInput).WithAutoLayoutEnabled();
+            _cityTextfield = new FloatLabeledTextField(ResourceService, string.Empty, ResourceService.GetString("CommonLabelCity"), assertAction: ValidateInput).WithAutoLayoutEnabled();
             _stateTextfield = new FloatLabeledTextField(ResourceService, string.Empty, ResourceService.GetString("ProfilePermanentAddressState")).WithAutoLayoutEnabled();
             _proofOfResidenceTitle = new ParagraphTitleLabel().WithAutoLayoutEnabled().WithMultiline().WithText(ResourceService.GetString("ProfilePermanentAddressProofOfResidenceTitle"), Statics.Colors.ViewHeaderTextColor);
             _proofOfResidenceText = new ParagraphLabel().WithAutoLayoutEnabled().WithText(ResourceService.GetString("ProfilePermanentAddressProofOfResidenceText"), UIColor.Black.ColorWithAlpha(0.54f)).WithMultiline();

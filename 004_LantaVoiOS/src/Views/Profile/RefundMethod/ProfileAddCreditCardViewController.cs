@@ -1,3 +1,4 @@
+using LantaVo.Portable.Utilities;
 using System;
 using System.Linq;
 using System.ComponentModel;

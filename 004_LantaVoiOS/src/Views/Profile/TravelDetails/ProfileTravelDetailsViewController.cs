@@ -1,3 +1,4 @@
+using LantaVo.Portable.Utilities;
 using System;
 using System.Linq;
 using Cirrious.FluentLayouts.Touch;
@@ -303,7 +304,7 @@ namespace LantaVo.iOS.Views.Profile.TravelDetails
 
         private void ShowDepartureCountryPicker()
         {
-            var countryPicker = new Common.CountryPicker.CountryPickerViewController
+            var countryPicker = new Views.Common.CountryPicker.CountryPickerViewController
                 (
                     ViewModel.Countries, 
                     ViewModel.TripDepartureCountryKey, 
@@ -326,7 +327,7 @@ namespace LantaVo.iOS.Views.Profile.TravelDetails
             // below, so the first date shown is always selectable.
             var defaultTripDepartureDate = ViewModel.TripDepartureDate ?? DateTime.Now; //default dateTime should be today existing behaviour
 
-            var datePicker = new Common.DatePicker.DatePickerViewController
+            var datePicker = new Views.Common.DatePicker.DatePickerViewController
                 (
                     ResourceService.GetString("ProfileTripDetailsDepartureDate"), 
                     this

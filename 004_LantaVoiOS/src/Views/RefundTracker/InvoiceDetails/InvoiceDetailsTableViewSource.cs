@@ -22,6 +22,11 @@ namespace LantaVo.iOS.Views.RefundTracker.InvoiceDetails
         /// </summary>
         public Dictionary<int, int> SectionRowsConfiguration { get { return new Dictionary<int, int> { [0] = _dataSource.Count() }; } }
 
+        public InvoiceDetailsTableViewSource(IEnumerable<KeyValuePair<string, string>> dataSource)
+        {
+            _dataSource = dataSource ?? Enumerable.Empty<KeyValuePair<string, string>>();
+        }
+
         public override UIView GetViewForHeader(UITableView tableView, nint section)
         {
             // The table must have InvoiceDetailsTableHeaderView registered under its Identifier,

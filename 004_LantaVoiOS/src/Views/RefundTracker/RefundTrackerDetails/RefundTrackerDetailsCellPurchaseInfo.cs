@@ -65,7 +65,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerDetails
             // ShopAddress2 itself is shown, which is null or empty in that branch.
             _shopAddress = new UILabel().WithAutoLayoutEnabled().WithText(
                         !Transaction.ShopAddress2.IsNullOrEmpty() ? Transaction.ShopAddressCombinded : Transaction.ShopAddress2)
-                    .WithFont(Fonts.Medium_17).WithMultiline(alignment: UITextAlignment.Right);
+                    .WithFont(Fonts.Medium_17).WithMultiline(textAlignment: UITextAlignment.Right);
             _dateTitle = new UILabel().WithAutoLayoutEnabled().WithFont(Fonts.Medium_16)
                 .WithTextColor(Colors.PurchasesLightGray).WithText(_resourceService.GetString("InvoiceDetailsPurchaseDate"));
             _dateValue = new UILabel().WithAutoLayoutEnabled().WithFont(Fonts.Medium_17).WithText(Transaction.PurchaseDate);

@@ -48,7 +48,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerDetails
                 .WithCornerRadius(8);
             _shopName = new UILabel()
                 .WithAutoLayoutEnabled()
-                .WithMultiline(alignment: UITextAlignment.Natural)
+                .WithMultiline(textAlignment: UITextAlignment.Natural)
                 .WithFont(Fonts.Medium_17)
                 .WithText(Invoice.Shop.Name);
             _amountValue = new UILabel()

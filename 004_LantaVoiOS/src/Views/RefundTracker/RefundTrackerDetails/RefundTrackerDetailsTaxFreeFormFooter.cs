@@ -4,7 +4,6 @@ using UIKit;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
-using LantaVo.Portable.ViewModels.RefundTracker;
 using Cirrious.FluentLayouts.Touch;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerDetails

@@ -5,6 +5,7 @@ using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.Portable.Resources;
 using UIKit;
+using Cirrious.FluentLayouts.Touch;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
 {

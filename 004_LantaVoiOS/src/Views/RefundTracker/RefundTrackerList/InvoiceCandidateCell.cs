@@ -8,6 +8,7 @@ using LantaVo.Portable.Resources;
 using LantaVo.Portable.Services.Invoice;
 using LantaVo.Portable.Utilities.Formatters;
 using UIKit;
+using Cirrious.FluentLayouts.Touch;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
 {

@@ -8,6 +8,7 @@ using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.Portable.RefundTracker;
 using LantaVo.Portable.Resources;
 using UIKit;
+using Cirrious.FluentLayouts.Touch;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
 {
@@ -100,7 +101,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
 
             // The labels sit in wrapper views so their top insets (16 and 4) add to the stack's
             // 8pt spacing.
-            EmbedSubviews(_container.EmbedSubviews(_topLabelContainer.EmbedSubviews(_finishedShoppingLabel),
+            this.EmbedSubviews(_container.EmbedSubviews(_topLabelContainer.EmbedSubviews(_finishedShoppingLabel),
                                                    _requestTaxFreeFormButton,
                                                    _bottomLabelContainer.EmbedSubviews(_detailLabel)));
 

@@ -7,6 +7,7 @@ using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
+using Cirrious.FluentLayouts.Touch;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
 {
@@ -66,7 +67,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
                 .WithAutoLayoutEnabled()
                 .WithEqualHorizontalFill();
 
-            EmbedSubviews(_container.EmbedSubviews(_invoicesLabel,
+            this.EmbedSubviews(_container.EmbedSubviews(_invoicesLabel,
                                                    _helpButton));
             CreateLayoutConstraints();
         }

@@ -7,7 +7,6 @@ using LantaVo.Portable.RefundTracker;
 using LantaVo.Portable.RefundTracker.Services.DataModel;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
-using LantaVo.Portable.ViewModelInstances;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
 using Foundation;

@@ -3,8 +3,6 @@ using Dawn;
 using Foundation;
 using UIKit;
 using LantaVo.Portable.Models.RefundTracker;
-using LantaVo.Portable.ViewModels.RefundTracker;
-using LantaVo.Portable.Managers;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Utilities;
 using Cirrious.FluentLayouts.Touch;

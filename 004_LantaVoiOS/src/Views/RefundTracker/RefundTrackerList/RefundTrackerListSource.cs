@@ -5,16 +5,12 @@ using System.Linq;
 using CoreGraphics;
 using Foundation;
 using LantaVo.iOS.Views.Common.ViewControllers;
-using LantaVo.iOS.Views.Common.Views.Buttons;
-using LantaVo.iOS.Views.More.CellItem;
 using LantaVo.iOS.Views.More.Destination;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.RefundTracker;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Services.Invoice;
-using LantaVo.Portable.Sorting;
 using LantaVo.Portable.Utilities;
-using LantaVo.Portable.ValueConverters;
 using UIKit;
 using DateTime = System.DateTime;
 

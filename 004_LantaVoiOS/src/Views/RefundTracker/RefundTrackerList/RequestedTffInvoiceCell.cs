@@ -6,7 +6,6 @@ using LantaVo.Portable.Utilities.Formatters;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Statics;
 using Cirrious.FluentLayouts.Touch;
-using LantaVo.Portable.Services.Session;
 using System;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Services.Invoice;

@@ -2,7 +2,6 @@ using Cirrious.FluentLayouts.Touch;
 using CommonServiceLocator;
 using CoreGraphics;
 using Foundation;
-using LantaVo.iOS.Views.Common.Headers;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.Resources;
 using UIKit;

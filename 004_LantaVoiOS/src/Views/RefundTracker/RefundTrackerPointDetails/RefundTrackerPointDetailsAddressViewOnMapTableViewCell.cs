@@ -5,6 +5,7 @@ using UIKit;
 using LantaVo.iOS.Statics;
 using LantaVo.Portable.RefundTracker;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointDetails
 {

@@ -99,7 +99,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointDetails
             titleLabel.TranslatesAutoresizingMaskIntoConstraints = false;
 
             // Airport location wins when present; otherwise the location name is used.
-            string title = StringExtensions.IsNullOrEmpty(_viewModel.CurrentPoint.AirportLocation) ? _viewModel.CurrentPoint.LocationName : _viewModel.CurrentPoint.AirportLocation;
+            string title = string.IsNullOrEmpty(_viewModel.CurrentPoint.AirportLocation) ? _viewModel.CurrentPoint.LocationName : _viewModel.CurrentPoint.AirportLocation;
 
             titleLabel.AttributedText = StringAttributesExtensions.CreateTextAttributes(title, 
                                                                                         0.3, 

@@ -6,6 +6,7 @@ using LantaVo.Portable.RefundTracker;
 using LantaVo.Portable.Resources;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointListing
 {

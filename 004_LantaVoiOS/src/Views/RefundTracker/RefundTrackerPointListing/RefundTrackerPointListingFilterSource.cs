@@ -6,16 +6,14 @@ using UIKit;
 using CoreGraphics;
 using System.Linq;
 using Cirrious.FluentLayouts.Touch;
-using LantaVo.iOS.Infrastructure;
-using LantaVo.iOS.Utilities.DynamicTables;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Views.RefundTracker.RefundTrackerPointListing;
-using LantaVo.Portable.Logging;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.RefundTracker;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointListing
 {

@@ -7,6 +7,7 @@ using LantaVo.Portable.RefundTracker;
 using LantaVo.Portable.Resources;
 using UIKit;
 using Colors = LantaVo.iOS.Statics.Colors;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointListing
 {

@@ -128,9 +128,9 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointListing
 		public void UpdateCell(string heading, string subheading, double? distance, string distanceUnit = "km")
 		{
 			_headingLabel.Text = heading;
-			_headingLabel.ApplyAllTextAttributes(letterSpacing: -0.4, smallerFontSize: 24);
+			_headingLabel.ApplyAllTextAttributes(letterSpacing: -0.4, lineHeight: 24);
 			_subheadingLabel.Text = subheading;
-			_subheadingLabel.ApplyAllTextAttributes(letterSpacing: -0.1, smallerFontSize: 18);
+			_subheadingLabel.ApplyAllTextAttributes(letterSpacing: -0.1, lineHeight: 18);
 
 			var showDistanceView = distance > 0d;
 			_distanceLabel.Hidden = !showDistanceView;
@@ -141,7 +141,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointListing
 			if (showDistanceView)
 			{
 				_distanceLabel.Text = $"{distance.MeterToKm()} {distanceUnit}";
-				_distanceLabel.ApplyAllTextAttributes(letterSpacing: -0.1, smallerFontSize: 18);
+				_distanceLabel.ApplyAllTextAttributes(letterSpacing: -0.1, lineHeight: 18);
 			}
 		}
 

@@ -7,6 +7,7 @@ using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.RefundTracker;
 using UIKit;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointSearch
 {

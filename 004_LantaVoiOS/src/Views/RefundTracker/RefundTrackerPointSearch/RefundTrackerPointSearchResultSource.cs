@@ -7,11 +7,11 @@ using System.Linq;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.Controls.Labels;
-using LantaVo.Portable.Logging;
 using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.RefundTracker;
 using Cirrious.FluentLayouts.Touch;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointSearch
 {

@@ -10,7 +10,6 @@ using LantaVo.iOS.Views.Common.DocumentScanner;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.Common.Views;
 using UIKit;
-using LantaVo.Portable.DataTransferObjects.Response.Storage;
 using LantaVo.Portable.DocumentScanner;
 using LantaVo.Portable.Models.AccountVerification;
 using LantaVo.Portable.Models.Scanner;

@@ -9,6 +9,7 @@ using static LantaVo.iOS.Statics.Colors;
 using static LantaVo.iOS.Statics.Icons;
 using static LantaVo.iOS.Statics.Markup;
 using Cirrious.FluentLayouts.Touch;
+using LantaVo.Portable.Utilities;
 
 
 namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerProfileVerification

@@ -35,7 +35,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RequestTff
         {
             _detailLabel = new UILabel()
                 .WithText(_resourceService.GetString("RequestTffHeaderDetails"))
-                .WithMultiline(alignment: UITextAlignment.Natural)
+                .WithMultiline(textAlignment: UITextAlignment.Natural)
                 .WithFont(Fonts.Regular_15)
                 .WithAutoLayoutEnabled();
 

@@ -9,8 +9,7 @@ using CommonServiceLocator;
 using LantaVo.Portable.Models.Travellers;
 using LantaVo.Portable.Services.Invoice;
 using LantaVo.Portable.RefundTracker;
-using LantaVo.Portable.Shopping;
-using Path = LantaVo.Portable.Statics.Path;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker.RequestTff
 {
@@ -120,7 +119,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RequestTff
             var itemsList = _items.ElementAt(sectionInt);
 
             // Candidate sections return the dequeued view as-is and never set a Header.
-            if (itemsList.SectionType == TffSectionType.Candiates)
+            if (itemsList.SectionType == TffSectionType.Candidates)
             { 
                 return tableView.DequeueReusableHeaderFooterView(RequestTffCandidateSectionHeaderFooterView.Identifier);
             }

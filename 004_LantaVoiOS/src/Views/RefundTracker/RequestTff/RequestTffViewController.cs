@@ -16,6 +16,7 @@ using static Cirrious.FluentLayouts.Touch.FluentLayoutExtensions;
 using static LantaVo.iOS.Statics.Constants;
 using static LantaVo.iOS.Utilities.Extensions.FluentLayoutExtensions;
 using static LantaVo.iOS.Utilities.Extensions.UIViewExtensions;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker.RequestTff
 {

@@ -28,6 +28,12 @@ namespace LantaVo.iOS.Views.RefundTracker.RequestTff
 		{
 		}
 
+		public TravellerPropertyTableSourceItem(string name, string value)
+		{
+			_name = name;
+			_value = value;
+		}
+
 		/// <summary>
 		/// The cell is dequeued by string identifier and cast with as, so a table without this
 		/// identifier registered gives null and the property setters throw.

@@ -6,7 +6,6 @@ using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.Portable.Interfaces;
-using LantaVo.Portable.Interfaces.Identity;
 using LantaVo.Portable.Resources;
 using Cirrious.FluentLayouts.Touch;
 using UIKit;
@@ -25,6 +24,14 @@ namespace LantaVo.iOS.Views.RefundTracker.Views
         public event EventHandler CloseRequested;
         public event EventHandler AddTaxFreeFormHandler;
         public event EventHandler AddInvoicesHandler;
+
+        public AddPurchasesView(IResourceService resourceService, INavigationService navigationService)
+        {
+            _resourceService = resourceService;
+            _navigationService = navigationService;
+
+            CreateLayout();
+        }
 
         private ParagraphTitleLabel _title;
         private UIImageView _closeImageView;

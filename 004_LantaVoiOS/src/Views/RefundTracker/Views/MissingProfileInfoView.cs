@@ -5,8 +5,6 @@ using System;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
 using LantaVo.iOS.Views.Common.Controls.Labels;
-using LantaVo.iOS.Views.Common.Controls.SmallBadge;
-using LantaVo.Portable.Enums;
 using LantaVo.Portable.Resources;
 using UIKit;
 
@@ -27,6 +25,14 @@ namespace LantaVo.iOS.Views.RefundTracker.Views
         private UIImageView _imageView;
         public event EventHandler CloseRequested;
         public event EventHandler OpenProfileRequested;
+
+        public MissingProfileInfoView(IResourceService resourceService)
+        {
+            _resourceService = resourceService;
+
+            CreateLayout();
+        }
+
         private void CreateLayout()
         {
             BackgroundColor = UIColor.White;

@@ -29,6 +29,13 @@ namespace LantaVo.iOS.Views.RefundTracker.Views
         public event EventHandler LoginRequested;
         public event EventHandler SignUpRequested;
 
+        public NotLoggedInSheetView(IResourceService resourceService)
+        {
+            _resourceService = resourceService;
+
+            CreateLayout();
+        }
+
         /// <summary>
         /// Builds the subviews and then the constraints; the subviews must be embedded before
         /// CreateLayoutConstraints runs, because constraints can only join views that share a

@@ -28,6 +28,13 @@ namespace LantaVo.iOS.Views.RefundTracker.Views
         public event EventHandler NavigateToProfileHandler;
         public event EventHandler CloseRequested;
 
+        public ProfileDataMissingView(IResourceService resourceService)
+        {
+            _resourceService = resourceService;
+
+            CreateLayout();
+        }
+
         private void CreateLayout()
         {
             this

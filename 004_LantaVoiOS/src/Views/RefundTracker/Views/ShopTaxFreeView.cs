@@ -49,6 +49,13 @@ namespace LantaVo.iOS.Views.RefundTracker.Views
 
         public event EventHandler CloseRequested;
 
+        public ShopTaxFreeView(IResourceService resourceService)
+        {
+            _resourceService = resourceService;
+
+            CreateLayout();
+        }
+
         /// <summary>
         /// Builds every subview, then constrains them. The constraints refer to the fields created
         /// here, so they must be set up after the subviews are added.

@@ -1,4 +1,5 @@
 using LantaVo.iOS.Statics;
+using LantaVo.Portable.Resources;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Common.Controls.Buttons
@@ -11,5 +12,9 @@ namespace LantaVo.iOS.Views.Common.Controls.Buttons
         protected override UIFont TextFont { get; set; }
         protected override UIColor TextColor { get; set; }
         protected override UIColor BorderColor { get { return UIColor.Clear; } }
+
+        public DestructiveBorderlessClearImageButton(IResourceService resourceService, string resourceName, UIImage image = null) : base(resourceService, resourceName, image)
+        {
+        }
     }
 }

@@ -1,7 +1,7 @@
 using Foundation;
 using System;
 using LantaVo.iOS.Statics;
-using LantaVo.iOS.Utilities.Extensions.StringAttributesExtensions;
+using static LantaVo.iOS.Utilities.Extensions.StringAttributesExtensions;
 using UIKit;
 
 namespace LantaVo.iOS.Views.Common.Controls.Labels

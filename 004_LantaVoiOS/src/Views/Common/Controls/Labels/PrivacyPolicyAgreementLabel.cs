@@ -1,6 +1,6 @@
 using LantaVo.iOS.Statics;
 using System;
-using LantaVo.iOS.Utilities.Extensions.StringAttributesExtensions;
+using static LantaVo.iOS.Utilities.Extensions.StringAttributesExtensions;
 using UIKit;
 using Foundation;
 using LantaVo.iOS.Views.Common.Controls.TextField;

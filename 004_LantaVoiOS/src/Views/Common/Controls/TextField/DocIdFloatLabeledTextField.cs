@@ -3,6 +3,7 @@ using Foundation;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Utilities;
 using UIKit;
+using LantaVo.iOS.Utilities.Extensions;
 
 namespace LantaVo.iOS.Views.Common.Controls.TextField
 {
@@ -66,7 +67,7 @@ namespace LantaVo.iOS.Views.Common.Controls.TextField
 
                         if (proposedSelectedCursorPos > 0)
                         {
-                            if (Text[proposedSelectedCursorPos - 1].ToString() == StringExtensions.DocumentIdSeparator)
+                            if (Text[proposedSelectedCursorPos - 1].ToString() == DocumentIdExtensions.DocumentIdSeparator)
                             {
                                 proposedSelectedCursorPos += 1;
                             }
@@ -89,7 +90,7 @@ namespace LantaVo.iOS.Views.Common.Controls.TextField
                     // Backspace over a separator also removes the character before it. Otherwise
                     // one keystroke would delete only a separator that re-masking puts straight
                     // back.
-                    if (textField.Text[locationIndex].ToString() == StringExtensions.DocumentIdSeparator)
+                    if (textField.Text[locationIndex].ToString() == DocumentIdExtensions.DocumentIdSeparator)
                     {
                         locationIndex -= 1;
                         deleteLength += 1;

@@ -4,7 +4,6 @@ using CoreGraphics;
 using Foundation;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
-using LantaVo.Portable.Presentation;
 using LantaVo.Portable.Resources;
 using UIKit;
 

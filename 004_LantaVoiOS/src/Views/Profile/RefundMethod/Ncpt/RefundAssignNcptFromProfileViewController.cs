@@ -1,8 +1,8 @@
+using LantaVo.Portable.Utilities;
 using System.ComponentModel;
 using Cirrious.FluentLayouts.Touch;
 using LantaVo.iOS.Statics;
 using LantaVo.iOS.Utilities.Extensions;
-using LantaVo.iOS.Views.Common.Controls.BaseElements;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.Portable.RefundTracker;

@@ -1,19 +1,17 @@
+using LantaVo.Portable.Utilities;
 using System.ComponentModel;
 using Cirrious.FluentLayouts.Touch;
 using CoreGraphics;
 using LantaVo.iOS.Statics;
-using LantaVo.iOS.Utilities.Animations;
 using LantaVo.iOS.Utilities.Extensions;
-using LantaVo.iOS.Utilities.UIColors;
-using LantaVo.iOS.Views.Common.Controls.Alphabets;
 using LantaVo.iOS.Views.Common.Controls.Buttons;
-using LantaVo.iOS.Views.Common.Controls.Containers;
 using LantaVo.iOS.Views.Common.Controls.Labels;
 using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.Home;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Profile;
 using UIKit;
+using Resx = LantaVo.Portable.Resources.Strings;
 
 namespace LantaVo.iOS.Views.Profile.RefundMethod.Ncpt;
 
