@@ -45,7 +45,7 @@ namespace LantaVo.iOS
     /// API clients of the portable core, the view models that several screens share, and the
     /// navigation service with every screen key. The service locator then resolves from it.
     /// </summary>
-    public class Bootstrapper
+    public partial class Bootstrapper
     {
         /// <summary>
         /// Environment setting that points every API client at one server: its scheme, host and
@@ -99,6 +99,7 @@ namespace LantaVo.iOS
             _container.RegisterSingletonType<P.Legacy.ITrackingGateway, FirebaseAnalyticsGateway>();
             _container.RegisterSingletonType<P.Security.IEncryptionKeyRepository, EncryptionKeyRepository>();
             _container.RegisterSingletonType<P.Merchants.IGeolocationService, GeolocationService>();
+            _container.RegisterFactory<P.Merchants.IGeoLocationService>(c => c.Resolve<P.Merchants.IGeolocationService>());
             _container.RegisterSingletonType<P.GeoFences.IGeofencePlatformService, GeoFencePlatformService>();
             _container.RegisterSingletonType<P.Utilities.IPlatformLocationDistanceCalculator, PlatformLocationDistanceCalculator>();
             _container.RegisterSingletonType<P.Profile.IUnsavedDataActionChooser, UnsavedDataActionChooser>();
@@ -155,7 +156,9 @@ namespace LantaVo.iOS
             _container.RegisterSingletonType<P.Services.Travellers.ITravellerRepository, P.Services.Travellers.TravellerRepository>();
             _container.RegisterSingletonType<P.Services.Travellers.ICreateTravellerDetailsValidator, P.Services.Travellers.CreateTravellerDetailsValidator>();
             _container.RegisterSingletonType<P.Services.Login.ILoginService, P.Services.Login.LoginService>();
-            _container.RegisterSingletonType<P.Services.Login.ILoginProvider, P.Services.Login.AzureLoginProvider>();
+            // The sign-in stand-in instead of AzureLoginProvider, whose MSAL client nothing here can build.
+            _container.RegisterSingleton<P.Services.Login.ILoginProvider, LantaVo.Stubs.SignIn.SignInProvider>(
+                new InjectionConstructor(new Uri(ServerUrl(ApiResources.ApiBaseUrl)).GetLeftPart(UriPartial.Authority), new ResolvedParameter<P.Legacy.ICredentialsService>()));
             _container.RegisterSingletonType<P.Onboarding.Services.AppVersion.IAppVersionService, P.Onboarding.Services.AppVersion.AppVersionService>();
             _container.RegisterSingletonType<P.Onboarding.Services.AppVersion.IAppVersionResponseParser, P.Onboarding.Services.AppVersion.AppVersionResponseParser>();
 
@@ -232,29 +235,21 @@ namespace LantaVo.iOS
             navigationService.Configure(AppPages.SignIn, typeof(SignInViewController));
             navigationService.Configure(AppPages.SignUpStep2, typeof(SignUpStep2ViewController));
             navigationService.Configure(AppPages.PasswordRecovery, typeof(PasswordRecoveryViewController));
-            navigationService.Configure(AppPages.Home, typeof(HomeViewController));
             navigationService.Configure(AppPages.LocationPermission, typeof(LocationPermissionViewController));
             navigationService.Configure(AppPages.DiscoverHome, typeof(DiscoverHomeViewController));
             navigationService.Configure(AppPages.DiscoverCitySearch, typeof(DiscoverCitySearchViewController));
             navigationService.Configure(AppPages.DiscoverMerchantList, typeof(DiscoverMerchantListViewController));
             navigationService.Configure(AppPages.DiscoverMerchantListMap, typeof(DiscoverMerchantMapViewController));
             navigationService.Configure(AppPages.DiscoverMerchantListFilter, typeof(DiscoverMerchantListFilterViewController));
-            navigationService.Configure(AppPages.DiscoverMerchantDetails, typeof(DiscoverMerchantDetailsViewController));
             navigationService.Configure(AppPages.DiscoverMerchantDetailsGoogleMap, typeof(DiscoverMerchantDetailsMapViewController));
             navigationService.Configure(AppPages.DiscoverMerchantGeoFenceLanding, typeof(DiscoverMerchantGeoFenceLandingViewController));
-            navigationService.Configure(AppPages.RefundTrackerHome, typeof(RefundTrackerViewController));
-            navigationService.Configure(AppPages.RefundTrackerRegister, typeof(RefundTrackerRegisterViewController));
-            navigationService.Configure(AppPages.RefundTrackerDetails, typeof(RefundTrackerDetailsViewController));
             navigationService.Configure(AppPages.RefundTrackerPointSearch, typeof(RefundTrackerPointSearchViewController));
             navigationService.Configure(AppPages.RefundTrackerPointList, typeof(RefundTrackerPointListingViewController));
             navigationService.Configure(AppPages.RefundTrackerPointListFilter, typeof(RefundTrackerPointListingFilterViewController));
             navigationService.Configure(AppPages.RefundTrackerPaymentTargetAlipay, typeof(RefundAddAlipayViewController));
-            navigationService.Configure(AppPages.RefundTrackerCompleted, typeof(RefundTrackerCompletedViewController));
             navigationService.Configure(AppPages.RefundTrackerPointMap, typeof(RefundTrackerPointMapViewController));
-            navigationService.Configure(AppPages.RefundTrackerPointDetails, typeof(RefundTrackerPointDetailsViewController));
             navigationService.Configure(AppPages.RefundTrackerPointDetailsMap, typeof(RefundTrackerPointDetailsMapViewController));
             navigationService.Configure(AppPages.ProfileMembershipCard, typeof(MembershipCardViewController));
-            navigationService.Configure(AppPages.ProfileHome, typeof(ProfileHomeViewController));
             navigationService.Configure(AppPages.ProfileDetails, typeof(ProfileDetailsViewController));
             navigationService.Configure(AppPages.ProfileAccountSettings, typeof(ProfileAccountSettingsViewController));
             navigationService.Configure(AppPages.ProfileAccountVerification, typeof(ProfileAccountVerificationViewController));
@@ -264,7 +259,6 @@ namespace LantaVo.iOS
             navigationService.Configure(AppPages.ProfileRefundTargetChange, typeof(ProfileChangeRefundTargetViewController));
             navigationService.Configure(AppPages.AccountSettingsChangePassword, typeof(ChangePasswordViewController));
             navigationService.Configure(AppPages.AccountSettingsChangeLanguage, typeof(ChangeLanguageViewController));
-            navigationService.Configure(AppPages.MoreHome, typeof(MoreHomeViewController));
             navigationService.Configure(AppPages.MoreDestinationInfo, typeof(MoreDestinationInfoViewController));
             navigationService.Configure(AppPages.MoreRefundCalculator, typeof(MoreRefundCalculatorViewController));
             navigationService.Configure(AppPages.MoreRefundCalculatorDisclaimer, typeof(MoreRefundCalculatorDisclaimerViewController));
@@ -285,31 +279,29 @@ namespace LantaVo.iOS
             navigationService.Configure(AppPages.RefundValidationAlipayConfirm, typeof(AlipayConfirmViewController));
             navigationService.Configure(AppPages.RefundValidationGoodsEditableList, typeof(GoodsEditableListViewController));
             navigationService.Configure(AppPages.RefundValidationFacialRecognition, typeof(MobileValidationFacialRecognitionViewController));
-            navigationService.Configure(AppPages.ProfileRefundCreditCard, typeof(ProfileAddCreditCardViewController));
             navigationService.Configure(AppPages.ProfileRefundAlipayLogin, typeof(ProfileAlipayAddViewController));
-            navigationService.Configure(AppPages.ProfileRefundAlipayConfirm, typeof(ProfileAlipayConfirmViewController));
             navigationService.Configure(AppPages.WebSite, typeof(WebViewController));
-            navigationService.Configure(AppPages.DocumentSummary, typeof(DocumentSummaryViewController));
             navigationService.Configure(AppPages.Coupon, typeof(CouponsViewController));
             navigationService.Configure(AppPages.FacialRecognition, typeof(FacialRecognitionController));
             navigationService.Configure(AppPages.NotificationSettings, typeof(NotificationSettingsViewController));
             navigationService.Configure(AppPages.DeleteAccount, typeof(DeleteAccountViewController));
             navigationService.Configure(AppPages.ContactDetails, typeof(ProfileContactDetailsViewController));
-            navigationService.Configure(AppPages.RequestTff, typeof(RequestTffNavigationController));
-            navigationService.Configure(AppPages.RequestTffSubmitted, typeof(RequestTffSubmittedNavigationController));
             navigationService.Configure(AppPages.InvoiceDetails, typeof(InvoiceDetailsViewController));
             navigationService.Configure(AppPages.ImageDetails, typeof(ImageDetailsViewController));
             navigationService.Configure(AppPages.RequestedTffInvoiceDetails, typeof(RequestedTffInvoiceDetailsViewController));
-            navigationService.Configure(AppPages.B2COnboarding, typeof(B2COnboardingNavigationController));
             navigationService.Configure(AppPages.B2COnboardingShowInstructions, typeof(B2COnboardingShowInstructionsViewController));
-            navigationService.Configure(AppPages.B2COnboardingShowInstructionsNavigation, typeof(B2COnboardingShowInstructionsNavigationController));
             navigationService.Configure(AppPages.RefundStartVerification, typeof(RefundStartVerificationViewController));
-            navigationService.Configure(AppPages.RefundSaveNcptToProfile, typeof(RefundSaveNcptToProfileViewController));
             navigationService.Configure(AppPages.RefundAssignNCPTFromProfile, typeof(RefundAssignNcptFromProfileViewController));
             navigationService.Configure(AppPages.RefundProfileVerificationDocument, typeof(CaptureDocumentViewController));
             navigationService.Configure(AppPages.RefundProfileVerificationSelfie, typeof(CapturePassportSelfieController));
             navigationService.Configure(AppPages.RefundProfileVerificationFailed, typeof(VerificationFailedViewController));
+            ConfigureLeftOutScreens(navigationService);
         }
+
+        /// <summary>
+        /// The keys of the screens that do not compile yet (Bootstrapper.Screens.cs, built once they do).
+        /// </summary>
+        static partial void ConfigureLeftOutScreens(NavigationService navigationService);
 
         /// <summary>
         /// With LANTAVO_SERVER set, the URL's scheme, host and port become the server's; the rest

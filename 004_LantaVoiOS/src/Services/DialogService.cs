@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using LantaVo.Portable.Common;
 using LantaVo.Portable.Interfaces;
-using LantaVo.iOS.Views.Common.Extensions;
 using LantaVo.iOS.Views.Common.Views;
 using LantaVo.iOS.Views.RefundTracker.Views;
 using LantaVo.iOS.Views.Onboarding.Views;
@@ -206,6 +205,19 @@ namespace LantaVo.iOS.Services
                     return ShowMessageAsync("Custom message", messageType.ToString(), "Close", afterHideCallback);
             }
         }
+
+        // The interface's two-button forms report a bool: a pop-up closed without a choice counts as cancel.
+        async Task<bool> IDialogService.ShowMessageAsync(string message, string title, string buttonConfirmText, string buttonCancelText, Action<bool> afterHideCallback, bool isWarning)
+            => await ShowMessageAsync(message, title, buttonConfirmText, buttonCancelText, afterHideCallback == null ? null : result => afterHideCallback(result == true), isWarning) == true;
+
+        async Task<bool> IDialogService.ShowGenericMessageAsync(string message, string title, string buttonConfirmText, string buttonCancelText, Action<bool> afterHideCallback, bool isWarning)
+            => await ShowGenericMessageAsync(message, title, buttonConfirmText, buttonCancelText, afterHideCallback == null ? null : result => afterHideCallback(result == true), isWarning) == true;
+
+        async Task<bool> IDialogService.ShowGenericMessageAsync(string message, string title, string buttonConfirmText, string buttonCancelText, bool cancellable)
+            => await ShowGenericMessageAsync(message, title, buttonConfirmText, buttonCancelText, null, false, cancellable) == true;
+
+        Task IDialogService.ShowGenericMessageAsync(string message, string title, string buttonText, Action afterHideCallback, bool isWarning)
+            => ShowGenericMessageAsync(message, title, buttonText, afterHideCallback, isWarning);
 
         /// <summary>
         /// Walks the chain of presented controllers from the key window's root down to the last

@@ -40,6 +40,10 @@ namespace LantaVo.iOS.Services
             Crashlytics.SharedInstance.RecordExceptionModel(exception);
         }
 
+        void ITrackingGateway.TrackScreen(string name) => TrackScreen(name);
+
+        void ITrackingGateway.TrackException(string description, bool fatal) => TrackException(new Exception(description));
+
         public void TrackApiResponse(string action, string label, string category)
         {
             NSString[] keys = { new NSString("category"), new NSString("action"), new NSString("label") };

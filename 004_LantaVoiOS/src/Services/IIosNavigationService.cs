@@ -1,4 +1,3 @@
-using LantaVo.Portable.Services.Auth;
 using UIKit;
 
 namespace LantaVo.iOS.Services

@@ -17,6 +17,9 @@ namespace LantaVo.iOS.Services
 
             return storeLoc.DistanceFrom(currentLoc);
         }
+
+        public double Distance(IGeoLocation p1, IGeoLocation p2)
+            => new CLLocation(p2.Latitude.ToDouble(), p2.Longitude.ToDouble()).DistanceFrom(new CLLocation(p1.Latitude.ToDouble(), p1.Longitude.ToDouble()));
     }
 
 }

@@ -237,6 +237,19 @@ namespace LantaVo.iOS.Services
             }
         }
 
+        void IPlatformService.ShareTextContent(string message, string title) => ShareTextContent(message, title);
+
+        void IPlatformService.CreateNotification(string notificationTitle, string notificationBody, IDictionary<string, string> customNotificationData)
+            => CreateNotification(notificationTitle, notificationBody, customNotificationData);
+
+        public async void RequestLocationPermission(Action permissionGranted, Action permissionDenied)
+        {
+            if (await Microsoft.Maui.ApplicationModel.Permissions.RequestAsync<Microsoft.Maui.ApplicationModel.Permissions.LocationWhenInUse>() == Microsoft.Maui.ApplicationModel.PermissionStatus.Granted)
+                permissionGranted();
+            else
+                permissionDenied();
+        }
+
         public bool IsHostReachable(string host)
         {
             if (string.IsNullOrEmpty(host))

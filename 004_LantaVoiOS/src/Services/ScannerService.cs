@@ -66,6 +66,8 @@ namespace LantaVo.iOS.Services
             }
         }
 
+        void IScannerService.ScanBarcode(Action<BarcodeScanResult> onScan, Action<Exception> onError) => ScanBarcode(null, onScan, onError, null);
+
         private void OnStartScanWrapper()
         {
             _onStart?.Invoke();

@@ -9,7 +9,8 @@ namespace LantaVo.Portable.Interfaces
         /// Results arrive through callbacks, not a returned task. Passport scanning also reports
         /// when it starts and when it is cancelled.
         /// </summary>
-        void ScanPassport(Action onStart, Action<PassportScanResult> onSuccess, Action<Exception> onError, Action onCancel);
+        void ScanPassport(Action onStart, Action<PassportScanResult> onSuccess, Action<Exception> onError, Action onCancel)
+            => onError?.Invoke(new NotSupportedException("This scanner reads no passports; it scans identity documents."));
 
         void ScanBarcode(Action<BarcodeScanResult> onScan, Action<Exception> onError);
 

@@ -92,6 +92,7 @@ namespace LantaVo.Portable.RefundTracker
             AssignNcidToEligibleTransactionsCommand = new RelayCommand<string>(this, ncid => DoWorkAsync(() => AssignNcidToEligibleTransactionsAsync(ncid)).Forget());
             RefundTargetUpdatedCommand = new RelayCommand(this, OnRefundTargetUpdated);
             ShowPaymentTargetCommand = new RelayCommand(this, () => NavigationService.Navigate(AppPages.RefundTrackerPaymentTargetList));
+            VerifyPushNotificationsCommand = new RelayCommand(this, () => VerifyPushNotificationsAsync().Forget());
         }
 
         #region Properties
@@ -191,6 +192,7 @@ namespace LantaVo.Portable.RefundTracker
         public RelayCommand<TransactionInfo> RedirectAccordingVerificationCommand { get; private set; }
         public RelayCommand<string> AssignNcidToEligibleTransactionsCommand { get; private set; }
         public RelayCommand RefundTargetUpdatedCommand { get; private set; }
+        public RelayCommand VerifyPushNotificationsCommand { get; private set; }
         public RelayCommand ShowPaymentTargetCommand { get; private set; }
 
         public AsyncRelayCommand<string> AlipayLoginCommand => _refundTarget?.AlipayLoginCommand;
@@ -198,6 +200,18 @@ namespace LantaVo.Portable.RefundTracker
         public RelayCommand ShowTechnicalErrorCommand => _refundTarget?.ShowTechnicalErrorCommand;
 
         #endregion
+
+        /// <summary>
+        /// Unless the user has turned notifications off, asks for the push permission, which registers the device for
+        /// the refund updates.
+        /// </summary>
+        private async Task VerifyPushNotificationsAsync()
+        {
+            if (await PlatformService.ArePushNotificationsEnabled())
+            {
+                await PlatformService.AskForPushNotificationsPermission();
+            }
+        }
 
         /// <summary>
         /// The traveller's transactions whose refund is still in progress.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace LantaVo.Portable.Utilities
 {
@@ -42,5 +43,13 @@ namespace LantaVo.Portable.Utilities
         void RequestCameraPermission (Action permissionGranted, Action permissionDenied);
         void RequestLocationPermission (Action permissionGranted, Action permissionDenied);
         void CreateNotification (string notificationTitle, string notificationBody, IDictionary<string, string> customNotificationData);
+        /// <summary>
+        /// Whether the user still allows push notifications. A platform that asks no push permission has none.
+        /// </summary>
+        Task<bool> ArePushNotificationsEnabled() => Task.FromResult(false);
+        /// <summary>
+        /// Asks for the push permission and registers the device once it is granted.
+        /// </summary>
+        Task AskForPushNotificationsPermission(Action actionAfterRegistering = null) => Task.CompletedTask;
     }
 }

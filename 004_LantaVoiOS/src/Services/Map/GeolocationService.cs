@@ -21,7 +21,7 @@ namespace LantaVo.iOS.Services.Map
     /// Finds the user's city from GPS with reverse geocoding, or from an IP lookup when location is
     /// off or not permitted.
     /// </summary>
-    internal class GeolocationService : IGeolocationService
+    internal class GeolocationService : IGeolocationService, IGeoLocationService
     {
         readonly IPreferencesService _preferencesService;
         readonly ITrackingService _trackingService;
@@ -211,6 +211,49 @@ namespace LantaVo.iOS.Services.Map
                 return location;
             }
             return false;
+        }
+
+        // The older interface, which the shared view models take: the same service under its older members.
+        void IGeoLocationService.Start() => _ = Start();
+
+        async Task<GeoLocation> IGeoLocationService.GetCurrentLocationAsync()
+        {
+            var location = await GetCurrentLocationAsync();
+            return location == null ? null : new GeoLocation { Latitude = location.Latitude, Longitude = location.Longitude };
+        }
+
+        bool IGeoLocationService.IsOSGeoLocationEnabled() => IsOSGeolocationEnabled();
+
+        public bool IsOSGeoLocationAuthorized() => GetGeoLocationUserPermissionState() == GeoLocationUserPermissionState.Allowed && IsOSGeolocationEnabled();
+
+        /// <summary>
+        /// Asks the OS for when-in-use location, keeps the answer and tells AuthorizationChanged.
+        /// </summary>
+        public async Task AskForOSLocationUsageAsync()
+        {
+            var granted = await Permissions.RequestAsync<Permissions.LocationWhenInUse>() == PermissionStatus.Granted;
+            SetGeoLocationUserPermissionState(granted ? GeoLocationUserPermissionState.Allowed : GeoLocationUserPermissionState.Denied);
+            AuthorizationChanged?.Invoke(this, granted);
+        }
+
+        public GeoLocationUserPermissionState GetGeoLocationUserPermissionState()
+        {
+            var permissionSettings = _preferencesService.StringDictionaryForKey(SettingsKeys.UserPermissionsSettings);
+            return permissionSettings != null && permissionSettings.TryGetValue(SettingsKeys.UserPermissionsSettingsGeoLocation, out var value)
+                && Enum.TryParse(value, out GeoLocationUserPermissionState permission) ? permission : GeoLocationUserPermissionState.NotSet;
+        }
+
+        public void SetGeoLocationUserPermissionState(GeoLocationUserPermissionState permission)
+        {
+            _preferencesService.SaveDictionaryWithKey(SettingsKeys.UserPermissionsSettings,
+                new System.Collections.Generic.Dictionary<string, string> { { SettingsKeys.UserPermissionsSettingsGeoLocation, permission.ToString() } });
+        }
+
+        /// <summary>
+        /// The iOS screens follow GeoCityChanged; nothing here listens for a city picked by hand.
+        /// </summary>
+        public void SelectedCityChanged(string currentCountry, string currentCity)
+        {
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Input;
 using UIKit;
 
 using LantaVo.Portable.Utilities;
@@ -41,13 +42,13 @@ namespace LantaVo.iOS.Utilities.TableView
             /// <summary>
             /// These defaults give black text, no bundle name and a disclosure arrow.
             /// </summary>
-            internal FluentRowBuilder AddRow(string stringResourceName, RelayCommand command)
+            internal FluentRowBuilder AddRow(string stringResourceName, ICommand command)
             {
                 AddRow(stringResourceName, command, UIColor.Black, "", true);
                 return this;
             }
 
-            internal FluentRowBuilder AddRow(string stringResourceName, RelayCommand command, string bundleName)
+            internal FluentRowBuilder AddRow(string stringResourceName, ICommand command, string bundleName)
             {
                 AddRow(stringResourceName, command, UIColor.Black, bundleName, true);
                 return this;
@@ -57,7 +58,7 @@ namespace LantaVo.iOS.Utilities.TableView
             /// The arguments leave BadgeIsVisible and GetSubtitle null. Use the Row overload to set
             /// them.
             /// </summary>
-            internal FluentRowBuilder AddRow(string stringResourceName, RelayCommand command, UIColor fontColor, string bundleName = "", bool disclosure = true, object commandParameter = null, string accessibilityIdentifier = null)
+            internal FluentRowBuilder AddRow(string stringResourceName, ICommand command, UIColor fontColor, string bundleName = "", bool disclosure = true, object commandParameter = null, string accessibilityIdentifier = null)
             {
                 rows.Add(new Section.Row()
 				{

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Input;
 using LantaVo.Portable.Utilities;
 using UIKit;
 
@@ -31,7 +32,7 @@ namespace LantaVo.iOS.Utilities.TableView
 			/// <summary>
 			/// The command method that will be triggered on row-tap
 			/// </summary>
-			public RelayCommand Command { get; set; }
+			public ICommand Command { get; set; }
 
             /// <summary>
             /// Command parameter value

@@ -5,6 +5,8 @@ using LantaVo.iOS.Views.Common.ViewControllers;
 using LantaVo.iOS.Views.RefundTracker.RefundTrackerList;
 using LantaVo.Portable.RefundTracker;
 using UIKit;
+using LantaVo.Portable.Utilities;
+using System.Linq;
 
 namespace LantaVo.iOS.Views.RefundTracker
 {
@@ -93,7 +95,7 @@ namespace LantaVo.iOS.Views.RefundTracker
             // A new source is built each time over FilterRefunds(true), so the table always
             // reflects the current transactions and not a cached copy.
             _source = new RefundTrackerListSource(
-                ViewModel.FilterRefunds(true),
+                ViewModel.FilterRefunds(true)?.Select(refund => refund.ToTransactionInfo()).ToList(),
                 this,
                 ResourceService);
             _tableView.ScrollEnabled = true;

@@ -7,6 +7,7 @@ using LantaVo.iOS.Views.RefundTracker.RefundTrackerDetails;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.RefundTracker;
 using UIKit;
+using LantaVo.Portable.Utilities;
 
 namespace LantaVo.iOS.Views.RefundTracker
 {
@@ -60,13 +61,13 @@ namespace LantaVo.iOS.Views.RefundTracker
                 if (ViewModel?.CurrentRefundDocument == null || string.IsNullOrEmpty(ViewModel?.CurrentRefundDocument?.ShopName))
                     return;
 
-                _source = new RefundTrackerDetailsViewSource(ViewModel.CurrentRefundDocument, this);
+                _source = new RefundTrackerDetailsViewSource(ViewModel.CurrentRefundDocument.ToTransactionInfo(), this);
 
                 if (_source == null) return;
 
                 // The wallet option must be set before the source is attached, so the first reload
                 // already shows or hides it.
-                _source.ShouldShowAddToWallet(ViewModel.CurrentRefundDocument.CanDownloadPkPass());
+                _source.ShouldShowAddToWallet(ViewModel.CurrentRefundDocument.ToTransactionInfo().CanDownloadPkPass());
                 TableView.Source = _source;
                 TableView.ReloadData();
             }

@@ -20,6 +20,12 @@ public class BottomFloatingPresenter
 
     private UIView _container;
 
+    public BottomFloatingPresenter(UIView parent, UIView sheet)
+    {
+        _parent = parent;
+        _sheet = sheet;
+    }
+
     public void Present()
     {
         if (_sheet is ICanBeDismissed dismissable)
