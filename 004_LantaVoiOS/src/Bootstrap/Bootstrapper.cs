@@ -72,6 +72,13 @@ namespace LantaVo.iOS
             RegisterSharedViewModels();
 
             ServiceLocator.SetLocatorProvider(() => new UnityServiceLocator(_container));
+
+            // The iOS app has no onboarding tutorial screen: it counts as shown, as the tutorial marks itself, so the
+            // splash goes on to sign-in or home.
+            var preferences = _container.Resolve<P.Legacy.IPreferencesService>();
+            var settings = preferences.StringDictionaryForKey(SettingsKeys.CredentialSettings) ?? new System.Collections.Generic.Dictionary<string, string>();
+            settings[SettingsKeys.CredentialSettingsShowOnboardingTutorial] = false.ToString();
+            preferences.SaveDictionaryWithKey(SettingsKeys.CredentialSettings, settings);
         }
 
         private void RegisterPlatformServices(UIWindow window)

@@ -38,7 +38,6 @@ namespace UIKit
             Microsoft.Maui.Devices.DeviceDisplay.SetMainDisplayInfo(new Microsoft.Maui.Devices.DisplayInfo(
                 UIScreen.MainScreen.Bounds.Width * UIScreen.MainScreen.Scale, UIScreen.MainScreen.Bounds.Height * UIScreen.MainScreen.Scale, UIScreen.MainScreen.Scale));
 
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => Console.Error.WriteLine("[first chance] " + e.Exception.GetType().Name + ": " + e.Exception.Message + " @ " + e.Exception.StackTrace?.Split('\n')[0]);
             var screen = new HostScreen();
             UIViewController.CameUp = screen.CameUp;
             var app = SharedApplication;
