@@ -66,9 +66,43 @@ namespace Foundation
             return null;
         }
 
-        // The stand-in bundle holds no string tables: a string is its value, or its key when there is no value.
+        // A string comes from the table (Localizable by default) of the bundle itself when it is a .lproj folder, else of
+        // <bundle>/<preferred language>.lproj, else of en.lproj; a key no table holds gives its value, or the key.
         public virtual NSString GetLocalizedString(NSString key, NSString value = null, NSString table = null)
-            => string.IsNullOrEmpty(value?.ToString()) ? key : value;
+        {
+            var file = (string.IsNullOrEmpty(table?.ToString()) ? "Localizable" : table.ToString()) + ".strings";
+            var language = NSLocale.PreferredLanguages.FirstOrDefault() ?? "en";
+            foreach (var folder in new[] { BundlePath, Path.Combine(BundlePath, language + ".lproj"), Path.Combine(BundlePath, language.Split('-')[0] + ".lproj"), Path.Combine(BundlePath, "en.lproj") })
+            {
+                if (key != null && StringTable(Path.Combine(folder, file)).TryGetValue(key.ToString(), out var text))
+                    return new NSString(text);
+            }
+            return string.IsNullOrEmpty(value?.ToString()) ? key : value;
+        }
+
+        static readonly System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>> _tables = new();
+
+        // Reads a "key" = "text"; table, skipping comments; \", \\ and \n are unescaped.
+        static System.Collections.Generic.Dictionary<string, string> StringTable(string path)
+        {
+            lock (_tables)
+            {
+                if (_tables.TryGetValue(path, out var table))
+                    return table;
+                table = new System.Collections.Generic.Dictionary<string, string>();
+                if (File.Exists(path))
+                {
+                    var text = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(path), @"/\*.*?\*/|^\s*//.*$", "",
+                        System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.Multiline);
+                    const string quoted = "\"((?:[^\"\\\\]|\\\\.)*)\"";
+                    foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(text, quoted + @"\s*=\s*" + quoted + @"\s*;"))
+                        table[Unescape(m.Groups[1].Value)] = Unescape(m.Groups[2].Value);
+                }
+                return _tables[path] = table;
+            }
+        }
+
+        static string Unescape(string s) => System.Text.RegularExpressions.Regex.Replace(s, @"\\(.)", m => m.Groups[1].Value == "n" ? "\n" : m.Groups[1].Value);
 
         public string GetLocalizedString(string key, string value = null, string table = null)
             => GetLocalizedString(key == null ? null : new NSString(key), value == null ? null : new NSString(value), table == null ? null : new NSString(table))?.ToString();

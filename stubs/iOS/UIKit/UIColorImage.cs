@@ -136,9 +136,21 @@ namespace UIKit
 
         public CGImage CGImage { get; private set; }
 
-        public static UIImage FromBundle(string name) => string.IsNullOrEmpty(name) ? null : new UIImage { Name = name };
+        // An image named in the bundle carries the data of its file there (name or name.png), if the bundle holds one.
+        public static UIImage FromBundle(string name)
+            => string.IsNullOrEmpty(name) ? null : new UIImage { Name = name, Data = BundleFile(name) is string file ? NSData.FromFile(file) : null };
 
-        public static UIImage FromFile(string filename) => System.IO.File.Exists(filename) ? new UIImage { Name = filename, Data = NSData.FromFile(filename) } : null;
+        // A relative file name is looked up in the bundle folder, as given or with .png added.
+        public static UIImage FromFile(string filename)
+            => BundleFile(filename) is string file ? new UIImage { Name = filename, Data = NSData.FromFile(file) } : null;
+
+        static string BundleFile(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+                return null;
+            var path = System.IO.Path.Combine(NSBundle.MainBundle.BundlePath, name);
+            return System.IO.File.Exists(path) ? path : System.IO.File.Exists(path + ".png") ? path + ".png" : null;
+        }
 
         public static UIImage LoadFromData(NSData data) => data == null || data.Length == 0 ? null : new UIImage { Data = data };
 
