@@ -175,26 +175,7 @@ namespace LantaVo.Portable.Api
             }
             httpClient.DefaultRequestHeaders.TryAddWithoutValidation(AuthorizationHeader, _apiKey);
 
-            try
-            {
-                return await httpClient.SendAsync(new HttpRequestMessage(method, uri) { Content = content });
-            }
-            catch (HttpRequestException e)
-            {
-                throw new ApiConnectionFailureException(e.Message, e);
-            }
-            catch (WebException e)
-            {
-                throw new ApiConnectionFailureException(e.Message, e);
-            }
-            catch (TaskCanceledException e)
-            {
-                throw new ApiConnectionFailureException(e.Message, e);
-            }
-            finally
-            {
-                httpClient.Dispose();
-            }
+            return await TripApiClient.ExecuteRequest(httpClient, httpClient.SendAsync(new HttpRequestMessage(method, uri) { Content = content }));
         }
     }
 }

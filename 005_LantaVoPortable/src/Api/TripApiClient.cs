@@ -117,7 +117,7 @@ namespace LantaVo.Portable.Api
         /// network and timeout failures become ApiConnectionFailureException. The client is
         /// disposed in finally on every path, while the response itself stays with the caller.
         /// </summary>
-        private static async Task<HttpResponseMessage> ExecuteRequest(IDisposable httpClient, Task<HttpResponseMessage> requestTask)
+        internal static async Task<HttpResponseMessage> ExecuteRequest(IDisposable httpClient, Task<HttpResponseMessage> requestTask)
         {
             try
             {

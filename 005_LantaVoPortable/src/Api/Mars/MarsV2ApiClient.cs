@@ -1,5 +1,4 @@
 using System;
-using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
@@ -68,26 +67,7 @@ namespace LantaVo.Portable.Api.Mars
             }
 
             var httpClient = new HttpClient { Timeout = RequestTimeoutInSeconds };
-            try
-            {
-                return await httpClient.SendAsync(request);
-            }
-            catch (HttpRequestException e)
-            {
-                throw new ApiConnectionFailureException(e.Message, e);
-            }
-            catch (WebException e)
-            {
-                throw new ApiConnectionFailureException(e.Message, e);
-            }
-            catch (TaskCanceledException e)
-            {
-                throw new ApiConnectionFailureException(e.Message, e);
-            }
-            finally
-            {
-                httpClient.Dispose();
-            }
+            return await TripApiClient.ExecuteRequest(httpClient, httpClient.SendAsync(request));
         }
     }
 }
