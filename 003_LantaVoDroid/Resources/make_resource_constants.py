@@ -1,7 +1,8 @@
 #!/usr/bin/env python3
 """Compiles Resources/ with aapt and writes src/Resource.Generated.cs: the Resource constants the four
-designer pieces (src/Resource*.designer.cs) lack. Names already in the designer pieces keep their values there;
-a new name gets aapt's value unless that value is already taken, then the next free one of its type.
+designer pieces (src/Resource*.designer.cs) lack. Names already in the designer pieces keep their values there,
+and names already in src/Resource.Generated.cs keep theirs; a new name gets aapt's value unless that value is already
+taken, then the next free one of its type.
 Needs Debian's aapt and android-framework-res. Run: python3 Resources/make_resource_constants.py"""
 import glob, os, re, shutil, subprocess, tempfile
 
@@ -12,15 +13,15 @@ KINDS = {'attr': 'Attribute', 'color': 'Color', 'dimen': 'Dimension', 'drawable'
          'layout': 'Layout', 'menu': 'Menu', 'string': 'String', 'style': 'Style'}
 FILE_KINDS = ('drawable', 'layout', 'menu')
 
-def designer_constants():
+def designer_constants(pattern):
     known, cls = {}, None
-    for path in glob.glob(os.path.join(SRC, 'Resource*.[dD]esigner.cs')):
+    for path in glob.glob(os.path.join(SRC, pattern)):
         for line in open(path, encoding='utf-8-sig'):
-            m = re.match(r'\t\tpublic (?:partial )?class (\w+)', line)
+            m = re.match(r'(?:\t\t|        )public (?:partial )?class (\w+)', line)
             cls = m.group(1) if m else cls
-            m = re.search(r'public const int (\w+) = (-?\d+);', line)
+            m = re.search(r'public const int (\w+) = (-?(?:0x[0-9a-f]+|\d+));', line)
             if m and cls:
-                known.setdefault(cls, {})[m.group(1)] = int(m.group(2))
+                known.setdefault(cls, {})[m.group(1)] = int(m.group(2), 0)
     return known
 
 def aapt_constants():
@@ -49,8 +50,9 @@ def aapt_constants():
     return found
 
 def main():
-    known = designer_constants()
-    taken = {v for names in known.values() for v in names.values()}
+    known = designer_constants('Resource*.[dD]esigner.cs')
+    previous = designer_constants('Resource.Generated.cs')
+    taken = {v for names in list(known.values()) + list(previous.values()) for v in names.values()}
     used = {}
     for path in glob.glob(os.path.join(SRC, '**', '*.cs'), recursive=True):
         for cls, name in re.findall(r'(?<![\w.])Resource\.(\w+)\.(\w+)', open(path, encoding='utf-8-sig').read()):
@@ -60,6 +62,9 @@ def main():
         cls = KINDS[kind]
         for name, value in sorted(names.items()):
             if name in known.get(cls, {}):
+                continue
+            if name in previous.get(cls, {}):
+                out.setdefault(cls, {})[name] = previous[cls][name]
                 continue
             while value in taken:
                 value += 1

@@ -561,6 +561,8 @@ namespace LantaVo.Droid
             public const int and = 0x7f060037;
             public const int Away = 0x7f060016;
             public const int ChangeLanguageActionBarTitle = 0x7f060017;
+            public const int ChangeLanguageButtonChinese = 0x7f06006f;
+            public const int ChangeLanguageButtonRussian = 0x7f060070;
             public const int ChangePasswordActionBarTitle = 0x7f060018;
             public const int Common_Kilometers = 0x7f060019;
             public const int CommonButtonBack = 0x7f060229;

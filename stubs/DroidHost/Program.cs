@@ -4,11 +4,22 @@
 // the texts it shows). Then it reads user actions from standard input, one a line, until the input ends:
 //   tap <text or id>     taps the view (button, text, tab, list row, dialog button) with that id name or text;
 //                        a toolbar's id taps its navigation (back) arrow
-//   type <id> <text>     types the text into the text field with that id name (a spinner: picks that choice)
+//   type <id> <text>     types the text into the text field with that id name, key by key as a keyboard sends it
+//                        (after deleting what the field held); a spinner: picks that choice
 //   back                 the back button
+//   swipe left|right     turns the pager on the screen to the next (left) or previous (right) page
+//   boot                 the phone has restarted: the geofences are gone, BOOT_COMPLETED goes to the app's receivers
+//   location <lat> <lon> a position fix (degrees) for the location manager
+//   enter <fence id>     the phone enters that geofence: fires the PendingIntent the app registered for it
+//   push <key=value …>   a push message to the app's MESSAGING_EVENT service (title and body its notification part,
+//                        the other pairs its data; a word without = belongs to the value before it)
+//   notification         taps the last notification posted: sends its content intent
 // LANTAVO_SERVER must name the server stand-in (stubs/Server). The app's code runs on one thread, the main loop; what
-// it posts there (and the continuations of its awaits) runs before the next line is read.
+// it posts there (and the continuations of its awaits) runs before the next line is read. The app's files live in a
+// folder made fresh for the run, taken away at the end; at its first start Firebase makes the push token and tells the
+// app's INSTANCE_ID_EVENT service.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -16,6 +27,8 @@ using System.Threading;
 using System.Xml.Linq;
 using Android.App;
 using Android.Content;
+using Android.Gms.Location;
+using Android.Locations;
 using Android.Views;
 using Android.Widget;
 
@@ -25,6 +38,7 @@ namespace LantaVo.DroidHost
     {
         static readonly TimeSpan Quiet = TimeSpan.FromSeconds(5);
         static readonly TimeSpan Patience = TimeSpan.FromSeconds(60);
+        static readonly TimeSpan BroadcastLimit = TimeSpan.FromSeconds(10);
 
         static int Main(string[] args)
         {
@@ -56,6 +70,7 @@ namespace LantaVo.DroidHost
             var application = applicationType == null ? new Application() : Make(applicationType);
             var activities = new Activities(application);
             var screen = new Screen(activities, layouts);
+            var components = new Components(application, types);
 
             Android.Content.Host.StartActivity = (context, intent) => loop.Post(_ => {
                 activities.Start(intent);
@@ -66,9 +81,12 @@ namespace LantaVo.DroidHost
             Android.App.Host.ShowDialog = dialog => loop.OnMain(() => screen.DialogShown(dialog));
             FragmentManager.Changed += (sender, manager) => loop.OnMain(() => activities.FragmentsChanged(manager));
             Toast.Shown += (sender, toast) => Console.WriteLine("[toast] " + toast.Text);
+            NotificationManager.Shown += (sender, notification) => Console.WriteLine($"[notification] {notification.Title}: {notification.Text}");
+            Android.Content.Host.SendBroadcast = (context, intent) => loop.OnMain(() => components.SendBroadcast(intent));
             Android.Support.V4.App.ActivityCompat.Host = (activity, permissions, requestCode) => loop.OnMain(() => AskPermissions(activity, permissions, requestCode));
 
             Run(loop, () => application.OnCreate(), screen);
+            Run(loop, () => components.StartService(new Intent(Firebase.Iid.FirebaseInstanceIdService.InstanceIdEvent)), screen);
             var launcher = types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>(false)?.MainLauncher == true);
             if (launcher == null) {
                 Console.Error.WriteLine("[host] the app has no MainLauncher activity");
@@ -100,14 +118,101 @@ namespace LantaVo.DroidHost
                                 activities.Top?.OnBackPressed();
                         }, screen);
                         break;
+                    case "swipe":
+                        Run(loop, () => screen.Swipe(rest.ToLowerInvariant()), screen);
+                        break;
+                    case "boot":
+                        // A phone that restarts has lost the geofences Play services kept.
+                        Run(loop, () => {
+                            LocationServices.GetGeofencingClient(application).Geofences.Clear();
+                            components.SendBroadcast(new Intent(Intent.ActionBootCompleted));
+                        }, screen);
+                        break;
+                    case "location":
+                        var degrees = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        if (degrees.Length == 2 && double.TryParse(degrees[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude)
+                            && double.TryParse(degrees[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude))
+                            Run(loop, () => ((LocationManager) application.GetSystemService(Context.LocationService))
+                                .Deliver(new Location(LocationManager.GpsProvider) { Latitude = latitude, Longitude = longitude, Accuracy = 10 }), screen);
+                        else
+                            Console.WriteLine("[host] a position is written: location <latitude> <longitude>, e.g. location 52.52 13.405");
+                        break;
+                    case "enter":
+                        Run(loop, () => EnterGeofence(application, rest), screen);
+                        break;
+                    case "push":
+                        var message = Message(rest);
+                        if (message == null)
+                            Console.WriteLine("[host] a push message is written: push <key=value …>, e.g. push body=Hello url=<link>");
+                        else
+                            Run(loop, () => components.StartService(message), screen);
+                        break;
+                    case "notification":
+                        Run(loop, () => TapNotification(application), screen);
+                        break;
                     default:
-                        Console.WriteLine("[host] unknown action; use: tap <text or id> | type <id> <text> | back");
+                        Console.WriteLine("[host] unknown action; use: tap <text or id> | type <id> <text> | back | swipe left|right | boot | location <lat> <lon> | enter <fence id> | push <key=value …> | notification");
                         break;
                 }
+                // A broadcast receiver gets its time to finish (Android gives it 10 s).
+                var end = DateTime.UtcNow + BroadcastLimit;
+                while (!components.Idle && DateTime.UtcNow < end)
+                    Run(loop, () => { }, screen);
             }
             if (activities.Top == null)
                 Console.WriteLine("[host] no activity left: the app has closed");
+            Directory.Delete(Context.AppDataFolder, true);
             return 0;
+        }
+
+        /// <summary>Google Play services' part when the phone enters a geofence: the PendingIntent the app registered
+        /// for it is sent, with the enter transition and the fence's id.</summary>
+        static void EnterGeofence(Context application, string id)
+        {
+            var fences = LocationServices.GetGeofencingClient(application).Geofences;
+            if (!fences.TryGetValue(id, out var pendingIntent)) {
+                Console.WriteLine($"[host] no geofence \"{id}\" is registered (registered: {(fences.Count == 0 ? "none" : string.Join(", ", fences.Keys))})");
+                return;
+            }
+            var transition = new Intent()
+                .PutExtra(GeofencingEvent.ExtraTransition, Geofence.GeofenceTransitionEnter)
+                .PutExtra(GeofencingEvent.ExtraGeofenceId, id);
+            pendingIntent.Send(application, Result.Ok, transition);
+        }
+
+        /// <summary>The MESSAGING_EVENT intent for a push message written as key=value pairs, or null.</summary>
+        static Intent Message(string pairs)
+        {
+            var message = new Intent(Firebase.Messaging.FirebaseMessagingService.MessagingEvent);
+            string key = null;
+            foreach (var word in pairs.Split(' ', StringSplitOptions.RemoveEmptyEntries)) {
+                int equals = word.IndexOf('=');
+                if (equals > 0) {
+                    key = word.Substring(0, equals);
+                    message.PutExtra(key, word.Substring(equals + 1));
+                } else if (key != null) {
+                    message.PutExtra(key, message.GetStringExtra(key) + " " + word);
+                } else {
+                    return null;
+                }
+            }
+            return key == null ? null : message;
+        }
+
+        /// <summary>A tap on the last notification posted: it goes when it cancels itself, and its content intent is
+        /// sent.</summary>
+        static void TapNotification(Context application)
+        {
+            var manager = NotificationManager.FromContext(application);
+            var last = manager.Posted.LastOrDefault();
+            if (last.Value == null) {
+                Console.WriteLine("[host] no notification to tap");
+                return;
+            }
+            Console.WriteLine($"[host] tapping the notification \"{last.Value.Title}: {last.Value.Text}\"");
+            if (last.Value.AutoCancel)
+                manager.Cancel(last.Key);
+            last.Value.ContentIntent?.Send(application, Result.Ok, null);
         }
 
         /// <summary>Does a step on the main loop, runs what it set going until the app is idle, and prints the screen

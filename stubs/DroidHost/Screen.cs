@@ -1,5 +1,6 @@
 // Stand-in for the phone's screen and touch input: lists what the top activity shows (its class, its fragments, the
-// texts of its visible views, its dialogs) and finds what a `tap <text or id>` or `type <id> <text>` line means.
+// texts of its visible views, its dialogs; of a frame's children only the topmost that shows something) and finds what
+// a `tap <text or id>`, `type <id> <text>` or `swipe left|right` line means.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -37,11 +38,12 @@ namespace LantaVo.DroidHost
 
         public void DialogShown(Dialog dialog) => dialogs.Add(dialog);
 
+        /// <summary>The last dialog shown over the top activity (a dialog of an activity below stays behind it).</summary>
         public Dialog TopDialog
         {
             get {
                 dialogs.RemoveAll(d => !d.IsShowing);
-                return dialogs.LastOrDefault();
+                return dialogs.LastOrDefault(d => !(d.Context is Activity) || d.Context == activities.Top);
             }
         }
 
@@ -137,12 +139,15 @@ namespace LantaVo.DroidHost
                         Id = id, Text = field.Text, Hint = hint, Tap = () => Click(field),
                         Type = typed => {
                             field.RequestFocus();
-                            field.Text = typed;
+                            Keys(field, typed);
                         },
                     });
                     return;
                 case CompoundButton check:
-                    entries.Add(new Entry { Line = named + (check.Checked ? " [x] " : " [ ] ") + Quote(check.Text), Id = id, Text = check.Text, Tap = () => check.PerformClick() });
+                    entries.Add(new Entry {
+                        Line = named + (check.Checked ? " [x] " : " [ ] ") + Quote(check.Text) + (string.IsNullOrEmpty(check.Error) ? "" : " error " + Quote(check.Error)),
+                        Id = id, Text = check.Text, Tap = () => check.PerformClick(),
+                    });
                     return;
                 case Button button:
                     entries.Add(new Entry { Line = named + " " + Quote(button.Text), Id = id, Text = button.Text, Tap = () => Click(button) });
@@ -179,9 +184,15 @@ namespace LantaVo.DroidHost
                     entries.Add(new Entry { Line = named + " error " + Quote(input.Error), Id = id });
                     break;
             }
-            if (view is ViewGroup group)
+            if (view.GetType() == typeof(FrameLayout)) {
+                // A frame draws its children one over the other: the topmost that shows something covers the others.
+                var group = (ViewGroup) view;
+                for (int i = group.ChildCount - 1, before = entries.Count; i >= 0 && entries.Count == before; i--)
+                    Walk(group.GetChildAt(i), entries);
+            } else if (view is ViewGroup group) {
                 for (int i = 0; i < group.ChildCount; i++)
                     Walk(group.GetChildAt(i), entries);
+            }
         }
 
         /// <summary>A list's headers, the rows its adapter makes (a tap on a row's text taps the row), and its
@@ -243,6 +254,21 @@ namespace LantaVo.DroidHost
                         yield return child;
         }
 
+        /// <summary>What a keyboard sends to the field: Del until it is empty, then each character, every key down and
+        /// up.</summary>
+        static void Keys(EditText field, string typed)
+        {
+            void Press(Keycode code, char character)
+            {
+                field.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, code) { UnicodeChar = character });
+                field.DispatchKeyEvent(new KeyEvent(KeyEventActions.Up, code) { UnicodeChar = character });
+            }
+            for (int left = field.Text.Length; left > 0; left--)
+                Press(Keycode.Del, '\0');
+            foreach (var character in typed)
+                Press(Keycode.Unknown, character);
+        }
+
         /// <summary>A tap: the view's click handlers, else those of the nearest view around it that has some.</summary>
         static void Click(View view)
         {
@@ -284,6 +310,31 @@ namespace LantaVo.DroidHost
                 Console.WriteLine($"[host] nothing to tap called \"{key}\"");
             else
                 entry.Tap();
+        }
+
+        /// <summary>`swipe left` or `swipe right`: the pager on the screen turns to the next or the previous page.</summary>
+        public void Swipe(string direction)
+        {
+            var pager = activities.Top == null ? null : Pager(activities.Top.FindViewById(Android.Resource.Id.Content));
+            int step = direction == "left" ? 1 : direction == "right" ? -1 : 0;
+            if (pager == null || step == 0)
+                Console.WriteLine(pager == null ? "[host] nothing on the screen can be swiped" : "[host] swipe left or swipe right");
+            else if (pager.Adapter == null || pager.CurrentItem + step < 0 || pager.CurrentItem + step >= pager.Adapter.Count)
+                Console.WriteLine("[host] no page further that way");
+            else
+                pager.CurrentItem += step;
+        }
+
+        static Android.Support.V4.View.ViewPager Pager(View view)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+                return null;
+            if (view is Android.Support.V4.View.ViewPager pager)
+                return pager;
+            for (int i = 0; view is ViewGroup group && i < group.ChildCount; i++)
+                if (Pager(group.GetChildAt(i)) is Android.Support.V4.View.ViewPager found)
+                    return found;
+            return null;
         }
 
         /// <summary>`type <id> <text>`: the text field with that id name (or hint) gets the text, as if typed; a spinner

@@ -47,6 +47,21 @@ namespace LantaVo.Stubs.Server
             verificationIds = Array.Empty<long>()
         };
 
+        /// <summary>A requested candidate; the invoice is left out until one is uploaded (the app reads it as a struct, never null).</summary>
+        static Dictionary<string, object> SubForm(int tpid, Candidate c)
+        {
+            var subForm = new Dictionary<string, object>
+            {
+                ["tpid"] = tpid,
+                ["status"] = c.Status,
+                ["subformDocId"] = c.Reference,
+                ["unknownSalesDocument"] = SalesDocument(c)
+            };
+            if (c.InvoiceMultimediaId != null)
+                subForm["invoice"] = new { invoiceReference = c.Reference, status = "UPLOADED", invoiceDate = c.Modified, multimediaId = c.InvoiceMultimediaId };
+            return subForm;
+        }
+
         static IResult NoCandidate(string reference) => Results.NotFound(Store.Error("CandidateNotFound", $"No invoice candidate {reference}."));
 
         /// <summary>
@@ -179,20 +194,7 @@ namespace LantaVo.Stubs.Server
                                 formCandidateReference = $"{r.Reference}-{g.Key}",
                                 formCandidateType = "UNKNOWN_SALES_DOCUMENT",
                                 status = g.All(c => c.InvoiceMultimediaId != null) ? "ISSUED" : "REQUESTED",
-                                unknownSalesDocumentSubforms = g.Select(c => new
-                                {
-                                    tpid,
-                                    status = c.Status,
-                                    subformDocId = c.Reference,
-                                    unknownSalesDocument = SalesDocument(c),
-                                    invoice = c.InvoiceMultimediaId == null ? null : (object)new
-                                    {
-                                        invoiceReference = c.Reference,
-                                        status = "UPLOADED",
-                                        invoiceDate = c.Modified,
-                                        multimediaId = c.InvoiceMultimediaId
-                                    }
-                                }).ToList(),
+                                unknownSalesDocumentSubforms = g.Select(c => SubForm(tpid, c)).ToList(),
                                 subforms = Array.Empty<object>(),
                                 validationResults = Array.Empty<object>()
                             }).ToList()

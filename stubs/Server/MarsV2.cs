@@ -189,12 +189,16 @@ namespace LantaVo.Stubs.Server
 
         static string Scheme(string number) => number[0] == '4' ? "visa" : number[0] == '5' || number[0] == '2' ? "master" : number.StartsWith("34") || number.StartsWith("37") ? "amex" : "card";
 
-        /// <summary>A card target, one per card number; null when the number is no card's or the card has expired.</summary>
+        /// <summary>
+        /// A card target, one per card number; null when the number is no card's or the card has expired. The expiry year
+        /// comes as the card shows it, in two digits.
+        /// </summary>
         static Target CardTarget(string sentNumber, int expiryYear, int expiryMonth)
         {
             var number = CardNumber(sentNumber);
             var now = DateTime.UtcNow;
-            if (!LuhnValid(number) || expiryMonth < 1 || expiryMonth > 12 || expiryYear < now.Year || (expiryYear == now.Year && expiryMonth < now.Month)) return null;
+            var year = now.Year % 100;
+            if (!LuhnValid(number) || expiryMonth < 1 || expiryMonth > 12 || expiryYear < year || (expiryYear == year && expiryMonth < now.Month)) return null;
             var existing = Targets.Values.FirstOrDefault(x => x.Type == "PaymentCard" && x.Number == number);
             if (existing != null) { existing.ExpiryYear = expiryYear; existing.ExpiryMonth = expiryMonth; return existing; }
             var target = new Target { Ncid = $"NC{++_lastTargetId:D8}", Type = "PaymentCard", Number = number, Scheme = Scheme(number), ExpiryYear = expiryYear, ExpiryMonth = expiryMonth, DisplayValue = "**** **** **** " + number[^4..] };
@@ -308,7 +312,7 @@ namespace LantaVo.Stubs.Server
         }
 
         /// <summary>Checks an e-mail address and password for a new account: the errors, or none.</summary>
-        static (int, string)[] CredentialErrors(string email, string password)
+        internal static (int, string)[] CredentialErrors(string email, string password)
         {
             var errors = new List<(int, string)>();
             if (string.IsNullOrWhiteSpace(email)) errors.Add((1001, "EmailAddress FieldValueMissing"));
@@ -739,7 +743,9 @@ namespace LantaVo.Stubs.Server
                 var email = Store.Str(body, "emailAddress");
                 lock (Store.Gate)
                 {
-                    var errors = CredentialErrors(email, Store.Str(body, "password")).ToList();
+                    // The account the sign-in service's sign-up opened with these credentials is given its profile here.
+                    var signedUp = Store.TravellerByEmail(email) is Traveller account && account.AwaitsProfile && account.Password == Store.Str(body, "password") ? account : null;
+                    var errors = (signedUp != null ? Array.Empty<(int, string)>() : CredentialErrors(email, Store.Str(body, "password"))).ToList();
                     if (string.IsNullOrWhiteSpace(Store.Str(body, "firstName"))) errors.Add((1005, "FirstName FieldValueMissing"));
                     if (string.IsNullOrWhiteSpace(Store.Str(body, "lastName"))) errors.Add((1006, "LastName FieldValueMissing"));
                     if (errors.Count > 0) return Invalid(errors.ToArray());
@@ -747,14 +753,22 @@ namespace LantaVo.Stubs.Server
                     var existing = Store.TravellerByPassport(Store.Str(document, "number"), Store.Str(document, "country") ?? Store.Str(Store.Get(document, "CountryOfIssue"), "Code"));
                     if (existing != null && existing.IsMember) return Invalid((1007, "Passport NotUnique"));
                     var profile = new JsonObject { ["EmailAddress"] = email };
-                    var t = existing ?? Store.AddTraveller(profile, Store.Str(body, "password"));
+                    var t = existing ?? signedUp ?? Store.AddTraveller(profile, Store.Str(body, "password"));
                     if (existing != null)
                     {
+                        // A guest known by passport becomes the member; the account opened at sign-up goes into it.
+                        if (signedUp != null)
+                        {
+                            Store.Travellers.Remove(signedUp);
+                            SignIn.EndSessions(signedUp.Id);
+                            existing.AzureId = signedUp.AzureId;
+                        }
                         Store.Set(existing.Profile, "EmailAddress", email);
                         existing.Password = Store.Str(body, "password");
                         existing.CardNumber = Store.CardNumberFor(existing.Id);
                     }
                     t.AzureId = Store.Str(body, "azureId") ?? t.AzureId;
+                    t.AwaitsProfile = false;
                     if (Store.Str(body, "registrationSourceCode") is string source) Store.Set(t.Profile, "RegistrationSourceCode", source);
                     var update = body.DeepClone().AsObject();
                     update.Remove("password");

@@ -106,7 +106,8 @@ namespace LantaVo.Stubs.Server
                 lock (Store.Gate)
                 {
                     var t = Store.TravellerByEmail(emailAddress);
-                    if (t == null) return Errors(400, "Recover UnknownFieldValue EmailAddress");
+                    // The field is named as the recovery form names its e-mail field, the one the app shows this error on.
+                    if (t == null) return Errors(400, "Recover UnknownFieldValue passwordrecovery_screen_email_address_label");
                     // The link the e-mail would carry, valid for this one request.
                     return Results.Ok(new { url = $"{request.Scheme}://{request.Host}/password/reset?token={Guid.NewGuid():N}" });
                 }

@@ -1,7 +1,10 @@
 // Stand-in for the sign-in service (Azure AD B2C) the newer app generation signs travellers in with: a password grant
-// against the member API's account store that hands out access tokens; Mars v2 takes them as bearer tokens.
+// against the member API's account store that hands out access tokens (Mars v2 takes them as bearer tokens), and the
+// sign-up that opens an account in that store.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
@@ -11,6 +14,7 @@ namespace LantaVo.Stubs.Server
     public static class SignIn
     {
         public const string TokenPath = "/b2c/oauth2/v2.0/token";
+        public const string SignUpPath = "/b2c/signup";
         const int ExpiresInSeconds = 3600;
 
         class Session { public int TravellerId; public DateTimeOffset Expires; }
@@ -36,6 +40,23 @@ namespace LantaVo.Stubs.Server
 
         public static void Map(IEndpointRouteBuilder app)
         {
+            // The sign-up page's form (email, password) opens an account that signs in at once; its traveller profile is
+            // given to Mars v2 afterwards (POST /api/v2/traveller). Refusals get 400 with the reasons.
+            app.MapPost(SignUpPath, async (HttpRequest request) =>
+            {
+                if (!request.HasFormContentType) return Results.BadRequest(new { error = "invalid_request", error_description = "A form body is expected." });
+                var form = await request.ReadFormAsync();
+                lock (Store.Gate)
+                {
+                    var errors = MarsV2.CredentialErrors(form["email"], form["password"]);
+                    if (errors.Length > 0) return Results.BadRequest(new { error = "invalid_request", error_description = string.Join(", ", errors.Select(e => e.Item2)) });
+                    var traveller = Store.AddTraveller(new JsonObject { ["EmailAddress"] = form["email"].ToString().Trim() }, form["password"]);
+                    traveller.AzureId = Guid.NewGuid().ToString();
+                    traveller.AwaitsProfile = true;
+                    return Results.Json(new { oid = traveller.AzureId }, statusCode: 201);
+                }
+            });
+
             // grant_type=password&username=...&password=... (form); refused credentials get 400 invalid_grant, as OAuth has it.
             app.MapPost(TokenPath, async (HttpRequest request) =>
             {

@@ -21,6 +21,8 @@ namespace LantaVo.Stubs.Server
         public string AzureId;
         public readonly List<JsonObject> Verifications = new List<JsonObject>();
         public readonly HashSet<string> DocIds = new HashSet<string>();
+        /// <summary>An account the sign-in service's sign-up opened, whose traveller profile Mars v2 has not been given yet.</summary>
+        public bool AwaitsProfile;
         public string Email => Store.Str(Profile, "EmailAddress");
         public bool IsMember => !string.IsNullOrEmpty(Email);
         public JsonNode Passport => Store.Get(Profile, "Passport") ?? Store.Get(Profile, "Document");

@@ -2,7 +2,7 @@
 // travellers in with. There is no sign-in page here: it signs in with the e-mail address and password the app keeps
 // (ICredentialsService) at the token endpoint of stubs/Server, which checks them against the member API's account
 // store, and refuses when none are kept or the server refuses them. The access token it gets is what the Mars v2 client
-// sends as its bearer token.
+// sends as its bearer token. Its sign-up page (SignUpPage) is shown over the app and opens the account at stubs/Server.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -10,12 +10,14 @@ using System.Threading.Tasks;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Services.Login;
 using Newtonsoft.Json.Linq;
+using UIKit;
 
 namespace LantaVo.Stubs.SignIn
 {
     public class SignInProvider : ILoginProvider
     {
         public const string TokenPath = "/b2c/oauth2/v2.0/token";
+        public const string SignUpPath = "/b2c/signup";
 
         private readonly string _serverBaseUrl;
         private readonly ICredentialsService _credentialsService;
@@ -56,10 +58,33 @@ namespace LantaVo.Stubs.SignIn
         public async Task<bool?> TryAutoLoginAsync() => HasValidToken ? true : await SignInAsync();
 
         /// <summary>
-        /// Accounts are opened through Mars (CreateTraveller); the sign-up page of the sign-in service has no stand-in,
-        /// so no account id comes back.
+        /// Shows the sign-up page over the app; the account it opens at the server is kept as the app keeps credentials
+        /// and signs in. The token of that sign-in, or null when the user left the page or the sign-in failed.
         /// </summary>
-        public Task<string> SignUpAsync() => Task.FromResult<string>(null);
+        public async Task<string> SignUpAsync()
+        {
+            var presenter = UIApplication.SharedApplication.KeyWindow?.RootViewController;
+            while (presenter?.PresentedViewController != null)
+            {
+                presenter = presenter.PresentedViewController;
+            }
+
+            if (presenter == null || _credentialsService == null)
+            {
+                return null;
+            }
+
+            var page = new SignUpPage(OpenAccountAsync);
+            presenter.PresentViewController(page, true, null);
+            var credentials = await page.Result;
+            if (credentials == null)
+            {
+                return null;
+            }
+
+            _credentialsService.Set(credentials.Value.email, credentials.Value.password);
+            return await SignInAsync() == true ? _token : null;
+        }
 
         public Task<bool?> LoginAsync(LoginProviderConfig config = null) => SignInAsync();
 
@@ -87,22 +112,13 @@ namespace LantaVo.Stubs.SignIn
                 return false;
             }
 
-            using var client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
-            HttpResponseMessage response;
-            try
+            var response = await PostFormAsync(TokenPath, new Dictionary<string, string>
             {
-                response = await client.PostAsync(_serverBaseUrl + TokenPath, new FormUrlEncodedContent(new Dictionary<string, string>
-                {
-                    { "grant_type", "password" },
-                    { "username", _credentialsService.Email() },
-                    { "password", _credentialsService.Password() }
-                }));
-            }
-            catch (HttpRequestException)
-            {
-                return null;
-            }
-            catch (TaskCanceledException)
+                { "grant_type", "password" },
+                { "username", _credentialsService.Email() },
+                { "password", _credentialsService.Password() }
+            });
+            if (response == null)
             {
                 return null;
             }
@@ -118,6 +134,44 @@ namespace LantaVo.Stubs.SignIn
             _expires = DateTimeOffset.UtcNow.AddSeconds((int?)answer["expires_in"] ?? 0);
             AccountId = (string)answer["oid"];
             return _token != null;
+        }
+
+        /// <summary>
+        /// Opens an account at the server for the sign-up page: null when it did, else the reason it was refused.
+        /// </summary>
+        private async Task<string> OpenAccountAsync(string email, string password)
+        {
+            var response = await PostFormAsync(SignUpPath, new Dictionary<string, string>
+            {
+                { "email", email },
+                { "password", password }
+            });
+            if (response == null)
+            {
+                return "The sign-in service cannot be reached.";
+            }
+
+            return response.IsSuccessStatusCode ? null : (string)JObject.Parse(await response.Content.ReadAsStringAsync())["error_description"];
+        }
+
+        /// <summary>
+        /// Posts a form to the server; null when it cannot be reached.
+        /// </summary>
+        private async Task<HttpResponseMessage> PostFormAsync(string path, Dictionary<string, string> form)
+        {
+            using var client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+            try
+            {
+                return await client.PostAsync(_serverBaseUrl + path, new FormUrlEncodedContent(form));
+            }
+            catch (HttpRequestException)
+            {
+                return null;
+            }
+            catch (TaskCanceledException)
+            {
+                return null;
+            }
         }
     }
 }

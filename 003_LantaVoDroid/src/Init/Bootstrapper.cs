@@ -160,7 +160,17 @@ namespace LantaVo.Droid.Init
 
             _container.RegisterSingletonType<IDiscoverMerchantsRepository, DiscoverMerchantsFileRepository>();
             _container.RegisterSingletonType<IDiscoverMerchantService, DiscoverMerchantService>();
-            _container.RegisterSingletonType<IDiscoverSalesForceMerchantService, DiscoverSalesForceMerchantService>();
+            // The Salesforce service hands its parser Salesforce replies: it gets the parser of those, every other
+            // user the static-file one.
+            _container.RegisterFactory<IDiscoverSalesForceMerchantService>(c => new DiscoverSalesForceMerchantService(
+                    c.Resolve<ITrackingService>(),
+                    c.Resolve<IDiscoverMerchantService>(),
+                    c.Resolve<DiscoverSalesForceMerchantReponseParser>(),
+                    c.Resolve<ISalesForceApiClient>(),
+                    c.Resolve<IDiscoverSalesForceMerchantQueryBuilder>(),
+                    c.Resolve<IStaticFileClient>(),
+                    c.Resolve<IResourceService>()),
+                new ContainerControlledLifetimeManager());
             _container.RegisterSingletonType<IDiscoverMerchantReponseParser, DiscoverMerchantReponseParser>();
             _container.RegisterSingletonType<IDiscoverSalesForceMerchantQueryBuilder, DiscoverSalesForceMerchantQueryBuilder>();
 

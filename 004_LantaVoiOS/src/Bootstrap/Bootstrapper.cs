@@ -36,6 +36,7 @@ using LantaVo.Portable.Statics;
 using UIKit;
 using Unity;
 using Unity.Injection;
+using Unity.Lifetime;
 using P = LantaVo.Portable;
 
 namespace LantaVo.iOS
@@ -108,9 +109,15 @@ namespace LantaVo.iOS
             _container.RegisterSingletonType<P.Merchants.IGeolocationService, GeolocationService>();
             _container.RegisterFactory<P.Merchants.IGeoLocationService>(c => c.Resolve<P.Merchants.IGeolocationService>());
             _container.RegisterSingletonType<P.GeoFences.IGeofencePlatformService, GeoFencePlatformService>();
+            _container.RegisterFactory<P.GeoFences.IGeoFencePlatformService>(c => c.Resolve<P.GeoFences.IGeofencePlatformService>());
             _container.RegisterSingletonType<P.Utilities.IPlatformLocationDistanceCalculator, PlatformLocationDistanceCalculator>();
             _container.RegisterSingletonType<P.Profile.IUnsavedDataActionChooser, UnsavedDataActionChooser>();
             _container.RegisterSingletonType<P.DocumentScanner.IDocumentImagePicker, DocumentImagePicker>();
+            _container.RegisterSingletonType<P.DocumentScanner.IDocumentImageSourceChooser, DocumentImageSourceChooser>();
+            _container.RegisterSingletonType<P.DocumentScanner.IDocumentScanner, Views.Common.DocumentScanner.DocumentScanner>();
+            _container.RegisterSingletonType<P.DocumentScanner.ITakeSelfieService, TakeSelfieService>();
+            _container.RegisterSingletonType<P.ImageProcessing.IImageProcessingPipeline, P.ImageProcessing.ImageProcessingPipeline>();
+            _container.RegisterSingletonType<P.Legacy.IMultimediaCache, P.Legacy.MultimediaCache>();
             _container.RegisterSingletonType<IImageService<UIImage>, ImageService>();
             _container.RegisterSingletonType<P.Utilities.CoordinatesProcessor.ICoordinatesProcessor, P.Utilities.CoordinatesProcessor.Wgs84CoordinatesProcessor>();
         }
@@ -129,6 +136,12 @@ namespace LantaVo.iOS
                 new InjectionConstructor(ServerUrl(ApiResources.MarsApiBaseUrl), ApiResources.MarsApiKey));
             _container.RegisterSingleton<P.Api.Mars.IMarsV2ApiClient, P.Api.Mars.MarsV2ApiClient>(
                 new InjectionConstructor(ServerUrl(ApiResources.MarsApiBaseUrl), ApiResources.MarsApiKey, new ResolvedParameter<P.Services.Login.ILoginProvider>()));
+            _container.RegisterSingleton<P.Api.IIpApi, P.Api.IpApi>(
+                new InjectionConstructor(new ApiClient(ServerUrl(ApiResources.IpApiBaseUrl), null)));
+            _container.RegisterSingleton<P.Api.Magnolia.IMagnoliaApiClient, P.Api.Magnolia.MagnoliaApiClient>(
+                new InjectionConstructor(new System.Net.Http.HttpClient { BaseAddress = new Uri(ServerUrl(ApiResources.MagnoliaBaseUrl)) }, new ResolvedParameter<P.Interfaces.ILog>()));
+            _container.RegisterSingleton<P.Api.MultiMedia.IMultimediaApiClient, P.Api.MultiMedia.MultimediaApiClient>(
+                new InjectionConstructor(new System.Net.Http.HttpClient { BaseAddress = new Uri(ServerUrl(ApiResources.MultimediaBaseUrl)) }, new ResolvedParameter<P.Interfaces.ILog>()));
             _container.RegisterSingleton<P.Api.ISalesForceApiClient, SalesForceApiClient>(
                 new InjectionConstructor(ServerUrl(ApiResources.SalesForceAuthUrl), ServerUrl(ApiResources.SalesForceServiceUrl),
                     ApiResources.SalesForceClientId, ApiResources.SalesForceClientSecret, ApiResources.SalesForceUserName,
@@ -174,6 +187,7 @@ namespace LantaVo.iOS
             _container.RegisterSingletonType<P.RefundTracker.Services.ITransactionsRepository, P.RefundTracker.Services.TransactionsRepository>();
             _container.RegisterSingletonType<P.Services.IMarsService, P.Services.MarsService>();
             _container.RegisterSingletonType<P.Services.ITransactionsRepository, P.Services.TransactionsRepository>();
+            _container.RegisterSingletonType<P.Services.ITaxFreeFormRepository, P.Services.TaxFreeFormRepository>();
             _container.RegisterSingletonType<P.Strategies.IMemberStrategy, P.Strategies.MarsV2MemberStrategy>();
             _container.RegisterSingletonType<P.Strategies.IPaymentStrategy, P.Strategies.MarsV2PaymentStrategy>();
             _container.RegisterSingletonType<P.Strategies.ITffStrategy, P.Strategies.TffStrategy>();
@@ -194,7 +208,13 @@ namespace LantaVo.iOS
             // Discover and geofences.
             _container.RegisterSingletonType<P.Discover.Services.Merchants.IDiscoverMerchantsRepository, P.Discover.Services.Merchants.DiscoverMerchantsFileRepository>();
             _container.RegisterSingletonType<P.Discover.Services.Merchants.IDiscoverMerchantService, P.Discover.Services.Merchants.DiscoverMerchantService>();
-            _container.RegisterSingletonType<P.Discover.Services.Merchants.IDiscoverSalesForceMerchantService, P.Discover.Services.Merchants.DiscoverSalesForceMerchantService>();
+            // The Salesforce service hands its parser Salesforce replies: it gets the parser of those, every other
+            // user the static-file one.
+            _container.RegisterSingleton<P.Discover.Services.Merchants.IDiscoverSalesForceMerchantService, P.Discover.Services.Merchants.DiscoverSalesForceMerchantService>(
+                new InjectionConstructor(new ResolvedParameter<P.Legacy.ITrackingService>(), new ResolvedParameter<P.Discover.Services.Merchants.IDiscoverMerchantService>(),
+                    new ResolvedParameter<P.Discover.Services.Merchants.DiscoverSalesForceMerchantReponseParser>(), new ResolvedParameter<P.Api.ISalesForceApiClient>(),
+                    new ResolvedParameter<P.Discover.Services.Merchants.IDiscoverSalesForceMerchantQueryBuilder>(), new ResolvedParameter<P.Api.IStaticFileClient>(),
+                    new ResolvedParameter<P.Resources.IResourceService>()));
             _container.RegisterSingletonType<P.Discover.Services.Merchants.IDiscoverMerchantReponseParser, P.Discover.Services.Merchants.DiscoverMerchantReponseParser>();
             _container.RegisterSingletonType<P.Discover.Services.Merchants.IDiscoverSalesForceMerchantQueryBuilder, P.Discover.Services.Merchants.DiscoverSalesForceMerchantQueryBuilder>();
             _container.RegisterSingletonType<P.GeoFences.IGeofenceManagerService, P.GeoFences.GeofenceManagerService>();
@@ -205,7 +225,13 @@ namespace LantaVo.iOS
             _container.RegisterSingletonType<P.RefundTracker.Services.CustomsAndRefundPoint.ICustomsAndRefundPointsService, P.RefundTracker.Services.CustomsAndRefundPoint.CustomsAndRefundPointsService>();
             _container.RegisterSingletonType<P.RefundTracker.Services.CustomsAndRefundPoint.ICustomsAndRefundPointsReponseParser, P.RefundTracker.Services.CustomsAndRefundPoint.CustomsAndRefundPointsReponseParser>();
 
-            // Refund calculator.
+            // Refund calculator. The bundled files are read in the app language of the moment the service is built.
+            _container.RegisterFactory<AssetService>(c => new AssetService(
+                    c.Resolve<P.RefundCalculator.RefundCalculatorSupportedCountriesJsonParser>(),
+                    c.Resolve<P.Resources.IResourceService>().CurrentLanguageCode == SupportedAppLanguages.APP_CHINESE ? P.Legacy.Language.SimplifiedChinese : P.Legacy.Language.English),
+                new ContainerControlledLifetimeManager());
+            _container.RegisterType<P.RefundCalculator.IBundledContentSource, AssetService>();
+            _container.RegisterType<P.RefundCalculator.IBundledRefundCalculatorSupportedCountriesRepository, AssetService>();
             _container.RegisterSingletonType<P.RefundCalculator.IRefundCalculator, P.RefundCalculator.RefundCalculator>();
             _container.RegisterSingletonType<P.RefundCalculator.ICountryRefundRuleRepository, P.Legacy.CountryRefundRuleRepository>();
             _container.RegisterSingletonType<P.RefundCalculator.IRefundManualParser, P.RefundCalculator.RefundManualParser>();
@@ -267,9 +293,11 @@ namespace LantaVo.iOS
             navigationService.Configure(AppPages.ProfileDetails, typeof(ProfileDetailsViewController));
             navigationService.Configure(AppPages.ProfileAccountSettings, typeof(ProfileAccountSettingsViewController));
             navigationService.Configure(AppPages.ProfileAccountVerification, typeof(ProfileAccountVerificationViewController));
+            navigationService.Configure(AppPages.AccountVerificationIdentityScanInfo, typeof(PassportScanInfoViewController));
             navigationService.Configure(AppPages.ProfilePermanentAddress, typeof(ProfilePermanentAddressViewController));
             navigationService.Configure(AppPages.ProfileTravelDetails, typeof(ProfileTravelDetailsViewController));
             navigationService.Configure(AppPages.ProfileRefundTargetAdd, typeof(ProfileAddRefundTargetViewController));
+            navigationService.Configure(AppPages.RefundTrackerPaymentTargetList, typeof(ProfileAddRefundTargetViewController));
             navigationService.Configure(AppPages.ProfileRefundTargetChange, typeof(ProfileChangeRefundTargetViewController));
             navigationService.Configure(AppPages.AccountSettingsChangePassword, typeof(ChangePasswordViewController));
             navigationService.Configure(AppPages.AccountSettingsChangeLanguage, typeof(ChangeLanguageViewController));
@@ -293,6 +321,8 @@ namespace LantaVo.iOS
             navigationService.Configure(AppPages.RefundValidationAlipayLogin, typeof(AlipayAddViewController));
             navigationService.Configure(AppPages.RefundValidationAlipayConfirm, typeof(AlipayConfirmViewController));
             navigationService.Configure(AppPages.RefundValidationGoodsEditableList, typeof(GoodsEditableListViewController));
+            navigationService.Configure(AppPages.RefundValidationGoodsList, typeof(GoodsEditableListViewController));
+            navigationService.Configure(AppPages.RefundValidationGoodStampedList, typeof(GoodsEditableListViewController));
             navigationService.Configure(AppPages.RefundValidationFacialRecognition, typeof(MobileValidationFacialRecognitionViewController));
             navigationService.Configure(AppPages.ProfileRefundCreditCard, typeof(ProfileAddCreditCardViewController));
             navigationService.Configure(AppPages.ProfileRefundAlipayLogin, typeof(ProfileAlipayAddViewController));
@@ -322,7 +352,7 @@ namespace LantaVo.iOS
         }
 
         /// <summary>
-        /// The keys of the screens that do not compile yet (Bootstrapper.Screens.cs, built once they do).
+        /// The keys of the screens in Bootstrapper.Screens.cs.
         /// </summary>
         static partial void ConfigureLeftOutScreens(NavigationService navigationService);
 

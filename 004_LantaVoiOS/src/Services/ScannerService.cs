@@ -22,6 +22,12 @@ namespace LantaVo.iOS.Services
         private Action _onStart;
         private Action _onCancel;
 
+        public ScannerService(IIosNavigationService navigationService, IResourceService resourceService)
+        {
+            _navigationService = navigationService;
+            _resourceService = resourceService;
+        }
+
         public void ScanDocument(Action onStart, Action<DocumentScanResult> onSuccess, Action<Exception> onError, Action onCancel)
         {
             // While a scan is running, a new request is ignored and none of its callbacks are

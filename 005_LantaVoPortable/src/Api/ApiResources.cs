@@ -34,5 +34,14 @@ namespace LantaVo.Portable.Api
         public const string SalesForceUserName = "service.user@mail.example";
         public const string SalesForcePassword = "YOUR_SALESFORCE_PASSWORD";
         public const string SalesForceSecretToken = "";
+
+        // *** IP lookup *** //
+        public const string IpApiBaseUrl = "https://ip-lookup.example/ip";
+
+        // *** Magnolia CMS: the base address of an HttpClient, to which the client's relative paths are joined *** //
+        public const string MagnoliaBaseUrl = "https://cms.example/";
+
+        // *** Multimedia: the base address of an HttpClient, to which the client's relative paths are joined *** //
+        public const string MultimediaBaseUrl = "https://multimedia.example/";
     }
 }

@@ -86,6 +86,7 @@ namespace LantaVo.Portable.Common
                 {
                     _passportNumber = value;
                     RaisePropertyChanged();
+                    RaisePropertyChanged(nameof(DocumentNumber));
                 }
             }
         }
@@ -101,6 +102,7 @@ namespace LantaVo.Portable.Common
             {
                 _passportExpiryDate = value;
                 RaisePropertyChanged();
+                RaisePropertyChanged(nameof(DocumentExpiryDate));
             }
         }
 
@@ -189,24 +191,18 @@ namespace LantaVo.Portable.Common
             }
         }
 
-        private string _documentNumber;
         private string _documentType;
-        private DateTime? _documentExpiryDate;
         private string _documentFaceImage;
 
         public DocumentScanResult DocumentScanResult { get; set; }
 
+        /// <summary>
+        /// The passport number under the newer generation's name: one value, whichever name a screen binds.
+        /// </summary>
         public string DocumentNumber
         {
-            get { return _documentNumber; }
-            set
-            {
-                if (_documentNumber != value)
-                {
-                    _documentNumber = value;
-                    RaisePropertyChanged();
-                }
-            }
+            get { return PassportNumber; }
+            set { PassportNumber = value; }
         }
 
         public string DocumentType
@@ -222,14 +218,13 @@ namespace LantaVo.Portable.Common
             }
         }
 
+        /// <summary>
+        /// The passport expiry date under the newer generation's name: one value, whichever name a screen binds.
+        /// </summary>
         public DateTime? DocumentExpiryDate
         {
-            get { return _documentExpiryDate; }
-            set
-            {
-                _documentExpiryDate = value;
-                RaisePropertyChanged();
-            }
+            get { return PassportExpiryDate; }
+            set { PassportExpiryDate = value; }
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ using LantaVo.Portable.Onboarding;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Utilities;
+using Microsoft.Maui.Devices;
 
 namespace LantaVo.Portable.Discover
 {
@@ -85,13 +86,11 @@ namespace LantaVo.Portable.Discover
                && _localCache?.AppSettings?.MobileValidation?.ActiveCountries?.Contains(countryCode, StringComparer.OrdinalIgnoreCase) == true;
 
         /// <summary>
-        /// The home cards of the app settings for the current country: a card without active
-        /// countries shows everywhere.
+        /// The home cards of the app settings for the current country, by name as the cards list them, and for this
+        /// platform.
         /// </summary>
         public IEnumerable<HomeCard> ValidHomeCards
-            => _localCache?.AppSettings?.HomeCards?.Where(card => string.IsNullOrWhiteSpace(card.ActiveCountries)
-                || (CurrentCity?.CountryCodeTwoLetter is { } countryCode
-                    && card.ActiveCountries.Split(',').Any(c => c.Trim().Equals(countryCode, StringComparison.OrdinalIgnoreCase))))
+            => _localCache?.AppSettings?.HomeCards?.FilterByCountry(CurrentCity?.Country).FilterByPlatform(DeviceInfo.Current.Platform.ToString())
                ?? Enumerable.Empty<HomeCard>();
 
         public IEnumerable<CarouselCardItem> TopDestinations

@@ -184,6 +184,8 @@ namespace LantaVo.Portable.DocumentScanner
                     return _multimediaService.GetPassportImages(documentId);
                 case ScanDocumentType.Selfie:
                     return _multimediaService.GetSelfie(documentId);
+                case ScanDocumentType.Invoice:
+                    return _multimediaService.GetInvoiceImages(documentId);
                 default:
                     throw new ArgumentOutOfRangeException();
             }
@@ -227,6 +229,7 @@ namespace LantaVo.Portable.DocumentScanner
                     _scannerService.ScanDocument(OnStart, OnSuccess, OnError, OnCancel);
                     break;
                 case ScanDocumentType.ProofOfResidence:
+                case ScanDocumentType.Invoice:
                     _documentScanner.ScanForDocuments(images =>
                         {
                             Images = images;
@@ -291,6 +294,8 @@ namespace LantaVo.Portable.DocumentScanner
                     return _multimediaService.UploadPassportImages(uploadRequests);
                 case ScanDocumentType.Selfie:
                     return _multimediaService.UploadSelfieImages(uploadRequests);
+                case ScanDocumentType.Invoice:
+                    return _multimediaService.UploadInvoiceImages(uploadRequests);
                 default:
                     throw new ArgumentOutOfRangeException();
             }

@@ -33,9 +33,15 @@ namespace LantaVo.Portable.GeoFences
                 var longitudeString = NotificationLongitude.Value.ToString(CultureInfo.InvariantCulture);
 
                 // The radius is left out, so fences at the same point with different radii are
-                // equal. string.GetHashCode is not guaranteed to be the same across runtimes, so
-                // the Id is only reliable within one process.
-                return $"{latitudeString}{longitudeString}".GetHashCode();
+                // equal. The hash is worked out here rather than by string.GetHashCode, which .NET
+                // seeds anew in every process, so a fence registered in one run is found in the next.
+                var id = 0;
+                foreach (var character in $"{latitudeString}{longitudeString}")
+                {
+                    id = unchecked(id * 31 + character);
+                }
+
+                return id;
             }
         }
 

@@ -355,7 +355,7 @@ public class GeofenceManagerService : IGeofenceManagerService
             return AppPages.DiscoverMerchantGeoFenceLanding;
         }
 
-        if (Regex.IsMatch(appLink, "refund", RegexOptions.IgnoreCase))
+        if (IsCustomsOrRefund(appLink))
         {
             return AppPages.MoreCustomsRefundGeoFenceLanding;
         }

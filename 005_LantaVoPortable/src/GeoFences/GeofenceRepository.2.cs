@@ -14,7 +14,8 @@ namespace LantaVo.Portable.GeoFences;
 /// </summary>
 public class GeofenceRepository : IGeofenceRepository
 {
-    private const string AvailableGeofenceInfosFileName = "AvailableGeofenceInfos.json";
+    // The name GeoFenceRepository reads, for the landing pages.
+    private const string AvailableGeofenceInfosFileName = "AvailableGeoFenceInfos.json";
     private const string RegisteredGeofenceInfosFileName = "RegisteredGeofenceInfos.json";
 
     private readonly IContentStore _contentStore;

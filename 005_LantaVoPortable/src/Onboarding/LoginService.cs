@@ -22,6 +22,7 @@ namespace LantaVo.Portable.Onboarding
 		readonly ILocalCache _localCache;
 		readonly IGeoLocationService _geoLocationService;
 		readonly IPreferencesService _preferencesService;
+		readonly LantaVo.Portable.Services.Travellers.ITravellerService _marsTravellerService;
 
 		public LoginService (
 			ITravellerService travellersService,
@@ -39,6 +40,24 @@ namespace LantaVo.Portable.Onboarding
 			_geoLocationService = geoLocationService;
 			_preferencesService = preferencesService;
 			_localCache = localCache;
+		}
+
+		/// <summary>
+		/// With the newer generation's traveller service, the Mars v2 traveller its screens read is stored at each
+		/// sign-in too.
+		/// </summary>
+		public LoginService (
+			ITravellerService travellersService,
+			ITravellerCache travellerCache,
+			ITrackingService trackingService,
+			IMarsService marsService,
+			IGeoLocationService geoLocationService,
+			IPreferencesService preferencesService,
+			ILocalCache localCache,
+			LantaVo.Portable.Services.Travellers.ITravellerService marsTravellerService)
+			: this (travellersService, travellerCache, trackingService, marsService, geoLocationService, preferencesService, localCache)
+		{
+			_marsTravellerService = marsTravellerService;
 		}
 
 		/// <summary>
@@ -71,6 +90,7 @@ namespace LantaVo.Portable.Onboarding
 			_trackingService.Reset ();
 			_travellerCache.Clear ();
 			_travellersService.ClearCache ();
+			_marsTravellerService?.ClearCache ();
 			_marsService.ClearCache ();
 			_geoLocationService.ClearCache ();
 			_preferencesService.SetBool (SettingsKeys.GeneralSettings_IsUserManuallyLoggedOut_Bool, true);
@@ -119,6 +139,12 @@ namespace LantaVo.Portable.Onboarding
 			}
 
 			_travellerCache.Save (traveller);
+
+			// The credentials were stored by the authorisation above, at sign-in and at auto-login alike.
+			if (_marsTravellerService != null) {
+				await _marsTravellerService.UpdateTravellerAsync (await _marsTravellerService.AuthoriseTravellerWithStoredCredentialsAsync ());
+			}
+
 			_preferencesService.SetBool (SettingsKeys.GeneralSettings_IsUserManuallyLoggedOut_Bool, false);
 			_localCache.SetForceRefreshFlag(true);
 			return UserIsLoggedIn = true;

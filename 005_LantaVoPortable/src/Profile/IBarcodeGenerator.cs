@@ -3,7 +3,7 @@ namespace LantaVo.Portable.Profile
     public interface IBarcodeGenerator
     {
         /// <summary>
-        /// Returns the barcode as image bytes sized width by height.
+        /// Returns the barcode's pixels, width by height, four bytes a pixel: alpha, red, green, blue.
         /// </summary>
         byte[] Generate(string barcodeStringValue, int width, int height);
     }

@@ -133,10 +133,10 @@ namespace LantaVo.Portable.Profile
 			}
 		}
 
-		private void NavigateToProfilePage(string page)
+		private void NavigateToProfilePage(string page, params object[] args)
 		{
 			TrackingService.TrackEvent(TrackingStatics.Event_ButtonClick, page);
-			NavigationService.Navigate(page, false);
+			NavigationService.Navigate(page, false, true, args);
 		}
 
 		public ProfileHomePresentationViewModel(INavigationService navigationService, ILoginService loginService, ITrackingService trackingService, IResourceService resourceService, ITravellerCache travellerCache)
@@ -152,7 +152,14 @@ namespace LantaVo.Portable.Profile
 			LoginCommand = new RelayCommand(Login);
 			RefreshTravellerCommand = new RelayCommand(this, RefreshTraveller);
 			ShowIdentityVerificationCommand = new RelayCommand(this, () => NavigateToProfilePage(AppPages.ProfileAccountVerification));
-			ShowRefundTargetCommand = new RelayCommand(this, () => NavigateToProfilePage(HasRefundTarget == true ? AppPages.ProfileRefundTargetChange : AppPages.ProfileRefundTargetAdd));
+			// The change screen is given the page its back button returns to.
+			ShowRefundTargetCommand = new RelayCommand(this, () =>
+			{
+				if (HasRefundTarget == true)
+					NavigateToProfilePage(AppPages.ProfileRefundTargetChange, AppPages.ProfileHome);
+				else
+					NavigateToProfilePage(AppPages.ProfileRefundTargetAdd);
+			});
 			ShowContactDetailsCommand = new RelayCommand(this, () => NavigateToProfilePage(AppPages.ContactDetails));
 			ShowPermanentAddressCommand = new RelayCommand(this, () => NavigateToProfilePage(AppPages.ProfilePermanentAddress));
 			ShowTripDetailsCommand = new RelayCommand(this, () => NavigateToProfilePage(AppPages.ProfileTravelDetails));

@@ -271,6 +271,7 @@ namespace LantaVo.Portable.Profile
 			DocumentChangedCommand = new RelayCommand<(string DocumentKey, string DocumentType)>(this, document => DocumentChanged(document));
 			CountryOfResidenceChangedCommand = new RelayCommand<Country>(this, CountryOfResidenceChanged);
 			ValidateChangesCommand = new RelayCommand(this, ValidateChanges);
+			UpdatePermanentAddress = new RelayCommand(this, SaveData);
 		}
 
 		public void ShowUploadAlert() => ShowUploadError();

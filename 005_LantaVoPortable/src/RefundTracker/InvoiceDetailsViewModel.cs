@@ -137,7 +137,7 @@ namespace LantaVo.Portable.RefundTracker
         /// </summary>
         private async Task SaveDocuments()
         {
-            if (await _marsService.UpdateInvoiceCandidateAsync(InvoiceDocumentMultimediaId.Value, new TravellerId(_traveller.TravellerProfileId), _invoiceCandidate.SalesDocumentReference))
+            if (await _marsService.UpdateInvoiceCandidateAsync(InvoiceDocumentMultimediaId.Value, new TravellerId(_traveller.TravellerProfileId), _invoiceCandidate.InvoiceReferenceId))
             {
                 // Leaves the screen only on success; on failure the user stays here and sees the
                 // error dialog.

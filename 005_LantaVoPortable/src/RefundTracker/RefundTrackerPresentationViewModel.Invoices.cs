@@ -347,7 +347,7 @@ namespace LantaVo.Portable.RefundTracker
         {
             if (TravellerIsValid)
             {
-                NavigationService.Navigate(AppPages.RefundTrackerPaymentTargetList, transaction);
+                NavigationService.Navigate(AppPages.RefundTrackerPaymentTargetList);
             }
             else
             {

@@ -101,6 +101,7 @@ namespace LantaVo.Portable.RefundTracker
         public RelayCommand ShowDocumentIdInfoCommand { get; private set; }
         public RelayCommand TrackRefundCommand { get; private set; }
         public RelayCommand ShowGoToSettingsDialogCommand { get; private set; }
+        public RelayCommand CheckVisibilityCommand { get; private set; }
 
         public RefundTrackerRegisterPresentationViewModel(
             INavigationService navigationService,
@@ -120,6 +121,7 @@ namespace LantaVo.Portable.RefundTracker
             ShowDocumentIdInfoCommand = new RelayCommand(OnShowDocumentIdInfo);
             TrackRefundCommand = new RelayCommand(OnTrackRefund);
             ShowGoToSettingsDialogCommand = new RelayCommand(ShowGoToSettings);
+            CheckVisibilityCommand = new RelayCommand(CheckVisibility);
         }
 
         public RefundTrackerRegisterPresentationViewModel(
@@ -162,6 +164,18 @@ namespace LantaVo.Portable.RefundTracker
             if (userDecision)
             {
                 _platformServices.OpenDeviceLocationSettings();
+            }
+        }
+
+        /// <summary>
+        /// Run each time the screen has appeared: a scan that ended while the scanner covered the screen is announced
+        /// again, so the focus moves on to the amount now that the screen can take it.
+        /// </summary>
+        private void CheckVisibility()
+        {
+            if (DocumentIdScanned)
+            {
+                RaisePropertyChanged(nameof(DocumentIdScanned));
             }
         }
 

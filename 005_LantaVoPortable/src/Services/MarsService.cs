@@ -10,6 +10,8 @@ using Newtonsoft.Json;
 using LantaVo.Portable.Api;
 using LantaVo.Portable.Api.Mars;
 using LantaVo.Portable.Api.Mars.Model;
+using LantaVo.Portable.Api.MultiMedia;
+using LantaVo.Portable.Api.MultiMedia.Model;
 using LantaVo.Portable.Identifiers;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Models.AccountVerification;
@@ -92,6 +94,7 @@ namespace LantaVo.Portable.Services
         private readonly IResourceService _resourceService;
         private readonly ITransactionsRepository _transactionsRepository;
         private readonly IProfileValidator _validator;
+        private readonly IMultimediaApiClient _multimediaApiClient;
 
         public MarsService(IMarsV2ApiClient marsV2ApiClient, IMarsV1ApiClient marsV1ApiClient, ITrackingService trackingService,
             IPreferencesService preferencesService, IResourceService resourceService, ITransactionsRepository transactionsRepository,
@@ -104,6 +107,18 @@ namespace LantaVo.Portable.Services
             _resourceService = resourceService;
             _transactionsRepository = transactionsRepository;
             _validator = validator;
+        }
+
+        /// <summary>
+        /// With the multimedia client, the invoice candidates and the invoices of requested forms come with the files of
+        /// their pictures.
+        /// </summary>
+        public MarsService(IMarsV2ApiClient marsV2ApiClient, IMarsV1ApiClient marsV1ApiClient, ITrackingService trackingService,
+            IPreferencesService preferencesService, IResourceService resourceService, ITransactionsRepository transactionsRepository,
+            IProfileValidator validator, IMultimediaApiClient multimediaApiClient)
+            : this(marsV2ApiClient, marsV1ApiClient, trackingService, preferencesService, resourceService, transactionsRepository, validator)
+        {
+            _multimediaApiClient = multimediaApiClient;
         }
 
         public IMarsV2ApiClient MarsV2ApiClient { get; set; }
@@ -512,7 +527,7 @@ namespace LantaVo.Portable.Services
         public async Task<Invoice.InvoiceCandidate[]> GetInvoiceCandidatesAsync(TravellerId travellerId)
         {
             var candidates = await _marsV1ApiClient.GetInvoiceCandidatesAsync(travellerId) ?? Array.Empty<InvoiceCandidateResponse>();
-            return candidates.Select((candidate, index) => new Invoice.InvoiceCandidate
+            var invoiceCandidates = candidates.Select((candidate, index) => new Invoice.InvoiceCandidate
             {
                 Index = index + 1,
                 Created = candidate.UnknownSalesDocument.Created,
@@ -521,6 +536,11 @@ namespace LantaVo.Portable.Services
                 DocumentId = candidate.UnknownSalesDocument.DocumentId,
                 CountryCode = candidate.UnknownSalesDocument.CountryCode
             }).ToArray();
+            foreach (var invoiceCandidate in invoiceCandidates)
+            {
+                invoiceCandidate.Documents = await GetInvoiceDocumentsAsync(invoiceCandidate.DocumentId);
+            }
+            return invoiceCandidates;
         }
 
         /// <summary>
@@ -529,7 +549,7 @@ namespace LantaVo.Portable.Services
         public async Task<RequestedTff[]> GetRequestedTffs(TravellerId travellerId)
         {
             var requests = await _marsV1ApiClient.GetRequestedTffs(travellerId, Language) ?? Array.Empty<RequestedTffsResponse>();
-            return requests.Select(request => new RequestedTff
+            var requestedTffs = requests.Select(request => new RequestedTff
             {
                 TravellerId = request.TravellerId,
                 Status = request.TffStatus,
@@ -542,6 +562,31 @@ namespace LantaVo.Portable.Services
                     .Select((pair, index) => ToInvoice(pair.candidate, pair.subForm, index + 1))
                     .ToList()
             }).ToArray();
+            foreach (var invoice in requestedTffs.SelectMany(requestedTff => requestedTff.Invoices))
+            {
+                invoice.Documents = await GetInvoiceDocumentsAsync(invoice.DocumentId);
+            }
+            return requestedTffs;
+        }
+
+        /// <summary>
+        /// The files of an invoice's multimedia document, read with a token for that document; none without the
+        /// multimedia client.
+        /// </summary>
+        private async Task<IEnumerable<MultimediaFileResponse>> GetInvoiceDocumentsAsync(DocumentId documentId)
+        {
+            if (_multimediaApiClient == null)
+            {
+                return Enumerable.Empty<MultimediaFileResponse>();
+            }
+
+            var token = await GetMultimediaTokenAsync(new MultimediaScope
+            {
+                Operation = MultimediaTokenOperation.Read,
+                Resource = MultimediaTokenResource.Invoice,
+                Identifier = $"{documentId}"
+            });
+            return await _multimediaApiClient.GetMultimediaDocument(token.AccessToken, documentId);
         }
 
         public Task<TffRequestResponse> SubmitTffRequest(IEnumerable<TffRequest> tffRequest) => _marsV1ApiClient.SubmitTffRequest(tffRequest);

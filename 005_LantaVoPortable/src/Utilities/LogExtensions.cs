@@ -11,14 +11,14 @@ namespace LantaVo.Portable.Utilities
     {
         public static async Task LogRequest(this ILog logger, HttpRequestMessage request)
         {
-            if (request == null)
+            // A request without a body (a GET) has nothing to read.
+            if (request?.Content == null)
             {
                 return;
             }
 
             string text;
 
-            // A null Content throws here, because only the request itself is checked for null.
             text = $"Content: {await request.Content.ReadAsStringAsync()}";
         }
 

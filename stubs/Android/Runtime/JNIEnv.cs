@@ -1,7 +1,8 @@
 // Stand-in for Android.Runtime.JNIEnv (Mono.Android), the JNI calls of the bindings. No Java VM runs here: a class,
-// method or field id is a number given once a name, a new object or string gets a fresh handle, and every call into
-// Java does nothing and returns the default value. Strings, arrays and lists handed to "Java" are kept under their
-// handle until DeleteLocalRef, so reading them back gives what was written.
+// method or field id is a number given once a name, a new object or string gets a fresh handle, and a call into Java
+// does nothing and returns the default value, except the void methods of the scanning SDK's Java side that stubs/Android
+// stands in for (PelmerelSdk). Strings, arrays and lists handed to "Java" are kept under their handle until
+// DeleteLocalRef, so reading them back gives what was written.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -57,10 +58,10 @@ namespace Android.Runtime
         public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, params JValue[] constructorParameters) { }
 
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) { }
-        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
+        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => PelmerelSdk.Call(jobject, JniHandles.MethodName(jmethod), parms);
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { }
-        public static unsafe void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
+        public static unsafe void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => PelmerelSdk.Call(jobject, JniHandles.MethodName(jmethod), parms);
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
         public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod) { }
         public static unsafe void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { }

@@ -12,6 +12,7 @@ namespace Android.Runtime
         static readonly Dictionary<IntPtr, object> values = new Dictionary<IntPtr, object>();
         static readonly HashSet<IntPtr> locals = new HashSet<IntPtr>();
         static readonly Dictionary<string, IntPtr> names = new Dictionary<string, IntPtr>();
+        static readonly Dictionary<IntPtr, string> methods = new Dictionary<IntPtr, string>();
 
         public static IntPtr Fresh() => new IntPtr(Interlocked.Increment(ref last));
 
@@ -59,10 +60,21 @@ namespace Android.Runtime
         public static IntPtr Named(string name)
         {
             lock (names) {
-                if (!names.TryGetValue(name, out var handle))
+                if (!names.TryGetValue(name, out var handle)) {
                     names[name] = handle = Fresh();
+                    // "method:<class id>.<name>(<signature>)"
+                    if (name.StartsWith("method:"))
+                        methods[handle] = name.Substring(name.IndexOf('.') + 1).Split('(')[0];
+                }
                 return handle;
             }
+        }
+
+        /// <summary>The Java name of a method id (no class, no signature), or null.</summary>
+        public static string MethodName(IntPtr method)
+        {
+            lock (names)
+                return methods.TryGetValue(method, out var name) ? name : null;
         }
     }
 }

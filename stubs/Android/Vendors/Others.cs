@@ -1,7 +1,8 @@
 // Stand-in for the other libraries the Android app uses: Firebase (Xamarin.Firebase.Messaging, .Iid, .Analytics),
 // Microsoft.AppCenter (the Android parts), FFImageLoading (Xamarin.FFImageLoading, .Svg), ViewPagerIndicator
-// (Com.Viewpagerindicator) and the floating action button library (Refractored.Fab). Messages, analytics events and
-// AppCenter starts are kept in memory; no image is fetched: a load only records what the view was asked to show.
+// (Com.Viewpagerindicator) and the floating action button library (Refractored.Fab). Topics, analytics events and
+// AppCenter starts are kept in memory; the app's Firebase services hear of a new token and of push messages through
+// the intents the host starts them with; no image is fetched: a load only records what the view was asked to show.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -39,10 +40,20 @@ namespace Firebase.Iid
         public string Token { get; } = Guid.NewGuid().ToString("N");
     }
 
+    /// <summary>Firebase starts the app's service for INSTANCE_ID_EVENT when the token is made (at the app's first
+    /// start): the service hears of it in OnTokenRefresh.</summary>
     [Register("com/google/firebase/iid/FirebaseInstanceIdService", DoNotGenerateAcw = true)]
     public class FirebaseInstanceIdService : Android.App.Service
     {
+        public const string InstanceIdEvent = "com.google.firebase.INSTANCE_ID_EVENT";
+
         public virtual void OnTokenRefresh() { }
+
+        public override void PerformStartCommand(Intent intent)
+        {
+            if (intent.Action == InstanceIdEvent)
+                OnTokenRefresh();
+        }
     }
 }
 
@@ -59,10 +70,28 @@ namespace Firebase.Messaging
 
     }
 
+    /// <summary>Firebase starts the app's service for MESSAGING_EVENT with each push message; the intent's extras are
+    /// the message: title and body its notification part, the others its data.</summary>
     [Register("com/google/firebase/messaging/FirebaseMessagingService", DoNotGenerateAcw = true)]
     public class FirebaseMessagingService : Android.App.Service
     {
+        public const string MessagingEvent = "com.google.firebase.MESSAGING_EVENT";
+
         public virtual void OnMessageReceived(RemoteMessage message) { }
+
+        public override void PerformStartCommand(Intent intent)
+        {
+            if (intent.Action != MessagingEvent)
+                return;
+            var data = new Dictionary<string, string>();
+            foreach (var key in intent.Extras?.KeySet() ?? new string[0])
+                if (key != "title" && key != "body")
+                    data[key] = intent.GetStringExtra(key);
+            var notification = intent.HasExtra("title") || intent.HasExtra("body")
+                ? new RemoteMessage.Notification(intent.GetStringExtra("title"), intent.GetStringExtra("body"))
+                : null;
+            OnMessageReceived(new RemoteMessage(null, data, notification));
+        }
     }
 
     /// <summary>A push message, as the host delivers it.</summary>

@@ -20,8 +20,8 @@ namespace Microsoft.Maui.ApplicationModel
     {
         private static readonly ConcurrentDictionary<Type, PermissionStatus> Statuses = new();
 
-        /// <summary>Asked when a permission is requested; the host answers as its user would. With none set, a request is denied.</summary>
-        public static Func<Type, PermissionStatus> RequestHandler { get; set; }
+        /// <summary>Asked when a permission is requested; the host asks its user and answers when they have. With none set, a request is denied.</summary>
+        public static Func<Type, Task<PermissionStatus>> RequestHandler { get; set; }
 
         public abstract class BasePermission
         {
@@ -41,15 +41,15 @@ namespace Microsoft.Maui.ApplicationModel
         public static Task<PermissionStatus> CheckStatusAsync<TPermission>() where TPermission : BasePermission, new()
             => Task.FromResult(Statuses.TryGetValue(typeof(TPermission), out var status) ? status : PermissionStatus.Unknown);
 
-        public static Task<PermissionStatus> RequestAsync<TPermission>() where TPermission : BasePermission, new()
+        public static async Task<PermissionStatus> RequestAsync<TPermission>() where TPermission : BasePermission, new()
         {
             var status = Statuses.TryGetValue(typeof(TPermission), out var current) ? current : PermissionStatus.Unknown;
             if (status != PermissionStatus.Granted)
             {
-                status = RequestHandler?.Invoke(typeof(TPermission)) ?? PermissionStatus.Denied;
+                status = RequestHandler == null ? PermissionStatus.Denied : await RequestHandler(typeof(TPermission));
                 Statuses[typeof(TPermission)] = status;
             }
-            return Task.FromResult(status);
+            return status;
         }
     }
 }

@@ -1,6 +1,8 @@
 // Stands in for Xamarin.iOS CoreLocation. This host has no location hardware and no geocoding service: location
-// services are off, the manager knows no location until the host delivers one (DeliverLocation, EnterRegion,
-// LeaveRegion), a region being monitored is kept, and reverse geocoding answers with an error.
+// services are off until the host turns them on, the managers know no location until the host delivers a fix (Fix),
+// a region being monitored is kept and the host can enter it (Enter), and reverse geocoding answers with an error.
+// Asking for authorisation puts the system prompt to the user while it is not determined (and once more to go from
+// when in use to always); the answer goes to every manager.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -146,7 +148,28 @@ namespace CoreLocation
 
     public partial class CLLocationManager : NSObject
     {
+        // Every manager the app has made: the system tells each of them.
+        static readonly List<CLLocationManager> Managers = new List<CLLocationManager>();
+        static bool _asking;
+        static bool _askedForAlways;
+
         readonly List<CLRegion> _monitored = new List<CLRegion>();
+        bool _locationRequested;
+
+        public CLLocationManager()
+        {
+            lock (Managers)
+                Managers.Add(this);
+        }
+
+        static CLLocationManager[] All
+        {
+            get
+            {
+                lock (Managers)
+                    return Managers.ToArray();
+            }
+        }
 
         public static bool LocationServicesEnabled { get; set; }
 
@@ -166,11 +189,72 @@ namespace CoreLocation
         public event EventHandler<CLRegionEventArgs> RegionLeft;
         public event EventHandler<CLAuthorizationChangedEventArgs> AuthorizationChanged;
 
-        public virtual void RequestWhenInUseAuthorization() { }
-        public virtual void RequestAlwaysAuthorization() { }
+        public virtual void RequestWhenInUseAuthorization() => Authorize(CLAuthorizationStatus.AuthorizedWhenInUse, null);
+        public virtual void RequestAlwaysAuthorization() => Authorize(CLAuthorizationStatus.AuthorizedAlways, null);
         public virtual void StartUpdatingLocation() => IsUpdatingLocation = true;
         public virtual void StopUpdatingLocation() => IsUpdatingLocation = false;
-        public virtual void RequestLocation() { }
+        public virtual void RequestLocation() => _locationRequested = true;
+
+        // The system prompt for the authorisation wanted, if the user is still to be asked; `answered` gets the status
+        // then (at once when nobody is asked).
+        internal static void Authorize(CLAuthorizationStatus wanted, Action<CLAuthorizationStatus> answered)
+        {
+            var always = wanted == CLAuthorizationStatus.AuthorizedAlways;
+            if (_asking || !(Status == CLAuthorizationStatus.NotDetermined || always && Status == CLAuthorizationStatus.AuthorizedWhenInUse && !_askedForAlways))
+            {
+                answered?.Invoke(Status);
+                return;
+            }
+            _asking = true;
+            _askedForAlways |= always;
+            var title = always && Status == CLAuthorizationStatus.AuthorizedWhenInUse
+                ? $"Allow {UIKit.SystemPrompt.AppName} to also use your location even when you are not using the app?"
+                : $"Allow {UIKit.SystemPrompt.AppName} to use your location?";
+            UIKit.SystemPrompt.Ask(title, always ? "NSLocationAlwaysAndWhenInUseUsageDescription" : "NSLocationWhenInUseUsageDescription", allowed =>
+            {
+                _asking = false;
+                var status = allowed ? wanted : Status == CLAuthorizationStatus.NotDetermined ? CLAuthorizationStatus.Denied : Status;
+                if (status != Status)
+                    foreach (var manager in All)
+                        manager.ChangeAuthorization(status);
+                answered?.Invoke(status);
+            });
+        }
+
+        // A position fix, as the host delivers it: with location services on and the app authorised, every manager
+        // knows it, and those updating the location or asked for it once are told. False when none is told.
+        internal static bool Fix(CLLocation location)
+        {
+            if (!LocationServicesEnabled || Status != CLAuthorizationStatus.AuthorizedWhenInUse && Status != CLAuthorizationStatus.AuthorizedAlways)
+                return false;
+            var told = false;
+            foreach (var manager in All)
+            {
+                if (manager.IsUpdatingLocation || manager._locationRequested)
+                {
+                    manager._locationRequested = false;
+                    manager.DeliverLocation(location);
+                    told = true;
+                }
+                manager.Location = location;
+            }
+            return told;
+        }
+
+        // Entering a region, as the host delivers it: the managers that monitor a region of that identifier are told.
+        // False when none does.
+        internal static bool Enter(string identifier)
+        {
+            var told = false;
+            foreach (var manager in All.Where(m => m._monitored.Any(r => r.Identifier == identifier)))
+            {
+                manager.EnterRegion(identifier);
+                told = true;
+            }
+            return told;
+        }
+
+        internal static string[] MonitoredIdentifiers => All.SelectMany(m => m._monitored.Select(r => r.Identifier)).Distinct().ToArray();
 
         public virtual void StartMonitoring(CLRegion region)
         {

@@ -1,7 +1,7 @@
 // Stands in for the Firebase iOS SDKs the app calls (Core, Analytics, Crashlytics, CloudMessaging, DynamicLinks,
 // RemoteConfig). No Firebase service is reachable here: analytics events, user properties and recorded exceptions are
-// kept in memory, there is no push token and no dynamic link, and remote config answers with the defaults read from
-// the bundle's plist (a fetch fails).
+// kept in memory, messaging issues a registration token for the run once Firebase is configured, there is no dynamic
+// link, and remote config answers with the defaults read from the bundle's plist (a fetch fails).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -105,8 +105,10 @@ namespace Firebase.CloudMessaging
 
         public NSData ApnsToken { get; set; }
 
-        // Without the messaging service no registration token is issued.
-        public string FcmToken => null;
+        static readonly string Token = Guid.NewGuid().ToString("N");
+
+        // The registration token, issued for the run once Firebase is configured.
+        public string FcmToken => Core.App.IsConfigured ? Token : null;
 
         public bool AutoInitEnabled { get; set; }
     }

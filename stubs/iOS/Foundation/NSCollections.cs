@@ -187,6 +187,8 @@ namespace Foundation
 
         public NSObject ObjectForKey(NSObject key) => this[key];
 
+        public override NSObject ValueForKey(NSString key) => this[key];
+
         public static NSDictionary FromObjectAndKey(NSObject obj, NSObject key) => new NSDictionary(key, obj);
 
         public static NSDictionary FromObjectsAndKeys(NSObject[] objects, NSObject[] keys)
@@ -246,7 +248,7 @@ namespace Foundation
 
         public void RemoveAllObjects() => Map.Clear();
 
-        public void SetValueForKey(NSObject value, NSObject key) => Map[key] = value;
+        public override void SetValueForKey(NSObject value, NSString key) => Map[key] = value;
 
         public new static NSMutableDictionary FromObjectAndKey(NSObject obj, NSObject key)
         {

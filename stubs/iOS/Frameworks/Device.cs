@@ -1,5 +1,5 @@
 // Stands in for the Xamarin.iOS device services the app asks about: LocalAuthentication (no biometry on this host),
-// AVFoundation camera permission (not asked yet until the host answers), CoreTelephony (no SIM), SystemConfiguration
+// AVFoundation camera permission (the system prompt asks the user the first time), CoreTelephony (no SIM), SystemConfiguration
 // reachability (read from this machine's network interfaces, no host is contacted) and captive network info (none),
 // CoreFoundation's run loop and OSLog (written to standard error).
 using System;
@@ -71,8 +71,7 @@ namespace AVFoundation
         public static AVAuthorizationStatus GetAuthorizationStatus(AVAuthorizationMediaType mediaType)
             => mediaType == AVAuthorizationMediaType.Video ? _videoStatus : _audioStatus;
 
-        // The user's answer to the permission prompt, as the host gives it; until then the prompt is declined.
-        public static void SetAuthorizationStatus(AVAuthorizationMediaType mediaType, AVAuthorizationStatus status)
+        static void SetAuthorizationStatus(AVAuthorizationMediaType mediaType, AVAuthorizationStatus status)
         {
             if (mediaType == AVAuthorizationMediaType.Video)
                 _videoStatus = status;
@@ -80,11 +79,22 @@ namespace AVFoundation
                 _audioStatus = status;
         }
 
+        // Not determined yet, the system prompt asks the user and the completion gets the answer; else it gets the
+        // status at once.
         public static void RequestAccessForMediaType(AVAuthorizationMediaType mediaType, Action<bool> completion)
         {
-            if (GetAuthorizationStatus(mediaType) == AVAuthorizationStatus.NotDetermined)
-                SetAuthorizationStatus(mediaType, AVAuthorizationStatus.Denied);
-            completion?.Invoke(GetAuthorizationStatus(mediaType) == AVAuthorizationStatus.Authorized);
+            if (GetAuthorizationStatus(mediaType) != AVAuthorizationStatus.NotDetermined)
+            {
+                completion?.Invoke(GetAuthorizationStatus(mediaType) == AVAuthorizationStatus.Authorized);
+                return;
+            }
+            var video = mediaType == AVAuthorizationMediaType.Video;
+            UIKit.SystemPrompt.Ask($"{UIKit.SystemPrompt.AppName} Would Like to Access the {(video ? "Camera" : "Microphone")}",
+                video ? "NSCameraUsageDescription" : "NSMicrophoneUsageDescription", allowed =>
+                {
+                    SetAuthorizationStatus(mediaType, allowed ? AVAuthorizationStatus.Authorized : AVAuthorizationStatus.Denied);
+                    completion?.Invoke(allowed);
+                });
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stands in for Xamarin.iOS UserNotifications: one notification center that keeps the requests added to it and the
-// user's answer to the permission prompt (not asked yet until the host gives one). A notification reaches the app's
-// delegate when the host delivers it (Present, Respond).
+// user's answer to the permission prompt (the system prompt asks the first time). A notification reaches the app's
+// delegate when the host delivers it: a push arriving while the app is in front (Receive, then Present) and a tap on
+// the last notification posted or received (TapLast, then Respond).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -118,6 +119,7 @@ namespace UserNotifications
         static UNUserNotificationCenter _current;
 
         readonly List<UNNotificationRequest> _pending = new List<UNNotificationRequest>();
+        UNNotificationRequest _last;
 
         public static UNUserNotificationCenter Current => _current ??= new UNUserNotificationCenter();
 
@@ -127,11 +129,28 @@ namespace UserNotifications
 
         public IReadOnlyList<UNNotificationRequest> PendingRequests => _pending;
 
+        // Not determined yet, the system prompt asks the user and the completion gets the answer; else it gets the
+        // status at once.
         public void RequestAuthorization(UNAuthorizationOptions options, Action<bool, NSError> completionHandler)
-            => completionHandler?.Invoke(AuthorizationStatus == UNAuthorizationStatus.Authorized, null);
+        {
+            if (AuthorizationStatus != UNAuthorizationStatus.NotDetermined)
+            {
+                completionHandler?.Invoke(AuthorizationStatus == UNAuthorizationStatus.Authorized, null);
+                return;
+            }
+            UIKit.SystemPrompt.Ask($"{UIKit.SystemPrompt.AppName} Would Like to Send You Notifications", null, allowed =>
+            {
+                AuthorizationStatus = allowed ? UNAuthorizationStatus.Authorized : UNAuthorizationStatus.Denied;
+                completionHandler?.Invoke(allowed, null);
+            });
+        }
 
         public Task<Tuple<bool, NSError>> RequestAuthorizationAsync(UNAuthorizationOptions options)
-            => Task.FromResult(Tuple.Create(AuthorizationStatus == UNAuthorizationStatus.Authorized, (NSError)null));
+        {
+            var answer = new TaskCompletionSource<Tuple<bool, NSError>>();
+            RequestAuthorization(options, (granted, error) => answer.SetResult(Tuple.Create(granted, error)));
+            return answer.Task;
+        }
 
         public void GetNotificationSettings(Action<UNNotificationSettings> completionHandler)
             => completionHandler?.Invoke(new UNNotificationSettings { AuthorizationStatus = AuthorizationStatus });
@@ -144,6 +163,7 @@ namespace UserNotifications
         {
             _pending.RemoveAll(r => r.Identifier == request.Identifier);
             _pending.Add(request);
+            _last = request;
             completionHandler?.Invoke(null);
         }
 
@@ -151,9 +171,38 @@ namespace UserNotifications
 
         public void RemoveAllPendingNotificationRequests() => _pending.Clear();
 
-        // A notification arriving while the app is in front, as the host delivers it.
+        // A notification arriving while the app is in front, as the host delivers it: the delegate says whether it is
+        // shown (a banner, printed).
         public void Present(UNNotificationRequest request)
-            => Delegate?.WillPresentNotification(this, new UNNotification(request), options => { });
+            => Delegate?.WillPresentNotification(this, new UNNotification(request), options =>
+            {
+                if (options.HasFlag(UNNotificationPresentationOptions.Alert))
+                    Console.WriteLine($"[notification] {request.Content.Title}: {request.Content.Body}");
+            });
+
+        // A push arriving, as the host delivers it: its payload's aps.alert (a text, or a title and a body) is the
+        // content, the whole payload the user info.
+        internal void Receive(NSDictionary payload)
+        {
+            var alert = (payload["aps"] as NSDictionary)?["alert"];
+            var content = new UNMutableNotificationContent
+            {
+                Title = (alert as NSDictionary)?["title"]?.ToString(),
+                Body = alert is NSDictionary text ? text["body"]?.ToString() : alert?.ToString(),
+                UserInfo = payload,
+            };
+            _last = UNNotificationRequest.FromIdentifier(Guid.NewGuid().ToString(), content, null);
+            Present(_last);
+        }
+
+        // The user taps the last notification posted or received. False when there is none.
+        internal bool TapLast()
+        {
+            if (_last == null)
+                return false;
+            Respond(_last, UNNotificationResponse.DefaultActionIdentifier);
+            return true;
+        }
 
         // The user's answer to a notification, as the host delivers it.
         public void Respond(UNNotificationRequest request, string actionIdentifier)

@@ -1,9 +1,12 @@
 // Stands in for the iOS-only parts of MAUI Essentials and MAUI Graphics that the app calls: Platform.Init with the
 // way to find the current view controller, Platform.GetCurrentUIViewController (the top-most controller of the key
 // window), Platform.PerformActionForShortcutItem (home-screen quick actions, kept for the app to read), and the
-// conversion of a MAUI Graphics colour into a UIColor; and the iOS-only MSAL AuthenticationContinuationHelper.
+// conversion of a MAUI Graphics colour into a UIColor, the iOS way of Permissions' location requests (the host sets it
+// as Permissions.RequestHandler); and the iOS-only MSAL AuthenticationContinuationHelper.
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
+using CoreLocation;
 using UIKit;
 
 namespace Microsoft.Maui.ApplicationModel
@@ -41,6 +44,22 @@ namespace Microsoft.Maui.ApplicationModel
         {
             ShortcutItems.Add(shortcutItem);
             completionHandler?.Invoke(true);
+        }
+
+        // How MAUI asks for a location permission on iOS: through CoreLocation's authorisation (and its system
+        // prompt); always is granted only with always, when in use with either.
+        internal static Task<PermissionStatus> RequestPermission(Type permission)
+        {
+            var always = permission == typeof(Permissions.LocationAlways);
+            var answer = new TaskCompletionSource<PermissionStatus>();
+            CLLocationManager.Authorize(always ? CLAuthorizationStatus.AuthorizedAlways : CLAuthorizationStatus.AuthorizedWhenInUse, status => answer.SetResult(status switch
+            {
+                CLAuthorizationStatus.AuthorizedAlways => PermissionStatus.Granted,
+                CLAuthorizationStatus.AuthorizedWhenInUse => always ? PermissionStatus.Denied : PermissionStatus.Granted,
+                CLAuthorizationStatus.NotDetermined => PermissionStatus.Unknown,
+                _ => PermissionStatus.Denied,
+            }));
+            return answer.Task;
         }
     }
 }

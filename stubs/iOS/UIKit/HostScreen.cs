@@ -1,6 +1,7 @@
 // Stands in for the phone's screen and touch input, for UIApplication.Main: lists what the controller on top shows
-// (its class, its navigation bar, the texts of its visible views, its table rows, the tabs, or an alert) and finds
-// what a `tap <text or id>`, `type <id> <text>` or `back` line means (see UIApplicationMain.cs).
+// (its class, its navigation bar, the texts of its visible views, its table rows, the tabs, or an alert), or the
+// system prompt that waits above it, and finds what a `tap <text or id>`, `type <id> <text>` or `back` line means
+// (see UIApplicationMain.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,9 +48,18 @@ namespace UIKit
             return chain;
         }
 
-        // The app waits on the user while an alert, a share sheet or a picker is up.
+        // The app waits on the user while a system prompt, an alert, a share sheet or a picker is up.
         public bool WaitsOnUser()
-            => Chain().LastOrDefault() is UIAlertController or UIActivityViewController or UIImagePickerController;
+            => SystemPrompt.Current != null || Chain().LastOrDefault() is UIAlertController or UIActivityViewController or UIImagePickerController;
+
+        // The layout pass after each turn of the main thread: what is pending in the views of the controllers on screen
+        // and of the key window is laid out.
+        public void LayOut()
+        {
+            foreach (var controller in Chain())
+                controller.ViewIfLoaded?.LayoutIfNeeded();
+            UIApplication.SharedApplication.KeyWindow?.LayoutIfNeeded();
+        }
 
         public void CameUp(UIViewController controller)
         {
@@ -79,14 +89,24 @@ namespace UIKit
         IEnumerable<string> Lines()
         {
             var chain = Chain();
-            if (chain.Count == 0)
+            var prompt = SystemPrompt.Current != null;
+            if (chain.Count == 0 && !prompt)
                 return new[] { "== no screen" };
-            return new[] { "== " + chain.Last().GetType().FullName }.Concat(Entries(chain).Where(e => e.Line != null).Select(e => "   " + e.Line));
+            return new[] { "== " + (prompt ? "system prompt" : chain.Last().GetType().FullName) }.Concat(Entries(chain).Where(e => e.Line != null).Select(e => "   " + e.Line));
         }
 
         List<Entry> Entries(List<UIViewController> chain)
         {
             var entries = new List<Entry>();
+            if (SystemPrompt.Current is SystemPrompt prompt)
+            {
+                entries.Add(new Entry { Line = "alert " + Quote(prompt.Title), Text = prompt.Title });
+                if (!string.IsNullOrEmpty(prompt.Message))
+                    entries.Add(new Entry { Line = "message " + Quote(prompt.Message), Text = prompt.Message });
+                entries.Add(new Entry { Line = "action \"Allow\"", Text = "Allow", Tap = () => prompt.Answer(true) });
+                entries.Add(new Entry { Line = "action \"Don't Allow\"", Text = "Don't Allow", Tap = () => prompt.Answer(false) });
+                return entries;
+            }
             var top = chain.Last();
             var names = new Dictionary<object, string>(ReferenceEqualityComparer.Instance);
             Name(top, names);
@@ -112,6 +132,10 @@ namespace UIKit
             var nav = NavigationOf(chain, top);
             if (nav != null && !nav.NavigationBarHidden)
                 NavigationBar(nav, top, entries, names);
+            // What the app put on the key window itself lies above the screens.
+            var window = UIApplication.SharedApplication.KeyWindow;
+            foreach (var view in window?.Subviews.Where(v => v != window.RootViewController?.ViewIfLoaded) ?? Array.Empty<UIView>())
+                Walk(view, entries, names, null);
             Walk(top.View, entries, names, null);
             var tabs = chain.OfType<UITabBarController>().LastOrDefault();
             if (tabs != null && !tabs.TabBar.Hidden && !top.HidesBottomBarWhenPushed
@@ -183,12 +207,14 @@ namespace UIKit
                 }
         }
 
-        void Walk(UIView view, List<Entry> entries, Dictionary<object, string> names, Action rowTap)
+        // A button with neither id nor title goes by the name of the nearest view that holds it and has one (`holder`).
+        void Walk(UIView view, List<Entry> entries, Dictionary<object, string> names, Action rowTap, string holder = null)
         {
-            if (view == null || view.Hidden)
+            if (view == null || view.Hidden || view.Alpha == 0)
                 return;
             Name(view, names);
-            var id = view.AccessibilityIdentifier ?? names.GetValueOrDefault(view);
+            var id = view.AccessibilityIdentifier ?? names.GetValueOrDefault(view)
+                ?? (view is UIButton untitled && string.IsNullOrEmpty(untitled.CurrentTitle ?? untitled.TitleLabel?.Text) ? holder : null);
             var named = view.GetType().Name + (id == null ? "" : " " + id);
             switch (view)
             {
@@ -217,6 +243,8 @@ namespace UIKit
                         Line = named + " " + Quote(shown) + (string.IsNullOrEmpty(hint) ? "" : " placeholder " + Quote(hint)) + Disabled(field),
                         Id = id, Text = field.Text, Hint = hint, Field = field, Tap = () => field.BecomeFirstResponder(),
                     });
+                    foreach (var subview in field.Subviews)
+                        Walk(subview, entries, names, rowTap);
                     return;
                 case UISearchBar bar:
                     entries.Add(new Entry
@@ -254,20 +282,23 @@ namespace UIKit
                     entries.Add(new Entry { Line = named + (texts.Count == 0 ? "" : " " + Quote(string.Join(" | ", texts))), Id = id, Tap = () => Recognize(view) });
             }
             foreach (var subview in view.Subviews)
-                Walk(subview, entries, names, rowTap);
+                Walk(subview, entries, names, rowTap, id ?? holder);
         }
 
-        // A table's header, its rows as the source makes them (a tap on a row, or on a text in it, selects the row;
-        // the controls in a row are listed after it), and its footer.
+        // A table's header, its sections' headers and footers and its rows as the source makes them (a tap on a row,
+        // or on a text in it, selects the row, or recognizes the cell's own tap gesture; the controls in a row are
+        // listed after it), and its footer. The views in the source's fields are named by them.
         void WalkTable(UITableView table, string id, List<Entry> entries, Dictionary<object, string> names)
         {
             Walk(table.TableHeaderView, entries, names, null);
             var source = table.Source;
+            if (source != null)
+                Name(source, names);
             var count = 0;
             var prefix = "row " + (id == null ? "" : id + " ");
             for (nint section = 0; source != null && section < table.NumberOfSections(); section++)
             {
-                var header = source.GetViewForHeader(table, section);
+                var header = table.SectionViewAt(section, false);
                 if (header != null)
                     Walk(header, entries, names, null);
                 else if (source.TitleForHeader(table, section) is string sectionTitle)
@@ -281,10 +312,14 @@ namespace UIKit
                     var path = NSIndexPath.FromRowSection(row, section);
                     var key = $"row {section}.{row}";
                     void Select() => SelectRow(table, path);
+                    Action tap = Select;
                     var inner = new List<Entry>();
                     try
                     {
-                        Walk(table.CellAt(path), inner, names, Select);
+                        var cell = table.CellAt(path);
+                        if (cell != null && HasTap(cell))
+                            tap = () => Recognize(cell);
+                        Walk(cell, inner, names, tap);
                     }
                     catch (Exception e)
                     {
@@ -292,14 +327,14 @@ namespace UIKit
                         continue;
                     }
                     var texts = string.Join(" | ", inner.Where(i => !string.IsNullOrEmpty(i.Text)).Select(i => i.Text));
-                    entries.Add(new Entry { Line = printed ? $"{prefix}{section}.{row} {Quote(texts)}" : null, Id = key, Text = texts, Tap = Select });
+                    entries.Add(new Entry { Line = printed ? $"{prefix}{section}.{row} {Quote(texts)}" : null, Id = key, Text = texts, Tap = tap });
                     foreach (var entry in inner.Where(i => i.Field != null || i.Tap != null && !i.IsText))
                     {
                         entry.Line = printed ? "  " + entry.Line : null;
                         entries.Add(entry);
                     }
                 }
-                var footer = source.GetViewForFooter(table, section);
+                var footer = table.SectionViewAt(section, true);
                 if (footer != null)
                     Walk(footer, entries, names, null);
             }
@@ -347,7 +382,7 @@ namespace UIKit
         // The texts a view shows, its own and those of its visible subviews.
         static IEnumerable<string> Texts(UIView view)
         {
-            if (view == null || view.Hidden)
+            if (view == null || view.Hidden || view.Alpha == 0)
                 yield break;
             var own = view switch
             {
@@ -410,7 +445,7 @@ namespace UIKit
         Entry Find(string key, Func<Entry, bool> usable)
         {
             var chain = Chain();
-            if (chain.Count == 0)
+            if (chain.Count == 0 && SystemPrompt.Current == null)
                 return null;
             var entries = Entries(chain).Where(usable).ToList();
             key = key.Trim();
@@ -452,10 +487,15 @@ namespace UIKit
             }
         }
 
-        // `back`: an alert's cancel action; else, where the top screen was pushed or presented, its own left bar
+        // `back`: a system prompt is not allowed; an alert's cancel action; else, where the top screen was pushed or presented, its own left bar
         // button item if it has one, else a pop or a dismiss.
         public void Back()
         {
+            if (SystemPrompt.Current is SystemPrompt prompt)
+            {
+                prompt.Answer(false);
+                return;
+            }
             var chain = Chain();
             var top = chain.LastOrDefault();
             if (top is UIAlertController alert)

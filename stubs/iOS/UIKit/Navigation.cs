@@ -1,6 +1,7 @@
 // Stands in for Xamarin.iOS UIKit navigation: UINavigationController (a stack of controllers), UINavigationBar,
 // UINavigationItem, UIBarButtonItem, UITabBarController, UITabBar, UITabBarItem and the transition protocols.
-// Pushing or popping runs the controllers' appearance calls when the navigation controller is on screen.
+// Pushing or popping changes the stack at once and runs the controllers' appearance calls once the call has returned,
+// when the navigation controller is on screen.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -123,6 +124,9 @@ namespace UIKit
     public partial class UINavigationController : UIViewController
     {
         readonly List<UIViewController> _stack = new List<UIViewController>();
+        readonly List<UIViewController> _leaving = new List<UIViewController>();
+        UIViewController _shown;
+        bool _transitionPending;
 
         public UINavigationController()
         {
@@ -159,19 +163,19 @@ namespace UIKit
             _stack.Add(controller);
         }
 
+        // A controller that leaves the stack keeps its navigation controller until it has disappeared (Transition).
         void Detach(UIViewController controller)
         {
             _stack.Remove(controller);
-            controller.ParentViewController = null;
+            _leaving.Add(controller);
         }
 
         public virtual void SetNavigationBarHidden(bool hidden, bool animated) => NavigationBar.Hidden = hidden;
 
         public virtual void PushViewController(UIViewController viewController, bool animated)
         {
-            var from = TopViewController;
             Attach(viewController);
-            Transition(from, viewController);
+            Transition();
         }
 
         public virtual UIViewController PopViewController(bool animated)
@@ -180,7 +184,7 @@ namespace UIKit
                 return null;
             var from = TopViewController;
             Detach(from);
-            Transition(from, TopViewController);
+            Transition();
             return from;
         }
 
@@ -189,11 +193,10 @@ namespace UIKit
             var index = _stack.IndexOf(viewController);
             if (index < 0)
                 return null;
-            var from = TopViewController;
             var popped = _stack.Skip(index + 1).ToArray();
             foreach (var controller in popped)
                 Detach(controller);
-            Transition(from, TopViewController);
+            Transition();
             return popped;
         }
 
@@ -202,20 +205,36 @@ namespace UIKit
 
         public virtual void SetViewControllers(UIViewController[] controllers, bool animated)
         {
-            var from = TopViewController;
             foreach (var controller in _stack.ToArray())
                 Detach(controller);
             foreach (var controller in controllers ?? Array.Empty<UIViewController>())
                 Attach(controller);
-            Transition(from, TopViewController);
+            Transition();
         }
 
-        void Transition(UIViewController from, UIViewController to)
+        // The stack changes at once; what is on screen follows once the call has returned (on a later turn of the main
+        // thread, as UIKit's deferred transition does): the controller shown disappears, then the new top appears. The
+        // controllers that left keep their navigation controller until then.
+        void Transition()
         {
-            if (from == to || !IsOnScreen)
+            if (_transitionPending)
                 return;
-            from?.Disappear();
-            to?.Appear();
+            _transitionPending = true;
+            MainThreadContext.Later(() =>
+            {
+                _transitionPending = false;
+                var top = TopViewController;
+                if (top != _shown && IsOnScreen)
+                {
+                    _shown?.Disappear();
+                    _shown = top;
+                    top?.Appear();
+                }
+                foreach (var controller in _leaving)
+                    if (!_stack.Contains(controller) && controller.ParentViewController == this)
+                        controller.ParentViewController = null;
+                _leaving.Clear();
+            });
         }
 
         public override UIViewController[] ChildViewControllers => _stack.ToArray();
@@ -223,12 +242,13 @@ namespace UIKit
         internal override void Appear()
         {
             base.Appear();
-            TopViewController?.Appear();
+            _shown = TopViewController;
+            _shown?.Appear();
         }
 
         internal override void Disappear()
         {
-            TopViewController?.Disappear();
+            _shown?.Disappear();
             base.Disappear();
         }
     }

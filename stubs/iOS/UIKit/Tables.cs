@@ -1,6 +1,7 @@
 // Stands in for Xamarin.iOS UIKit tables: UITableView, UITableViewSource, UITableViewCell,
 // UITableViewHeaderFooterView, UITableViewController. A table keeps its source and settings; a cell is made by the
-// source when the host asks the table for it (CellAt), and a registered cell class is made on dequeue.
+// source when the host asks the table for it (CellAt), and so is a section's header or footer, which goes into the
+// table (SectionViewAt); a registered cell class is made on dequeue.
 using System;
 using System.Collections.Generic;
 using CoreGraphics;
@@ -44,6 +45,7 @@ namespace UIKit
         readonly Dictionary<string, Type> _cellClasses = new Dictionary<string, Type>();
         readonly Dictionary<string, Type> _headerFooterClasses = new Dictionary<string, Type>();
         readonly HashSet<NSIndexPath> _selected = new HashSet<NSIndexPath>();
+        readonly Dictionary<(nint section, bool footer), UIView> _sectionViews = new Dictionary<(nint, bool), UIView>();
         UITableViewSource _source;
 
         public UITableView() : this(CGRect.Empty, UITableViewStyle.Plain) { }
@@ -110,6 +112,19 @@ namespace UIKit
             if (cell != null)
                 _source.WillDisplay(this, cell, ns);
             return cell;
+        }
+
+        // The header (or footer) the source makes for the section, as the platform asks for it when the section comes on
+        // screen: it goes into the table, in place of the one made for the section before.
+        internal UIView SectionViewAt(nint section, bool footer)
+        {
+            var view = footer ? _source?.GetViewForFooter(this, section) : _source?.GetViewForHeader(this, section);
+            if (_sectionViews.TryGetValue((section, footer), out var old) && old != view)
+                old?.RemoveFromSuperview();
+            _sectionViews[(section, footer)] = view;
+            if (view != null && view.Superview != this)
+                AddSubview(view);
+            return view;
         }
 
         public virtual void RegisterClassForCellReuse(Type cellType, NSString reuseIdentifier) => _cellClasses[reuseIdentifier.ToString()] = cellType;

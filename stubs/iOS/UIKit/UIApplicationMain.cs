@@ -12,14 +12,30 @@
 //                        (ShouldChangeCharacters, then EditingChanged)
 //   back                 the back button: an alert's cancel action, else the top navigation controller's left bar
 //                        button item (where the screen puts its own back button) or a pop, else dismissing what is
-//                        presented
+//                        presented; on a system prompt, Don't Allow
+//   location <lat> <lon> a position fix (degrees), to the location managers that update the location or asked for it
+//                        once, when location is allowed
+//   enter <region id>    the phone enters the monitored region of that identifier: its location managers are told
+//   push <json payload>  a push notification arrives with that payload (e.g. {"aps":{"alert":{"title":"t","body":"b"}},
+//                        "url":"..."}): the app's notification delegate is asked whether to show it
+//   notification         the user taps the last notification posted or received: the app's notification delegate
+//                        gets the response
+// When the app asks for a permission (location, camera, notifications) the system prompt comes up as a screen and
+// waits for `tap Allow` or `tap Don't Allow`. The phone has location services on.
 // What the app posts to the main thread (InvokeOnMainThread, MainThread, the continuations of awaits started on it)
 // runs between the lines, until the app is idle or waits on the user; a step that keeps it busy longer than a minute
 // is left running. Lines starting with # are skipped.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using System.Text.Json.Nodes;
 using System.Threading;
+using CoreLocation;
 using Foundation;
+using UserNotifications;
 
 namespace UIKit
 {
@@ -30,6 +46,13 @@ namespace UIKit
 
         public static void Main(string[] args, Type principalClass, Type delegateClass)
         {
+            // The app's sandbox, fresh for the run: HOME is its container, as on the phone, so the app's Documents
+            // folder is the one in it.
+            var sandbox = Directory.CreateTempSubdirectory("lantavo-ios-").FullName;
+            Directory.CreateDirectory(Path.Combine(sandbox, "Documents"));
+            Directory.CreateDirectory(Path.Combine(sandbox, "Library", "Caches"));
+            Environment.SetEnvironmentVariable("HOME", sandbox);
+
             var mainThread = new MainThreadContext();
             SynchronizationContext.SetSynchronizationContext(mainThread);
             MainThreadContext.App = mainThread;
@@ -37,9 +60,12 @@ namespace UIKit
             Microsoft.Maui.Devices.DeviceInfo.SetPlatform(Microsoft.Maui.Devices.DevicePlatform.iOS);
             Microsoft.Maui.Devices.DeviceDisplay.SetMainDisplayInfo(new Microsoft.Maui.Devices.DisplayInfo(
                 UIScreen.MainScreen.Bounds.Width * UIScreen.MainScreen.Scale, UIScreen.MainScreen.Bounds.Height * UIScreen.MainScreen.Scale, UIScreen.MainScreen.Scale));
+            Microsoft.Maui.ApplicationModel.Permissions.RequestHandler = Microsoft.Maui.ApplicationModel.Platform.RequestPermission;
+            CLLocationManager.LocationServicesEnabled = true;
 
             var screen = new HostScreen();
             UIViewController.CameUp = screen.CameUp;
+            mainThread.AfterTurn = screen.LayOut;
             var app = SharedApplication;
             Run(mainThread, screen, () =>
             {
@@ -71,8 +97,39 @@ namespace UIKit
                     case "back":
                         Run(mainThread, screen, screen.Back);
                         break;
+                    case "location":
+                        var degrees = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        if (degrees.Length == 2 && double.TryParse(degrees[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude)
+                            && double.TryParse(degrees[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude))
+                            Run(mainThread, screen, () => Tell(CLLocationManager.Fix(new CLLocation(latitude, longitude)),
+                                "no location manager takes the fix (location not allowed, or none updates it)"));
+                        else
+                            Console.WriteLine("[host] use: location <latitude> <longitude>");
+                        break;
+                    case "enter":
+                        Run(mainThread, screen, () => Tell(CLLocationManager.Enter(rest),
+                            $"no region \"{rest}\" is monitored; monitored: {string.Join(", ", CLLocationManager.MonitoredIdentifiers)}"));
+                        break;
+                    case "push":
+                        NSDictionary payload;
+                        try
+                        {
+                            payload = FromJson(JsonNode.Parse(rest)) as NSDictionary;
+                        }
+                        catch (JsonException)
+                        {
+                            payload = null;
+                        }
+                        if (payload == null)
+                            Console.WriteLine("[host] use: push <json object>");
+                        else
+                            Run(mainThread, screen, () => UNUserNotificationCenter.Current.Receive(payload));
+                        break;
+                    case "notification":
+                        Run(mainThread, screen, () => Tell(UNUserNotificationCenter.Current.TapLast(), "no notification was posted or received"));
+                        break;
                     default:
-                        Console.WriteLine("[host] unknown action; use: tap <text or id> | type <id> <text> | back");
+                        Console.WriteLine("[host] unknown action; use: tap <text or id> | type <id> <text> | back | location <lat> <lon> | enter <region id> | push <json payload> | notification");
                         break;
                 }
             }
@@ -80,6 +137,36 @@ namespace UIKit
 
         public static void Main(string[] args, string principalClassName, string delegateClassName)
             => Main(args, null, Type.GetType(delegateClassName, true));
+
+        static void Tell(bool told, string otherwise)
+        {
+            if (!told)
+                Console.WriteLine("[host] " + otherwise);
+        }
+
+        // A push payload as iOS hands it to the app: objects become dictionaries, arrays arrays, strings strings,
+        // numbers and booleans numbers.
+        static NSObject FromJson(JsonNode node)
+        {
+            switch (node)
+            {
+                case JsonObject json:
+                    var dictionary = new NSMutableDictionary();
+                    foreach (var pair in json)
+                        dictionary.Add(new NSString(pair.Key), FromJson(pair.Value));
+                    return dictionary;
+                case JsonArray array:
+                    return NSArray.FromNSObjects(array.Select(FromJson).ToArray());
+                case JsonValue value when value.TryGetValue<string>(out var text):
+                    return new NSString(text);
+                case JsonValue value when value.TryGetValue<bool>(out var flag):
+                    return NSNumber.FromBoolean(flag);
+                case JsonValue value:
+                    return new NSNumber(value.GetValue<double>());
+                default:
+                    return null;
+            }
+        }
 
         // Does a step on the main thread, runs what it set going until the app is idle, and prints the screen if it
         // changed.
@@ -112,6 +199,9 @@ namespace UIKit
 
         internal bool IsMainThread => Environment.CurrentManagedThreadId == _threadId;
 
+        // What the phone does at the end of each turn of the main thread (the layout pass).
+        internal Action AfterTurn { get; set; }
+
         public override void Post(SendOrPostCallback d, object state)
         {
             lock (_queue)
@@ -143,6 +233,15 @@ namespace UIKit
 
         public override SynchronizationContext CreateCopy() => this;
 
+        // Runs the action on a later turn of the main thread (at once when no app runs).
+        internal static void Later(Action action)
+        {
+            if (App == null)
+                action();
+            else
+                App.Post(_ => action(), null);
+        }
+
         // Async void methods started on the main thread count as running until they end.
         public override void OperationStarted() => Interlocked.Increment(ref _running);
 
@@ -153,12 +252,14 @@ namespace UIKit
                 Monitor.PulseAll(_queue);
         }
 
-        // Runs the action; what it throws is told, as the app's exception handler would, and the app goes on.
+        // Runs the action and then the end of the turn; what they throw is told, as the app's exception handler would,
+        // and the app goes on.
         internal void Execute(Action action)
         {
             try
             {
                 action();
+                AfterTurn?.Invoke();
             }
             catch (Exception e)
             {

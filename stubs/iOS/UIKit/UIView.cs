@@ -1,5 +1,6 @@
 // Stands in for Xamarin.iOS UIKit.UIResponder, UIView and UIAppearance. There is no screen: a view keeps its
-// frame, subviews, constraints and the properties set on it; layout and drawing do nothing.
+// frame, subviews, constraints and the properties set on it; drawing does nothing. A view's layout (LayoutSubviews) runs
+// when it is pending, from LayoutIfNeeded or the host's layout pass after each turn of the main thread.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -64,6 +65,7 @@ namespace UIKit
         readonly List<UIView> _subviews = new List<UIView>();
         readonly List<NSLayoutConstraint> _constraints = new List<NSLayoutConstraint>();
         CGRect _frame;
+        bool _needsLayout = true;
 
         public UIView()
         {
@@ -272,14 +274,20 @@ namespace UIKit
         {
         }
 
+        // Lays out the view if a layout is pending, then its subviews: once, so a view that asks for its layout while
+        // laying out waits for the next pass.
         public virtual void LayoutIfNeeded()
         {
-            LayoutSubviews();
+            if (_needsLayout)
+            {
+                _needsLayout = false;
+                LayoutSubviews();
+            }
+            foreach (var view in Subviews)
+                view.LayoutIfNeeded();
         }
 
-        public virtual void SetNeedsLayout()
-        {
-        }
+        public virtual void SetNeedsLayout() => _needsLayout = true;
 
         public virtual void SetNeedsDisplay()
         {

@@ -1,7 +1,7 @@
 // Stands in for Xamarin.iOS UIKit.UIViewController: it makes its view on first use (LoadView, then ViewDidLoad), keeps
 // its navigation item, title, parent and presented controller, and runs ViewWillAppear/ViewDidAppear (and the
 // disappear pair) when it comes on screen or leaves it: as a window's root, the top of a navigation controller, the
-// selected tab, or presented.
+// selected tab, or presented. ViewDidAppear comes once the call that showed it has returned.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -134,8 +134,16 @@ namespace UIKit
             _appeared = true;
             _ = View;
             ViewWillAppear(false);
-            ViewDidAppear(false);
-            CameUp?.Invoke(this);
+            // The transition ends after the call that started it (a push, a present): ViewDidAppear comes on a later
+            // turn of the main thread, unless the controller has left again.
+            void Appeared()
+            {
+                if (!_appeared)
+                    return;
+                ViewDidAppear(false);
+                CameUp?.Invoke(this);
+            }
+            MainThreadContext.Later(Appeared);
             PresentedViewController?.Appear();
         }
 

@@ -52,15 +52,17 @@ namespace LantaVo.Tests.Portable
         }
 
         [Fact]
-        public void ValidHomeCards_ShowsCardsForTheCurrentCountryAndCardsWithoutCountries()
+        public void ValidHomeCards_ShowsTheCardsNamingTheCurrentCountryForThisPlatform()
         {
+            Microsoft.Maui.Devices.DeviceInfo.SetPlatform(Microsoft.Maui.Devices.DevicePlatform.iOS);
             var settings = new AppSettings
             {
                 HomeCards = new[]
                 {
                     new HomeCard { Header = "Everywhere", Content = "c" },
-                    new HomeCard { Header = "Singapore", Content = "c", ActiveCountries = "MY, SG" },
-                    new HomeCard { Header = "France", Content = "c", ActiveCountries = "FR" },
+                    new HomeCard { Header = "Singapore", Content = "c", ActiveCountries = "Malaysia,Singapore", Platforms = new[] { "ios", "android" } },
+                    new HomeCard { Header = "Singapore on Android", Content = "c", ActiveCountries = "Singapore", Platforms = new[] { "android" } },
+                    new HomeCard { Header = "France", Content = "c", ActiveCountries = "France", Platforms = new[] { "ios" } },
                 }
             };
             var localCache = Fake<ILocalCache>.Create((method, args) => method.Name == "get_AppSettings" ? settings : null);
@@ -70,7 +72,7 @@ namespace LantaVo.Tests.Portable
                 Service<ITravellerCache>(), Service<IDeeplinkService>(), Service<IDialogService>(), geolocation.Object, Service<IPlatformService>(),
                 localCache.Object, Service<LantaVo.Portable.Api.Magnolia.IMagnoliaApiClient>());
 
-            Assert.Equal(new[] { "Everywhere", "Singapore" }, viewModel.ValidHomeCards.Select(card => card.Header));
+            Assert.Equal(new[] { "Singapore" }, viewModel.ValidHomeCards.Select(card => card.Header));
         }
 
         [Fact]

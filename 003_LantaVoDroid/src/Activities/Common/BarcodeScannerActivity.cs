@@ -84,12 +84,12 @@ namespace LantaVo.Droid.Activities.Common
 
         /// <summary>
         /// Camera failures stop scanning and are passed on through the service's
-        /// OnPassportScanError. The screen stays open.
+        /// OnBarcodeScanError. The screen stays open.
         /// </summary>
         void OnScanViewOnCameraError(object s, CameraErrorEventArgs e)
         {
             _scanView.CancelScanning();
-            _scannerService?.OnPassportScanError?.Invoke(e.Event);
+            _scannerService?.OnBarcodeScanError?.Invoke(e.Event);
         }
 
         void OnScanViewOnCameraOpened(object s, CameraOpenedEventArgs e)

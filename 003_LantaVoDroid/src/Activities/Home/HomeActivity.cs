@@ -74,6 +74,10 @@ namespace LantaVo.Droid.Activities.Home
 
             SetContentView(Resource.Layout.activity_home);
 
+            // Once, when Home is made: run on every resume, its OnInit would clear the force-refresh
+            // flag before RefundTrackerListFragment.OnResume reads it for the refund just tracked.
+            _refundTrackerPvm.InitCommand.Execute();
+
             InitHome();
 
             // This is set before RegisterEvents runs in OnResume, so selecting Discover here does
@@ -93,7 +97,6 @@ namespace LantaVo.Droid.Activities.Home
 
             RegisterEvents();
             _viewModel.InitCommand.Execute();
-            _refundTrackerPvm.InitCommand.Execute();
 
             // Registration is sent on every resume with the current push token. That token can
             // still be null if Firebase has not issued one yet.

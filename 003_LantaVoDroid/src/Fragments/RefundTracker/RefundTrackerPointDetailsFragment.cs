@@ -189,10 +189,12 @@ namespace LantaVo.Droid.Fragments.RefundTracker
         }
 
         /// <summary>
-        /// One inflated row per entry, added to linearLayout_Infos in array order.
+        /// One inflated row per entry, added to linearLayout_Infos in array order. The rows of an
+        /// earlier render go first: the kept root view still holds them when the screen comes back.
         /// </summary>
         private void RenderInfos(ExtendedInformation[] information)
         {
+            LinearLayoutInfos.RemoveAllViews();
             if (information.HasItems())
             {
                 foreach (var extendedInformation in information)

@@ -287,8 +287,15 @@ namespace LantaVo.Droid.Fragments.RefundTracker
                     ViewRefundUnderline.Visibility = ViewStates.Visible;
                     TextViewEmtpyResult.Text = Resources.GetString(Resource.String.refund_tracker_select_filter_empty_message_refund_points);
                     break;
+                case CustomsAndRefundPointsFilter.All:
+                    ButtonFilterCustoms.Selected = false;
+                    ViewCustomsUnderline.Visibility = ViewStates.Invisible;
+                    ButtonFilterRefund.Selected = false;
+                    ViewRefundUnderline.Visibility = ViewStates.Invisible;
+                    TextViewEmtpyResult.Text = Resources.GetString(Resource.String.RefundTrackerPointListLabelNoEntryFound);
+                    break;
                 default:
-                    // Only the two known filters are handled here. Any other value throws, so a
+                    // Only the three known filters are handled here. Any other value throws, so a
                     // new filter kind needs its own case.
                     throw new ArgumentOutOfRangeException(nameof(activeFilter), activeFilter, null);
             }

@@ -12,7 +12,7 @@ namespace LantaVo.iOS.Services.Map
     /// Turns store geofences into CoreLocation circular regions and passes region enter and leave
     /// events to the geofence manager.
     /// </summary>
-    class GeoFencePlatformService : IGeofencePlatformService
+    class GeoFencePlatformService : IGeofencePlatformService, IGeoFencePlatformService
     {
         readonly ITrackingService _trackingService;
         readonly GeolocationService _geoLocationService;
@@ -42,6 +42,16 @@ namespace LantaVo.iOS.Services.Map
 
         public void RegisterGeofence(GeofenceInfo notRegisteredGeofence)
         {
+            RegisterGeoFence(notRegisteredGeofence);
+        }
+
+        public void UnregisterGeofence(int registeredGeofence)
+        {
+            UnregisterGeoFence(registeredGeofence);
+        }
+
+        public void RegisterGeoFence(GeoFenceInfo notRegisteredGeofence)
+        {
             try
             {
                 // Monitoring starts only with Always authorization; with when-in-use permission
@@ -57,7 +67,7 @@ namespace LantaVo.iOS.Services.Map
             }
         }
 
-        public void UnregisterGeofence(int registeredGeofence)
+        public void UnregisterGeoFence(int registeredGeofence)
         {
             try
             {
@@ -89,7 +99,7 @@ namespace LantaVo.iOS.Services.Map
             ServiceLocator.Current.GetInstance<IGeofenceManagerService>().GeofenceLeft(e.Region.Identifier);
         }
 
-        CLRegion CreateNewRegion(GeofenceInfo geofenceInfo)
+        CLRegion CreateNewRegion(GeoFenceInfo geofenceInfo)
         {
             // All three notification values must be set; a null one throws, and RegisterGeofence
             // catches and tracks that exception.

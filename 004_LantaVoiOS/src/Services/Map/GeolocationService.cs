@@ -32,6 +32,17 @@ namespace LantaVo.iOS.Services.Map
         CLGeocoder _geocoder;
         bool _isUserB2C;
 
+        public GeolocationService(IPreferencesService preferencesService, ITrackingService trackingService, ILocalCache localCache, IpResourceService ipResourceService)
+        {
+            _preferencesService = preferencesService;
+            _trackingService = trackingService;
+            _localCache = localCache;
+            _ipResourceService = ipResourceService;
+            _locationManager = new CLLocationManager();
+            _geocoder = new CLGeocoder();
+            _locationManager.LocationsUpdated += (sender, e) => OnLocationChanged(e.Locations.Last());
+        }
+
         public City GeoCity { get; set; }
 
         /// <summary>

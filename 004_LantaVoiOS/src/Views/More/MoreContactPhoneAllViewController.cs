@@ -58,10 +58,15 @@ namespace LantaVo.iOS.Views.More
 			base.ViewWillAppear(animated);
 
 			// Runs the init command on each appearance until at least one country exists, so a
-			// failed load is retried.
+			// failed load is retried; countries the shared view model already holds are shown.
 			if (ViewModel.ContactCountries == null || ViewModel.ContactCountries.Count() == 0)
 			{
 				ViewModel.InitCommand.ExecuteAndTrack();
+			}
+			else
+			{
+				_source.SetContacts(ViewModel.ContactCountries.ToArray());
+				_tableView.ReloadData();
 			}
 		}
 

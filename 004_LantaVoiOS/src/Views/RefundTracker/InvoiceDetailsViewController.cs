@@ -129,7 +129,7 @@ namespace LantaVo.iOS.Views.RefundTracker
             // The delegate is held weakly, so the pager doesn't keep this controller alive through
             // a retain cycle.
             _documentImagePager = new DocumentImagePagerView(
-                                      ScanDocumentType.NotSet,
+                                      ScanDocumentType.Invoice,
                                       false,
                                       true,
                                       DocumentScanBehaviour.ScanOrChooseImage)

@@ -32,7 +32,7 @@ namespace LantaVo.Portable.Services.Multimedia
             IEnumerable<UploadImageRequest> images);
 
         /// <summary>
-        /// Invoice images can be uploaded, but this interface has no method to read them back.
+        /// The same upload contract as the passport and residence methods.
         /// </summary>
         Task<DocumentId> UploadInvoiceImages(
             IEnumerable<UploadImageRequest> images);
@@ -58,5 +58,13 @@ namespace LantaVo.Portable.Services.Multimedia
         /// documented getters do by throwing.
         /// </summary>
         Task<IEnumerable<byte[]>> GetSelfie(DocumentId? documentId);
+
+        /// <summary>
+        /// Gets the invoice images asynchronously.
+        /// </summary>
+        /// <param name="documentId">The document id.</param>
+        /// <returns>The list of images.</returns>
+        /// <exception cref="ArgumentNullException">When the specified document Id is null.</exception>
+        Task<IEnumerable<byte[]>> GetInvoiceImages(DocumentId? documentId);
     }
 }

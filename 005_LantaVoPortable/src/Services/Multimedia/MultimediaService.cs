@@ -49,7 +49,19 @@ namespace LantaVo.Portable.Services.Multimedia
             return await UploadImages(MultimediaScope.Invoice, images);
         }
 
-        public async Task<IEnumerable<byte[]>> GetProofOfResidenceImages(DocumentId? documentId)
+        public Task<IEnumerable<byte[]>> GetProofOfResidenceImages(DocumentId? documentId)
+            => GetImages(MultimediaTokenResource.ProofOfResidence, documentId);
+
+        public Task<IEnumerable<byte[]>> GetPassportImages(DocumentId? documentId)
+            => GetImages(MultimediaTokenResource.Passport, documentId);
+
+        public Task<IEnumerable<byte[]>> GetSelfie(DocumentId? documentId)
+            => GetImages(MultimediaTokenResource.Selfie, documentId);
+
+        public Task<IEnumerable<byte[]>> GetInvoiceImages(DocumentId? documentId)
+            => GetImages(MultimediaTokenResource.Invoice, documentId);
+
+        private async Task<IEnumerable<byte[]>> GetImages(MultimediaTokenResource resource, DocumentId? documentId)
         {
             // Throws when the ID is null. The ID fills the token scope's identifier, so the read
             // token only covers this one document.
@@ -58,37 +70,7 @@ namespace LantaVo.Portable.Services.Multimedia
             MultimediaScope scope = new MultimediaScope
             {
                 Operation = MultimediaTokenOperation.Read,
-                Resource = MultimediaTokenResource.ProofOfResidence,
-                Identifier = $"{documentId}"
-            };
-
-            string readToken = await _multimediaTokenStrategy.GetAccessToken(scope);
-            return await GetImage(documentId, readToken);
-        }
-
-        public async Task<IEnumerable<byte[]>> GetPassportImages(DocumentId? documentId)
-        {
-            Guard.Argument(documentId).NotNull();
-
-            MultimediaScope scope = new MultimediaScope
-            {
-                Operation = MultimediaTokenOperation.Read,
-                Resource = MultimediaTokenResource.Passport,
-                Identifier = $"{documentId}"
-            };
-
-            string readToken = await _multimediaTokenStrategy.GetAccessToken(scope);
-            return await GetImage(documentId, readToken);
-        }
-
-        public async Task<IEnumerable<byte[]>> GetSelfie(DocumentId? documentId)
-        {
-            Guard.Argument(documentId).NotNull();
-
-            MultimediaScope scope = new MultimediaScope
-            {
-                Operation = MultimediaTokenOperation.Read,
-                Resource = MultimediaTokenResource.Selfie,
+                Resource = resource,
                 Identifier = $"{documentId}"
             };
 

@@ -8,6 +8,7 @@ using LantaVo.Portable.Api.Exceptions;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Models.Common;
 using LantaVo.Portable.Models.Onboarding;
+using LantaVo.Portable.Models.RefundTracker;
 using LantaVo.Portable.Resources;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Utilities;
@@ -71,6 +72,10 @@ namespace LantaVo.Portable.Services.RemoteSettings
 
                     if (settings != null)
                     {
+                        // The refund list offers a payment method for a transaction only in the flows these turn on.
+                        RefundTrackerSingleton.Instance.VerifiedFlowEnabled = settings.MyRefunds?.IdentityVerificationVerifiedFlowEnabled == true;
+                        RefundTrackerSingleton.Instance.TravelDocNotNullEnabled = settings.MyRefunds?.TravelDocNotNullEnabled == true;
+
                         // Home cards are fetched before the settings are cached, so a failure
                         // there leaves the previous cached settings but still returns the new
                         // ones.

@@ -12,7 +12,8 @@ namespace LantaVo.Portable.Services.Travellers
     /// </summary>
     public class TravellerRepository : ITravellerRepository
     {
-        public const string TravellerDetailsFilename = "TravellerDetails.json";
+        // Not the older store's TravellerDetails.json (Onboarding.TravellerRepository), which holds another format.
+        public const string TravellerDetailsFilename = "MarsTravellerDetails.json";
         private readonly IContentStore _contentStore;
         private Traveller travellerInstance;
 

@@ -6,6 +6,11 @@ namespace LantaVo.Portable.Utilities.Formatters
     {
         private readonly IResourceService _resourceService;
 
+        public DocumentTypeFormatter(IResourceService resourceService)
+        {
+            _resourceService = resourceService;
+        }
+
         public string FormatTravelDocumentType(string docType)
         {
             // Only the exact upper-case values are localised; any other value, including null, is

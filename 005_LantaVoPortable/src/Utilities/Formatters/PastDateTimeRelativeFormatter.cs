@@ -7,6 +7,11 @@ namespace LantaVo.Portable.Utilities.Formatters
     {
         private readonly IResourceService _resourceService;
 
+        public PastDateTimeRelativeFormatter(IResourceService resourceService)
+        {
+            _resourceService = resourceService;
+        }
+
         public string Format(DateTime dateTime)
         {
             return Format(dateTime, DateTime.Now);

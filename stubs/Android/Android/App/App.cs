@@ -1,7 +1,8 @@
 // Stand-in for Android.App (Mono.Android): Application, Activity, Fragment and FragmentManager, dialogs, services,
 // notifications, pending intents and the manifest attributes. An activity runs the lifecycle the host stand-in drives
-// (OnCreate, OnStart, OnResume, OnPause, OnStop, OnDestroy); a fragment transaction is recorded on its manager when
-// committed; a dialog keeps its title, message and buttons until the host taps one.
+// (OnCreate, OnStart, OnResume, OnPause, OnStop, OnDestroy); a committed fragment transaction is applied on the main
+// thread after the current step; a dialog keeps its title, message and buttons until the host taps one; a pending
+// intent, when sent, starts its activity or sends its broadcast.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -109,7 +110,11 @@ namespace Android.App
 
         /// <summary>The lifecycle steps, for the host stand-in that drives the activity.</summary>
         public void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
-        public void PerformStart() => OnStart();
+        public void PerformStart()
+        {
+            FragmentManager.ExecutePendingTransactions();
+            OnStart();
+        }
         public void PerformResume() => OnResume();
         public void PerformPause() => OnPause();
         public void PerformStop() => OnStop();
@@ -287,12 +292,15 @@ namespace Android.App
         FragmentFade = 4099,
     }
 
-    /// <summary>The fragments an activity shows, each in a container (or none), with a back stack of transactions.</summary>
+    /// <summary>The fragments an activity shows, each in a container (or none), with a back stack of transactions. A
+    /// committed transaction waits on the main thread until the current step is done (or the activity starts, or the
+    /// back stack is popped at once).</summary>
     [Register("android/app/FragmentManager", DoNotGenerateAcw = true)]
     public class FragmentManager : Java.Lang.Object
     {
         readonly List<KeyValuePair<int, Fragment>> added = new List<KeyValuePair<int, Fragment>>();
         readonly Stack<List<KeyValuePair<int, Fragment>>> backStack = new Stack<List<KeyValuePair<int, Fragment>>>();
+        readonly Queue<Action> pending = new Queue<Action>();
 
         public FragmentManager(Activity activity)
         {
@@ -337,12 +345,31 @@ namespace Android.App
 
         public bool PopBackStackImmediate()
         {
+            ExecutePendingTransactions();
             if (backStack.Count == 0)
                 return false;
             added.Clear();
             added.AddRange(backStack.Pop());
             Changed?.Invoke(this, this);
             return true;
+        }
+
+        /// <summary>Applies the committed transactions that still wait.</summary>
+        internal void ExecutePendingTransactions()
+        {
+            if (Activity.IsDestroyed)
+                pending.Clear();
+            while (pending.Count > 0)
+                pending.Dequeue()();
+        }
+
+        internal void Enqueue(Action transaction)
+        {
+            pending.Enqueue(transaction);
+            if (Host.MainThread == null)
+                ExecutePendingTransactions();
+            else
+                Host.MainThread.Post(_ => ExecutePendingTransactions(), null);
         }
 
         internal void Apply(List<Action<List<KeyValuePair<int, Fragment>>>> operations, bool addToBackStack)
@@ -416,7 +443,7 @@ namespace Android.App
 
         public int Commit()
         {
-            manager.Apply(operations, addToBackStack);
+            manager.Enqueue(() => manager.Apply(operations, addToBackStack));
             return manager.BackStackEntryCount;
         }
 
@@ -601,6 +628,9 @@ namespace Android.App
         public virtual void OnCreate() { }
 
         public virtual void OnDestroy() { }
+
+        /// <summary>An intent for the service, as the host hands it over when it starts the service.</summary>
+        public virtual void PerformStartCommand(Intent intent) { }
     }
 
     [Register("android/app/IntentService", DoNotGenerateAcw = true)]
@@ -614,8 +644,7 @@ namespace Android.App
 
         protected abstract void OnHandleIntent(Intent intent);
 
-        /// <summary>Hands an intent to the service, as the host does when it starts the service.</summary>
-        public void PerformHandleIntent(Intent intent) => OnHandleIntent(intent);
+        public override void PerformStartCommand(Intent intent) => OnHandleIntent(intent);
     }
 
     public enum NotificationImportance
@@ -655,15 +684,20 @@ namespace Android.App
     {
         public string Title { get; set; }
         public string Text { get; set; }
+        public PendingIntent ContentIntent { get; set; }
+        public bool AutoCancel { get; set; }
     }
 
-    /// <summary>The notifications posted, kept in memory.</summary>
+    /// <summary>The notifications posted, kept in memory, the last posted last.</summary>
     [Register("android/app/NotificationManager", DoNotGenerateAcw = true)]
     public class NotificationManager : Java.Lang.Object
     {
         readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel>();
 
-        public IDictionary<int, Notification> Posted { get; } = new Dictionary<int, Notification>();
+        /// <summary>Raised when a notification is posted, so the host stand-in can print it.</summary>
+        public static event EventHandler<Notification> Shown;
+
+        public IList<KeyValuePair<int, Notification>> Posted { get; } = new List<KeyValuePair<int, Notification>>();
 
         public static NotificationManager FromContext(Context context) =>
             (NotificationManager) context.GetSystemService(Context.NotificationService);
@@ -675,9 +709,22 @@ namespace Android.App
 
         public bool AreNotificationsEnabled() => true;
 
-        public void Notify(int id, Notification notification) => Posted[id] = notification;
+        public void Notify(int id, Notification notification)
+        {
+            lock (Posted) {
+                Cancel(id);
+                Posted.Add(new KeyValuePair<int, Notification>(id, notification));
+            }
+            Shown?.Invoke(this, notification);
+        }
 
-        public void Cancel(int id) => Posted.Remove(id);
+        public void Cancel(int id)
+        {
+            lock (Posted)
+                for (int i = Posted.Count - 1; i >= 0; i--)
+                    if (Posted[i].Key == id)
+                        Posted.RemoveAt(i);
+        }
     }
 
     [Flags]
@@ -710,7 +757,23 @@ namespace Android.App
             new PendingIntent(context, requestCode, intent, flags);
 
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
-            new PendingIntent(context, requestCode, intent, flags);
+            new PendingIntent(context, requestCode, intent, flags) { IsActivity = true };
+
+        bool IsActivity { get; set; }
+
+        /// <summary>Does what the intent was made for, with the extras given added to it: starts its activity or sends
+        /// its broadcast.</summary>
+        public void Send(Context context, Result code, Intent intent)
+        {
+            var fill = new Intent(Intent);
+            if (intent?.Extras != null)
+                foreach (var key in intent.Extras.KeySet())
+                    fill.Put(key, intent.Extras.Get(key));
+            if (IsActivity)
+                Context.StartActivity(fill);
+            else
+                Context.SendBroadcast(fill);
+        }
 
     }
 }

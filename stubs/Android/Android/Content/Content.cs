@@ -68,10 +68,16 @@ namespace Android.Content
         public virtual Resources.Theme Theme => Resources.NewTheme();
         public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
 
+        /// <summary>The app's own folder on the phone (its files and cache), made fresh for the run the first time it is
+        /// asked for; the preferences live beside it, in memory, for the same run.</summary>
+        public static string AppDataFolder => dataFolder.Value;
+
+        static readonly Lazy<string> dataFolder = new Lazy<string>(() => System.IO.Directory.CreateTempSubdirectory("lantavo-droid-").FullName);
+
         public virtual Java.IO.File CacheDir
         {
             get {
-                var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lantavo-cache");
+                var path = System.IO.Path.Combine(AppDataFolder, "cache");
                 System.IO.Directory.CreateDirectory(path);
                 return new Java.IO.File(path);
             }
@@ -197,7 +203,7 @@ namespace Android.Content
         /// <summary>The activity, service or receiver class the intent names (its component).</summary>
         public Type Component { get; set; }
 
-        Intent Put(string name, object value)
+        internal Intent Put(string name, object value)
         {
             Extras = Extras ?? new Bundle();
             Extras.Put(name, value);
@@ -287,16 +293,26 @@ namespace Android.Content
 
         protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        PendingResult pendingResult;
+
         public abstract void OnReceive(Context context, Intent intent);
 
-        public PendingResult GoAsync() => new PendingResult();
+        public PendingResult GoAsync() => pendingResult = new PendingResult();
+
+        /// <summary>Whether the receiver is done with its broadcast: OnReceive returned, and what it went on with after
+        /// GoAsync has finished (for the host stand-in).</summary>
+        public bool IsDone => pendingResult == null || pendingResult.IsFinished;
 
         [Register("android/content/BroadcastReceiver$PendingResult", DoNotGenerateAcw = true)]
         public sealed class PendingResult : Java.Lang.Object
         {
+            volatile bool finished;
+
+            public bool IsFinished => finished;
+
             public Bundle GetResultExtras(bool makeMap) => makeMap ? new Bundle() : null;
 
-            public void Finish() { }
+            public void Finish() => finished = true;
         }
     }
 

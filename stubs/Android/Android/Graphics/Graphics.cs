@@ -66,10 +66,13 @@ namespace Android.Graphics
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config);
 
+        /// <summary>A bitmap of the colours given, row by row; they must fill width × height.</summary>
         public static Bitmap CreateBitmap(int[] colors, int width, int height, Config config)
         {
             var bitmap = new Bitmap(width, height, config);
-            Array.Copy(colors, bitmap.pixels, Math.Min(colors.Length, bitmap.pixels.Length));
+            if (colors.Length < bitmap.pixels.Length)
+                throw new Java.Lang.ArrayIndexOutOfBoundsException();
+            Array.Copy(colors, bitmap.pixels, bitmap.pixels.Length);
             return bitmap;
         }
 

@@ -127,8 +127,6 @@ namespace Android.Support.V4.App
             public string ChannelId { get; }
             public int SmallIcon { get; private set; }
             public int Color { get; private set; }
-            public bool AutoCancel { get; private set; }
-            public PendingIntent ContentIntent { get; private set; }
             public Style Style { get; private set; }
 
             public Builder SetContentTitle(string title)
@@ -157,13 +155,13 @@ namespace Android.Support.V4.App
 
             public Builder SetAutoCancel(bool autoCancel)
             {
-                AutoCancel = autoCancel;
+                notification.AutoCancel = autoCancel;
                 return this;
             }
 
             public Builder SetContentIntent(PendingIntent intent)
             {
-                ContentIntent = intent;
+                notification.ContentIntent = intent;
                 return this;
             }
 
@@ -251,12 +249,14 @@ namespace Android.Support.V4.View
         public void NotifyDataSetChanged() { }
     }
 
-    /// <summary>Pages through the views its adapter makes; the current page is made when the adapter is set.</summary>
+    /// <summary>Pages through the views its adapter makes; the current page is made when the adapter is set, and the
+    /// page left is destroyed when another becomes current (a swipe the host delivers sets CurrentItem).</summary>
     [Register("android/support/v4/view/ViewPager", DoNotGenerateAcw = true)]
     public class ViewPager : ViewGroup
     {
         PagerAdapter adapter;
         int currentItem;
+        Java.Lang.Object currentPage;
 
         public ViewPager(Context context) : base(context) { }
 
@@ -271,7 +271,7 @@ namespace Android.Support.V4.View
                 adapter = value;
                 currentItem = 0;
                 if (adapter != null && adapter.Count > 0)
-                    adapter.InstantiateItem(this, 0);
+                    currentPage = adapter.InstantiateItem(this, 0);
             }
         }
 
@@ -281,8 +281,9 @@ namespace Android.Support.V4.View
             set {
                 if (adapter == null || value < 0 || value >= adapter.Count || value == currentItem)
                     return;
+                adapter.DestroyItem(this, currentItem, currentPage);
                 currentItem = value;
-                adapter.InstantiateItem(this, value);
+                currentPage = adapter.InstantiateItem(this, value);
                 PageSelected?.Invoke(this, new PageSelectedEventArgs(value));
             }
         }

@@ -40,6 +40,7 @@ namespace Android.Views
 
     public enum Keycode
     {
+        Unknown = 0,
         Back = 4,
         Enter = 66,
         Del = 67,
@@ -63,6 +64,9 @@ namespace Android.Views
 
         public KeyEventActions Action { get; }
         public Keycode KeyCode { get; }
+
+        /// <summary>The character the key types (0 for none).</summary>
+        public int UnicodeChar { get; set; }
     }
 
     [Register("android/view/MotionEvent", DoNotGenerateAcw = true)]
@@ -124,13 +128,20 @@ namespace Android.Views
             return handler != null;
         }
 
-        /// <summary>A key on the view, as the host delivers it; true when a handler took it.</summary>
+        /// <summary>A key on the view, as the host delivers it: the KeyPress handlers first, and when none took it,
+        /// the view's own OnKeyDown or OnKeyUp; true when the key was taken.</summary>
         public bool DispatchKeyEvent(KeyEvent e)
         {
             var args = new KeyEventArgs(true, e.KeyCode, e);
             KeyPress?.Invoke(this, args);
-            return KeyPress != null && args.Handled;
+            if (KeyPress != null && args.Handled)
+                return true;
+            return e.Action == KeyEventActions.Down ? OnKeyDown(e.KeyCode, e) : OnKeyUp(e.KeyCode, e);
         }
+
+        public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e) => false;
+
+        public virtual bool OnKeyUp(Keycode keyCode, KeyEvent e) => false;
 
         public bool DispatchTouch(MotionEvent e)
         {

@@ -3,6 +3,7 @@
 // delivers the input (typing into a field, a tap on a list item, a picked spinner entry, the toolbar's back arrow).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
@@ -127,6 +128,18 @@ namespace Android.Widget
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>A key that types a character puts it at the end of the text; Del takes the last one away.</summary>
+        public override bool OnKeyDown(Keycode keyCode, KeyEvent e)
+        {
+            if (e.UnicodeChar != 0)
+                Text += (char) e.UnicodeChar;
+            else if (keyCode == Keycode.Del && Text.Length > 0)
+                Text = Text.Substring(0, Text.Length - 1);
+            else
+                return false;
+            return true;
+        }
     }
 
     [Register("android/widget/Button", DoNotGenerateAcw = true)]
@@ -475,6 +488,15 @@ namespace Android.Widget
         public void SetSelection(int position) { }
 
         public void SmoothScrollToPosition(int position) { }
+
+        /// <summary>The headers and footers are found by id too, as they are shown among the list's rows.</summary>
+        protected internal override View FindViewTraversal(int id)
+        {
+            var found = base.FindViewTraversal(id);
+            foreach (var view in headers.Concat(footers))
+                found = found ?? view.FindViewTraversal(id);
+            return found;
+        }
 
         /// <summary>A tap on the row at position (headers count as rows), as the host delivers it.</summary>
         public bool PerformItemClick(View view, int position, long id)

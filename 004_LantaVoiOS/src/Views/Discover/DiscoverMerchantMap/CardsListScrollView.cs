@@ -153,6 +153,8 @@ namespace LantaVo.iOS.Views.Discover.DiscoverMerchantMap
             var distanceLabel = new FootnoteLabel()
             {
                 TextColor = Colors.LightBlue,
+                // With no distance known the card shows none, as the list does, instead of the unit alone.
+                Hidden = !currentAnnotation.Merchant.DistanceToOwnLocation.HasValue,
                 Text = currentAnnotation.Merchant.DistanceToOwnLocation.FormatKm() + " " + _resourceService.GetString("RefundTrackerPointListLabelKilometer")
             };
 

@@ -212,6 +212,10 @@ namespace LantaVo.iOS.Views.More.Destination
                     _parentController.ReloadData();
                 }
             }
+            else if (e.PropertyName == nameof(CountryDropDownViewModel.ShouldShowList))
+            {
+                _countriesMenuView?.OpenOrCloseMenu(_viewModel.ShouldShowList);
+            }
         }
 
         /// <summary>

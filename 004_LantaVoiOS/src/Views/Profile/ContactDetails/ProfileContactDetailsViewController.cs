@@ -91,8 +91,7 @@ namespace LantaVo.iOS.Views.Profile.ContactDetails
                 .WithAutoLayoutEnabled();
             _phoneNumberTextField.Text = ViewModel.PhoneNumber;
 
-            // Save is enabled only when an email is present at layout time; it is never
-            // re-evaluated later, even when Email changes.
+            // Save is enabled only when an email is present; it is evaluated again when Email changes.
             _saveButton = new PrimaryButton(ResourceService, "ContactDetailsSaveButtonLabelText")
                 .WithEnabled(!_emailTextField.Text.IsNullOrEmpty())
                 .WithAutoLayoutEnabled();
@@ -171,6 +170,7 @@ namespace LantaVo.iOS.Views.Profile.ContactDetails
                     {
                         case nameof(ViewModel.Email):
                             _emailTextField.Text = ViewModel.Email;
+                            _saveButton.Enabled = !_emailTextField.Text.IsNullOrEmpty();
                             break;
 
                         case nameof(ViewModel.PhoneNumberPrefix):

@@ -66,12 +66,12 @@ namespace LantaVo.iOS.Views.Profile.Details
 
         /// <summary>
         /// Both pagers report through this one delegate, so the scan type is the only way to route
-        /// the id. The selfie pager is created with ScanDocumentType.BackOfCard, so BackOfCard
+        /// the id. The selfie pager is created with ScanDocumentType.Selfie, so Selfie
         /// means the selfie here and any other type means the document.
         /// </summary>
         public void DocumentsUploaded(DocumentId? documentId, ScanDocumentType scanDocument)
         {
-            if (scanDocument == ScanDocumentType.BackOfCard)
+            if (scanDocument == ScanDocumentType.Selfie)
             {
                 ViewModel.SelfieMultimediaId = documentId;
             }
@@ -310,7 +310,7 @@ namespace LantaVo.iOS.Views.Profile.Details
             _titleDescription = new SmallParagraphLabel().WithAutoLayoutEnabled().WithMultiline().WithText(ResourceService.GetString("ProfileIdentityInformationTravelDocumentAlertText"), UIColor.Black);
             // The pagers keep this controller only through a weak reference, so they do not keep
             // the screen alive after it is dismissed.
-            _uploadDocumentPagerView = new DocumentImagePagerView(ScanDocumentType.FrontOfCard, false, true){ Delegate = new WeakReference<IDocumentImagePagerDelegate>(this)}.WithAutoLayoutEnabled();
+            _uploadDocumentPagerView = new DocumentImagePagerView(ScanDocumentType.Document, false, true){ Delegate = new WeakReference<IDocumentImagePagerDelegate>(this)}.WithAutoLayoutEnabled();
 
             _firstNameTextfield = new FloatLabeledTextField(ResourceService, string.Empty, "CommonLabelFirstName", 0, ValidateInput) { MaxLength = 100 }.WithAutoLayoutEnabled();
             _lastNameTextfield = new FloatLabeledTextField(ResourceService, string.Empty, "CommonLabelLastName", 0, ValidateInput) { MaxLength = 100 }.WithAutoLayoutEnabled();
@@ -363,7 +363,7 @@ namespace LantaVo.iOS.Views.Profile.Details
             _saveButton = new PrimaryButton(ResourceService, "ProfileIdentityInformationSave");
 
             _confirmIdentityContainer = new UIView().WithAutoLayoutEnabled().WithBackground(Colors.Background);
-            _takeSelfiePagerView = new DocumentImagePagerView(ScanDocumentType.BackOfCard, false, true){ Delegate = new WeakReference<IDocumentImagePagerDelegate>(this)}.WithAutoLayoutEnabled();
+            _takeSelfiePagerView = new DocumentImagePagerView(ScanDocumentType.Selfie, false, true){ Delegate = new WeakReference<IDocumentImagePagerDelegate>(this)}.WithAutoLayoutEnabled();
             _selfieButton = new UIButton().WithAutoLayoutEnabled();
             _fieldContainer = new UIView{}.WithBackground(UIColor.White).WithAutoLayoutEnabled();
 

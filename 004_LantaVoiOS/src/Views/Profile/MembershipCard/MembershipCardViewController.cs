@@ -86,6 +86,8 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard
             
             Title = ResourceService.GetString("ProfileMembershipCardLabelHeader");
 
+            // A reload replaces the card of the earlier pass instead of laying a new one over it.
+            _cardView?.RemoveFromSuperview();
             _cardView = new MembershipCardFullView(ViewModel, ResourceService);
 
             View.AddSubview(_cardView);

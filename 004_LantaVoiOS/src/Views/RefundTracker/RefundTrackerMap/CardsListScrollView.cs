@@ -175,6 +175,8 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerMap
 			var distanceLabel = new FootnoteLabel()
 			{
 				TextColor = Colors.LightBlue,
+				// With no distance known the card shows none, as the list does, instead of the unit alone.
+				Hidden = !currentAnnotation.Point.DistanceToOwnLocation.HasValue,
 				Text = currentAnnotation.Point.DistanceToOwnLocation.MeterToKm() + " " + _resourceService.GetString("RefundTrackerPointListLabelKilometer")
 			};
 

@@ -111,7 +111,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerProfileVerification
             ScrollView.DirectionalLockEnabled = true;
 
             _documentImagePager = new DocumentImagePagerView(
-                ScanDocumentType.VerificationDocuments,
+                ScanDocumentType.Document,
                 false,
                 true,
                 DocumentScanBehaviour.AlwaysUpload)

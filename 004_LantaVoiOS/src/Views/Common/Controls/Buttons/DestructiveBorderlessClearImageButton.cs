@@ -9,8 +9,8 @@ namespace LantaVo.iOS.Views.Common.Controls.Buttons
     /// </summary>
     public class DestructiveBorderlessClearImageButton : PrimaryClearImageButton
     {
-        protected override UIFont TextFont { get; set; }
-        protected override UIColor TextColor { get; set; }
+        protected override UIFont TextFont { get; set; } = FontTypes.ButtonTitle;
+        protected override UIColor TextColor { get; set; } = Colors.DestructiveButtonColor;
         protected override UIColor BorderColor { get { return UIColor.Clear; } }
 
         public DestructiveBorderlessClearImageButton(IResourceService resourceService, string resourceName, UIImage image = null) : base(resourceService, resourceName, image)

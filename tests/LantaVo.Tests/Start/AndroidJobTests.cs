@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace LantaVo.Tests.Start
+{
+    /// <summary>
+    /// The Android app's jobs, each run as the README starts the app: the host stand-in fed user actions on standard
+    /// input, the assertions made on what it printed.
+    /// </summary>
+    public class AndroidJobTests
+    {
+        static readonly string[] Member = {
+            "tap Get started", "tap Login", "type lo_signin_email_etitin mei.lin@mail.example",
+            "type lo_signin_password_etitin Lantern2024", "tap lo_signin_login_btn", "tap Skip",
+        };
+
+        static readonly string[] MemberWithLocation = {
+            "tap Get started", "tap Login", "type lo_signin_email_etitin mei.lin@mail.example",
+            "type lo_signin_password_etitin Lantern2024", "tap lo_signin_login_btn", "tap buttonAllow", "tap Allow",
+        };
+
+        /// <summary>What each action printed: [0] what showed before the first action, [i] the i-th action's line and
+        /// what came after it.</summary>
+        static string[] Run(Apps apps, params string[][] actions) =>
+            ("\n" + apps.Run("Stubs.DroidHost.dll", string.Join("\n", actions.SelectMany(a => a)) + "\n")).Split("\n> ");
+
+        static string[] Run(params string[][] actions)
+        {
+            using var apps = new Apps();
+            return Run(apps, actions);
+        }
+
+        /// <summary>What the n-th action with that line printed.</summary>
+        static string After(string[] steps, string action, int nth = 1) =>
+            steps.Where(s => s.StartsWith(action + "\n") || s == action).Skip(nth - 1).FirstOrDefault() ?? "(not run: " + action + ")";
+
+        [Fact]
+        public void TutorialPagesShowTheirTextsAndAGuestSeesOnlyTheGuestPart()
+        {
+            var steps = Run(new[] { "swipe left", "swipe left", "swipe left", "swipe left" },
+                new[] { "tap Get started", "tap Continue as guest", "tap Skip", "tap bottom_profile", "tap bottom_refund_tracker" });
+
+            Assert.Contains("\"Onboarding tutorial page 1 sub title\"", steps[0]);
+            Assert.Contains("\"Onboarding tutorial page 5\"", After(steps, "swipe left", 4));
+            var profile = After(steps, "tap bottom_profile");
+            Assert.Contains("Button buttonLogin \"Login\"", profile);
+            Assert.DoesNotContain("buttonAccountSettings", profile);
+            Assert.DoesNotContain("Destination info header", profile);
+            var refunds = After(steps, "tap bottom_refund_tracker");
+            Assert.Contains("\"No refunds found for guest\"", refunds);
+            Assert.DoesNotContain("button_view_completed", refunds);
+        }
+
+        [Fact]
+        public void AMemberSeesOnlyTheMemberPartAndProfileDetailsSaveAndStayAfterARestart()
+        {
+            using var apps = new Apps();
+            var steps = Run(apps, Member, new[] {
+                "tap bottom_profile", "tap textViewUserName", "tap textInputEditTextPassportExpiryDate", "back",
+                "type textInputEditTextFirstName", "tap buttonSave", "type textInputEditTextFirstName Meiling", "tap buttonSave",
+            });
+            var restarted = Run(apps, Member, new[] { "tap bottom_profile" });
+
+            var profile = After(steps, "tap bottom_profile");
+            Assert.Contains("TextView textViewUserMail \"mei.lin@mail.example\"", profile);
+            Assert.DoesNotContain("buttonLogin", profile);
+            Assert.Contains("ProfileDetailsFragment", After(steps, "tap textViewUserName"));
+            Assert.Contains("(type date <yyyy-mm-dd>)", After(steps, "tap textInputEditTextPassportExpiryDate"));
+            Assert.Contains("textInputLayoutFirstName error \"This field is required.\"", After(steps, "tap buttonSave"));
+            Assert.Contains("textViewUserName \"Meiling Lin\"", After(steps, "tap buttonSave", 2));
+            Assert.Contains("textViewUserName \"Meiling Lin\"", After(restarted, "tap bottom_profile"));
+        }
+
+        [Fact]
+        public void ContactPhoneDialsTheInternationalNumberAndOpensTheWorldwideList()
+        {
+            var steps = Run(Member, new[] { "tap bottom_more", "tap buttonContactUs", "tap Phone", "tap TextViewInternationalNumber", "tap Worldwide top" });
+
+            Assert.Contains("action android.intent.action.DIAL, data tel:+00000000000", After(steps, "tap TextViewInternationalNumber"));
+            var worldwide = After(steps, "tap Worldwide top");
+            Assert.Contains("MoreContactUsPhoneAllFragment", worldwide);
+            Assert.Contains("\"Germany | +49 30 5550100\"", worldwide);
+        }
+
+        [Fact]
+        public void DiscoverCardsTfsPagesLanguageButtonsAndTheWhereToFindDialogWork()
+        {
+            var steps = Run(Member, new[] {
+                "tap Destination info header", "back", "tap Refund calculator header", "back", "tap Refund point header", "back",
+                "tap bottom_more", "tap buttonTfsp", "swipe left", "swipe left", "back",
+                "tap bottom_profile", "tap Account settings", "tap Change language", "tap Русский", "tap Cancel", "back",
+                "tap bottom_refund_tracker", "tap Add new refund", "tap Find document ID",
+            });
+
+            Assert.Contains("MoreDestinationInfoFragment", After(steps, "tap Destination info header"));
+            Assert.Contains("MoreRefundCalculatorFragment", After(steps, "tap Refund calculator header"));
+            Assert.Contains("RefundTrackerPointSearchFragment", After(steps, "tap Refund point header"));
+            Assert.Contains("\"Shop info 1\"", After(steps, "tap buttonTfsp"));
+            Assert.Contains("\"Refund info 3\"", After(steps, "swipe left", 2));
+            Assert.Contains("Button languageButtonChinese \"中文\"", After(steps, "tap Change language"));
+            Assert.Contains("title \"Change language successful\"", After(steps, "tap Русский"));
+            Assert.Contains("TextView \"Where to find document ID info\"", After(steps, "tap Find document ID"));
+        }
+
+        [Fact]
+        public void PointsFilterOffersItsThreeChoicesAndPointDetailsShowTheirInfosOnce()
+        {
+            const string filter = "tap refund_tracker_point_list_entry_detail_filter_button";
+            var steps = Run(Member, new[] {
+                "tap bottom_more", "tap Customs and refund points", "type editTextSearchInput Berlin Brandenburg",
+                "tap Berlin Brandenburg Airport, Terminal 1, Germany",
+                filter, "tap All", filter, "tap Refunds", filter, "tap Customs",
+                "tap Terminal 1, level 1, departures", "tap View on map", "back",
+            });
+
+            var all = After(steps, "tap All");
+            Assert.Contains("\"Terminal 1, level 1, after customs", all);
+            Assert.Contains("\"Terminal 1, level 1, departures", all);
+            Assert.DoesNotContain("departures", After(steps, "tap Refunds"));
+            Assert.DoesNotContain("after customs", After(steps, "tap Customs"));
+            var details = After(steps, "back");
+            Assert.Contains("RefundTrackerPointDetailsFragment", details);
+            Assert.Single(details.Split('\n'), line => line.Contains("textViewHeadline"));
+        }
+
+        [Fact]
+        public void ACompletedFormOpensTheCompletedList()
+        {
+            var steps = Run(Member, new[] {
+                "tap bottom_refund_tracker", "tap Add new refund", "type refundTrackerRegisterEditTextDocId 250100000034",
+                "type refundTrackerRegisterEditTextPurchaseAmount 640", "tap Track refund",
+            });
+
+            var shown = After(steps, "tap Track refund");
+            Assert.Contains("RefundTrackerCompletedListFragment", shown);
+            Assert.Contains("\"Completed | Maison Ciel Haussmann", shown);
+        }
+
+        [Fact]
+        public void TheShopListOfBerlinShowsItsThreeShopsAndSearchesThem()
+        {
+            var steps = Run(Member, new[] {
+                "tap DiscoverHomeButtonSearch", "type editTextSearchInput Berl", "tap Berlin, Germany",
+                "type EditText_SearchInput zeit", "type EditText_SearchInput Xylophon",
+            });
+
+            var shops = After(steps, "tap Berlin, Germany");
+            Assert.Equal(3, shops.Split('\n').Count(line => line.Contains("row ListView_ResultList")));
+            Assert.Contains("\"Nordlicht Kurfürstendamm | Kurfürstendamm 21, 10719 Berlin\"", shops);
+            var found = After(steps, "type EditText_SearchInput zeit");
+            Assert.Equal(2, found.Split('\n').Count(line => line.Contains("row ListView_ResultList")));
+            Assert.DoesNotContain("Nordlicht Kurfürstendamm |", found);
+            Assert.Contains("TextView_NoEntryFound \"No entry found\"", After(steps, "type EditText_SearchInput Xylophon"));
+        }
+
+        [Fact]
+        public void PositionFencesBootAndPushesLeadToTheirScreens()
+        {
+            using var apps = new Apps();
+            var steps = Run(apps, MemberWithLocation, new[] {
+                "location 52.52 13.405", "tap OK", "boot", "enter 1647616059", "notification", "enter -50017326", "notification",
+                "push title=Refund body=Your refund has moved url=com.zennono.cyronia://refund-tracker", "notification",
+                "push title=Hello body=Shop tax free", "notification",
+            });
+            var guest = Run(apps, new[] { "tap Get started", "tap Continue as guest", "tap buttonAllow", "tap Allow", "location 52.52 13.405", "tap OK", "enter -50017326" });
+
+            Assert.Contains("title \"Welcome to Germany\"", After(steps, "location 52.52 13.405"));
+            Assert.Contains("to LantaVo.Droid.Utils.BootReceiver", After(steps, "boot"));
+            Assert.Contains("[notification] Nordlicht Kurfürstendamm is close by", After(steps, "enter 1647616059"));
+            var shop = After(steps, "notification");
+            Assert.Contains("DiscoverMerchantGeoFenceLandingFragment", shop);
+            Assert.Contains("LocationTitle \"Nordlicht Kurfürstendamm\"", shop);
+            Assert.Contains("MoreCustomsRefundGeoFenceLandingFragment", After(steps, "notification", 2));
+            Assert.Contains("RefundTrackerListFragment", After(steps, "notification", 3));
+            var unlinked = After(steps, "notification", 4);
+            var lastScreen = unlinked.Substring(unlinked.LastIndexOf("\n== "));
+            Assert.Contains("DiscoverHomeFragment", lastScreen);
+            Assert.All(lastScreen.Split('\n').Where(line => line.Contains(" fragment ")), line => Assert.EndsWith(".DiscoverHomeFragment", line));
+            Assert.DoesNotContain("[notification]", After(guest, "enter -50017326"));
+        }
+    }
+}
