@@ -8,5 +8,10 @@ namespace LantaVo.iOS
     public static class AppKeys
     {
         public const string PelmerelLicenseKey = "YOUR_PELMEREL_LICENSE_KEY";
+
+        /// <summary>
+        /// The app's client id at the sign-in service (Azure AD B2C through MSAL); a placeholder like the others.
+        /// </summary>
+        public const string B2CClientId = "YOUR_B2C_CLIENT_ID";
     }
 }

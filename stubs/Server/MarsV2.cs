@@ -43,7 +43,7 @@ namespace LantaVo.Stubs.Server
             errors = errors.GroupBy(e => e.id).ToDictionary(g => g.Key.ToString(CultureInfo.InvariantCulture), g => g.Select(e => e.message).ToArray())
         }, statusCode: 400);
 
-        static string FormatDate(string value, string format)
+        internal static string FormatDate(string value, string format)
         {
             var formats = new[] { "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy", "yyMMdd", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss", "o" };
             return DateTime.TryParseExact(value, formats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out var d)

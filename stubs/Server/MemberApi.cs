@@ -20,15 +20,43 @@ namespace LantaVo.Stubs.Server
         /// <summary>Errors the clients read: a JSON array of "source code [field]" strings.</summary>
         static IResult Errors(int status, params string[] errors) => Results.Json(errors, statusCode: status);
 
+        /// <summary>
+        /// The member as the member API's model reads it: the stored profile, with the address and passport in that model's
+        /// form whichever API wrote them last (Mars v2 keeps e.g. the country of residence as a bare code).
+        /// </summary>
         static JsonObject MemberJson(Traveller t)
         {
             var json = t.Profile.DeepClone().AsObject();
+            if (Store.Get(t.Profile, "ResidentialAddress") is JsonObject address)
+            {
+                var country = Store.Str(address, "country") ?? Store.Str(Store.Get(address, "Country"), "Iso3AlphaCode");
+                Store.Set(json, "ResidentialAddress", new JsonObject
+                {
+                    ["addressLine1"] = Store.Str(address, "addressLine1"),
+                    ["addressLine2"] = Store.Str(address, "addressLine2"),
+                    ["postCode"] = Store.Str(address, "postCode"),
+                    ["Town"] = Store.Str(address, "townCity") ?? Store.Str(address, "Town"),
+                    ["Region"] = Store.Str(address, "stateCounty") ?? Store.Str(address, "Region"),
+                    ["Country"] = CountryJson(country, "Iso3AlphaCode")
+                });
+            }
+            if (t.Passport is JsonObject passport)
+                Store.Set(json, "Passport", new JsonObject
+                {
+                    ["number"] = t.PassportNumber,
+                    ["expiryDate"] = MarsV2.FormatDate(Store.Str(passport, "expiryDate"), "dd/MM/yyyy HH:mm:ss"),
+                    ["CountryOfIssue"] = CountryJson(t.PassportCountry, "Code")
+                });
             Store.Set(json, "Id", t.Id);
             Store.Set(json, "LoyaltyCards", new JsonArray(new JsonObject { ["Number"] = t.CardNumber }));
             Store.Set(json, "Status", "Active");
             Store.Set(json, "profileType", "Member");
             return json;
         }
+
+        /// <summary>A country as the member API's model reads it: its code under the given name, and its name; null for none.</summary>
+        static JsonObject CountryJson(string code, string codeName) =>
+            code == null ? null : new JsonObject { [codeName] = code, ["Name"] = Store.Str(Store.Country(code), "name") };
 
         public static void Map(IEndpointRouteBuilder app)
         {

@@ -179,6 +179,8 @@ namespace LantaVo.iOS
             // The sign-in stand-in instead of AzureLoginProvider, whose MSAL client nothing here can build.
             _container.RegisterSingleton<P.Services.Login.ILoginProvider, LantaVo.Stubs.SignIn.SignInProvider>(
                 new InjectionConstructor(new Uri(ServerUrl(ApiResources.ApiBaseUrl)).GetLeftPart(UriPartial.Authority), new ResolvedParameter<P.Legacy.ICredentialsService>()));
+            // MSAL's client, whose account cache AzureLoginProvider reads when a traveller is created.
+            _container.RegisterInstance<Microsoft.Identity.Client.IPublicClientApplication>(Microsoft.Identity.Client.PublicClientApplicationBuilder.Create(AppKeys.B2CClientId).Build());
             _container.RegisterSingletonType<P.Onboarding.Services.AppVersion.IAppVersionService, P.Onboarding.Services.AppVersion.AppVersionService>();
             _container.RegisterSingletonType<P.Onboarding.Services.AppVersion.IAppVersionResponseParser, P.Onboarding.Services.AppVersion.AppVersionResponseParser>();
 

@@ -194,6 +194,14 @@ namespace LantaVo.iOS.Services
 
         public void Navigate(string targetScreenName, bool removeNavigationHistory = false, bool animated = true, params object[] args)
         {
+            // Sign-up has no screen of its own here: the sign-in service's sign-up page opens the account, then step 2
+            // completes the traveller's profile.
+            if (targetScreenName == LantaVo.Portable.Statics.NavigationTargets.SignUp)
+            {
+                SignUpAsync();
+                return;
+            }
+
             try
             {
                 lock (_registeredViewControllers)
@@ -247,6 +255,16 @@ namespace LantaVo.iOS.Services
             {
                 Console.WriteLine(e);
                 throw;
+            }
+        }
+
+        private async void SignUpAsync()
+        {
+            var loginService = CommonServiceLocator.ServiceLocator.Current.GetInstance<LantaVo.Portable.Services.Login.ILoginService>();
+
+            if (!string.IsNullOrEmpty(await loginService.SignUpAsync()))
+            {
+                Navigate(LantaVo.Portable.Statics.AppPages.SignUpStep2);
             }
         }
 

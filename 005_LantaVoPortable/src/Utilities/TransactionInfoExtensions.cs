@@ -65,4 +65,35 @@ public static class TransactionInfoExtensions
                 transactionResponse.IsAvailableToRefund
             );
     }
+
+    /// <summary>
+    /// The reverse of ToTransactionInfo(RefundDocument), for the screens that take a RefundDocument.
+    /// </summary>
+    public static RefundDocument ToRefundDocument(this TransactionInfo transaction)
+    {
+        return new RefundDocument
+        {
+            DocId = transaction.DocId,
+            RefundAmount = transaction.RefundAmount,
+            RefundCurrency = transaction.RefundCurrency,
+            PurchaseAmount = transaction.PurchaseAmount,
+            PurchaseCurrency = transaction.PurchaseCurrency,
+            ShopName = transaction.ShopName,
+            TransactionStatusEnum = transaction.TransactionStatusEnum,
+            TransactionStatus = transaction.TransactionStatus,
+            PurchaseDate = transaction.PurchaseDate,
+            LatePrintingEligibility = transaction.LatePrintingEligibility,
+            AddToAppleWalletEligibility = transaction.AddToAppleWalletEligibility,
+            CreatedDateTimeStamp = transaction.CreatedDateTimeStamp,
+            DocIdentifierDelimitedCode = transaction.DocIdentifierDelimitedCode,
+            ShopAddress = transaction.ShopAddress,
+            ShopAddress2 = transaction.ShopAddress2,
+            TransactionStatusDescription = transaction.TransactionStatusDescription,
+            PaymentStatus = transaction.PaymentStatus,
+            NonCashDescription = transaction.NonCashDescription,
+            TravelDocumentNumber = transaction.TravelDocumentNumber,
+            PermittedPaymentTargets = transaction.PermittedPaymentTargets?.ToList(),
+            IsAvailableToRefund = transaction.IsAvailableToRefund
+        };
+    }
 }

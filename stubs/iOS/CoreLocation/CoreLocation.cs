@@ -254,7 +254,7 @@ namespace CoreLocation
             return told;
         }
 
-        internal static string[] MonitoredIdentifiers => All.SelectMany(m => m._monitored.Select(r => r.Identifier)).Distinct().ToArray();
+        internal static string MonitoredIdentifiers => string.Join(", ", All.SelectMany(m => m._monitored.Select(r => r.Identifier)).Distinct().DefaultIfEmpty("none"));
 
         public virtual void StartMonitoring(CLRegion region)
         {

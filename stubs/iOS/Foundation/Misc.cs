@@ -22,7 +22,11 @@ namespace Foundation
 
         public static NSLocale CurrentLocale => new NSLocale(CultureInfo.CurrentCulture.Name.Length == 0 ? "en-US" : CultureInfo.CurrentCulture.Name);
 
-        public static string[] PreferredLanguages => new[] { CultureInfo.CurrentUICulture.Name.Length == 0 ? "en" : CultureInfo.CurrentUICulture.Name };
+        // The user's languages in order: the AppleLanguages default where it is set (the app may set its own), else the
+        // system's language.
+        public static string[] PreferredLanguages
+            => (NSUserDefaults.StandardUserDefaults.ValueForKey(new NSString("AppleLanguages")) as NSArray)?.ToArray().Select(language => language.ToString()).ToArray()
+                ?? new[] { CultureInfo.CurrentUICulture.Name.Length == 0 ? "en" : CultureInfo.CurrentUICulture.Name };
 
         public string Identifier => _culture.Name.Replace('-', '_');
         public string LanguageCode => _culture.TwoLetterISOLanguageName;

@@ -177,7 +177,7 @@ namespace UserNotifications
             => Delegate?.WillPresentNotification(this, new UNNotification(request), options =>
             {
                 if (options.HasFlag(UNNotificationPresentationOptions.Alert))
-                    Console.WriteLine($"[notification] {request.Content.Title}: {request.Content.Body}");
+                    Console.WriteLine("[notification] " + string.Join(": ", new[] { request.Content.Title, request.Content.Body }.Where(text => !string.IsNullOrEmpty(text))));
             });
 
         // A push arriving, as the host delivers it: its payload's aps.alert (a text, or a title and a body) is the

@@ -287,18 +287,17 @@ namespace UIKit
 
         // A table's header, its sections' headers and footers and its rows as the source makes them (a tap on a row,
         // or on a text in it, selects the row, or recognizes the cell's own tap gesture; the controls in a row are
-        // listed after it), and its footer. The views in the source's fields are named by them.
+        // listed after it), and its footer. The views held in the source's fields take those fields' names.
         void WalkTable(UITableView table, string id, List<Entry> entries, Dictionary<object, string> names)
         {
             Walk(table.TableHeaderView, entries, names, null);
             var source = table.Source;
-            if (source != null)
-                Name(source, names);
             var count = 0;
             var prefix = "row " + (id == null ? "" : id + " ");
             for (nint section = 0; source != null && section < table.NumberOfSections(); section++)
             {
                 var header = table.SectionViewAt(section, false);
+                Name(source, names);
                 if (header != null)
                     Walk(header, entries, names, null);
                 else if (source.TitleForHeader(table, section) is string sectionTitle)
@@ -314,9 +313,10 @@ namespace UIKit
                     void Select() => SelectRow(table, path);
                     Action tap = Select;
                     var inner = new List<Entry>();
+                    UITableViewCell cell;
                     try
                     {
-                        var cell = table.CellAt(path);
+                        cell = table.CellAt(path);
                         if (cell != null && HasTap(cell))
                             tap = () => Recognize(cell);
                         Walk(cell, inner, names, tap);
@@ -327,7 +327,7 @@ namespace UIKit
                         continue;
                     }
                     var texts = string.Join(" | ", inner.Where(i => !string.IsNullOrEmpty(i.Text)).Select(i => i.Text));
-                    entries.Add(new Entry { Line = printed ? $"{prefix}{section}.{row} {Quote(texts)}" : null, Id = key, Text = texts, Tap = tap });
+                    entries.Add(new Entry { Line = printed ? $"{prefix}{section}.{row} {Quote(texts)}{AccessoryOf(cell)}" : null, Id = key, Text = texts, Tap = tap });
                     foreach (var entry in inner.Where(i => i.Field != null || i.Tap != null && !i.IsText))
                     {
                         entry.Line = printed ? "  " + entry.Line : null;
@@ -340,6 +340,10 @@ namespace UIKit
             }
             Walk(table.TableFooterView, entries, names, null);
         }
+
+        // The image a row shows at its right end (its accessory view), by name.
+        static string AccessoryOf(UITableViewCell cell)
+            => cell?.AccessoryView is UIImageView { Image.Name: string image } ? $" [{image}]" : "";
 
         // A picker's rows, component by component (a tap selects the row, as turning the wheel to it does).
         static void WalkPicker(UIPickerView picker, string id, List<Entry> entries)

@@ -108,7 +108,7 @@ namespace UIKit
                         break;
                     case "enter":
                         Run(mainThread, screen, () => Tell(CLLocationManager.Enter(rest),
-                            $"no region \"{rest}\" is monitored; monitored: {string.Join(", ", CLLocationManager.MonitoredIdentifiers)}"));
+                            $"no region \"{rest}\" is monitored; monitored: {CLLocationManager.MonitoredIdentifiers}"));
                         break;
                     case "push":
                         NSDictionary payload;
@@ -132,6 +132,15 @@ namespace UIKit
                         Console.WriteLine("[host] unknown action; use: tap <text or id> | type <id> <text> | back | location <lat> <lon> | enter <region id> | push <json payload> | notification");
                         break;
                 }
+            }
+
+            // The run is over and its sandbox goes with it (a file the app is still writing may keep it).
+            try
+            {
+                Directory.Delete(sandbox, true);
+            }
+            catch (IOException)
+            {
             }
         }
 

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Xunit;
 
@@ -15,10 +14,7 @@ namespace LantaVo.Tests.Start
             "type lo_signin_password_etitin Lantern2024", "tap lo_signin_login_btn", "tap Skip",
         };
 
-        static readonly string[] MemberWithLocation = {
-            "tap Get started", "tap Login", "type lo_signin_email_etitin mei.lin@mail.example",
-            "type lo_signin_password_etitin Lantern2024", "tap lo_signin_login_btn", "tap buttonAllow", "tap Allow",
-        };
+        static readonly string[] MemberWithLocation = Member.SkipLast(1).Concat(new[] { "tap buttonAllow", "tap Allow" }).ToArray();
 
         /// <summary>What each action printed: [0] what showed before the first action, [i] the i-th action's line and
         /// what came after it.</summary>
@@ -53,23 +49,27 @@ namespace LantaVo.Tests.Start
         }
 
         [Fact]
-        public void AMemberSeesOnlyTheMemberPartAndProfileDetailsSaveAndStayAfterARestart()
+        public void AMemberSeesOnlyTheMemberPartAndTheDetailsSavedStayAfterARestart()
         {
             using var apps = new Apps();
             var steps = Run(apps, Member, new[] {
                 "tap bottom_profile", "tap textViewUserName", "tap textInputEditTextPassportExpiryDate", "back",
                 "type textInputEditTextFirstName", "tap buttonSave", "type textInputEditTextFirstName Meiling", "tap buttonSave",
             });
-            var restarted = Run(apps, Member, new[] { "tap bottom_profile" });
+            var restarted = Run(apps, Member, new[] { "tap bottom_profile", "tap buttonShowMembershipCard", "back", "tap textViewUserName" });
 
             var profile = After(steps, "tap bottom_profile");
             Assert.Contains("TextView textViewUserMail \"mei.lin@mail.example\"", profile);
             Assert.DoesNotContain("buttonLogin", profile);
-            Assert.Contains("ProfileDetailsFragment", After(steps, "tap textViewUserName"));
+            Assert.Contains("spinnerGender \"Female\"", After(steps, "tap textViewUserName"));
             Assert.Contains("(type date <yyyy-mm-dd>)", After(steps, "tap textInputEditTextPassportExpiryDate"));
             Assert.Contains("textInputLayoutFirstName error \"This field is required.\"", After(steps, "tap buttonSave"));
             Assert.Contains("textViewUserName \"Meiling Lin\"", After(steps, "tap buttonSave", 2));
             Assert.Contains("textViewUserName \"Meiling Lin\"", After(restarted, "tap bottom_profile"));
+            var card = After(restarted, "tap buttonShowMembershipCard");
+            Assert.Contains("textViewName \"Meiling Lin\"", card);
+            Assert.Contains("CardNumber \"6201 0400 0100 0017\"", card);
+            Assert.Contains("spinnerGender \"Female\"", After(restarted, "tap textViewUserName"));
         }
 
         [Fact]
@@ -138,6 +138,19 @@ namespace LantaVo.Tests.Start
         }
 
         [Fact]
+        public void PasswordRecoveryShowsTheErrorOfAnUnknownMailAndTheResetDialogOfAKnownOne()
+        {
+            const string reset = "tap lo_signin_passwordrecovery_reset_btn";
+            var steps = Run(new[] {
+                "tap Get started", "tap Login", "tap Forgot password", "type lo_signin_passwordrecovery_email_etitxt nobody@mail.example", reset,
+                "type lo_signin_passwordrecovery_email_etitxt mei.lin@mail.example", reset,
+            });
+
+            Assert.Contains("emailcap_tilin error \"The value is not known.\"", After(steps, reset));
+            Assert.Contains("TextView \"Successful instructions\"", After(steps, reset, 2));
+        }
+
+        [Fact]
         public void TheShopListOfBerlinShowsItsThreeShopsAndSearchesThem()
         {
             var steps = Run(Member, new[] {
@@ -159,14 +172,13 @@ namespace LantaVo.Tests.Start
         {
             using var apps = new Apps();
             var steps = Run(apps, MemberWithLocation, new[] {
-                "location 52.52 13.405", "tap OK", "boot", "enter 1647616059", "notification", "enter -50017326", "notification",
+                "location 52.52 13.405", "tap OK", "enter 1647616059", "notification", "enter -50017326", "notification",
                 "push title=Refund body=Your refund has moved url=com.zennono.cyronia://refund-tracker", "notification",
                 "push title=Hello body=Shop tax free", "notification",
             });
-            var guest = Run(apps, new[] { "tap Get started", "tap Continue as guest", "tap buttonAllow", "tap Allow", "location 52.52 13.405", "tap OK", "enter -50017326" });
+            var guest = Run(apps, new[] { "tap Get started", "tap Continue as guest", "tap Skip", "boot", "enter -50017326", "enter 1018148826" });
 
             Assert.Contains("title \"Welcome to Germany\"", After(steps, "location 52.52 13.405"));
-            Assert.Contains("to LantaVo.Droid.Utils.BootReceiver", After(steps, "boot"));
             Assert.Contains("[notification] Nordlicht Kurfürstendamm is close by", After(steps, "enter 1647616059"));
             var shop = After(steps, "notification");
             Assert.Contains("DiscoverMerchantGeoFenceLandingFragment", shop);
@@ -177,7 +189,9 @@ namespace LantaVo.Tests.Start
             var lastScreen = unlinked.Substring(unlinked.LastIndexOf("\n== "));
             Assert.Contains("DiscoverHomeFragment", lastScreen);
             Assert.All(lastScreen.Split('\n').Where(line => line.Contains(" fragment ")), line => Assert.EndsWith(".DiscoverHomeFragment", line));
+            Assert.Contains("to LantaVo.Droid.Utils.BootReceiver", After(guest, "boot"));
             Assert.DoesNotContain("[notification]", After(guest, "enter -50017326"));
+            Assert.Contains("[notification] Zeitwerk Uhren is close by", After(guest, "enter 1018148826"));
         }
     }
 }

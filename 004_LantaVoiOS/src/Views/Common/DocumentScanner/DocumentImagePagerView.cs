@@ -479,6 +479,7 @@ namespace LantaVo.iOS.Views.Common.DocumentScanner
                 case ScanDocumentType.Passport:
                     return Statics.Icons.ScanPassport;
                 case ScanDocumentType.Document:
+                case ScanDocumentType.ProofOfResidence:
                 case ScanDocumentType.Invoice:
                     return Statics.Icons.AddDocument;
                 case ScanDocumentType.Selfie:
@@ -499,6 +500,7 @@ namespace LantaVo.iOS.Views.Common.DocumentScanner
                 case ScanDocumentType.Passport:
                     return "MobileRefundingStartVerificationId";
                 case ScanDocumentType.Document:
+                case ScanDocumentType.ProofOfResidence:
                 case ScanDocumentType.Invoice:
                     return "DocumentScanUploadDocument";
                 case ScanDocumentType.Selfie:

@@ -38,13 +38,9 @@ public class ScannerViewControllerBase : UIViewController
         _pageTitle = title;
         _resultDelegate = new ScanResultDelegate(onSuccess, _onError);
 
-        // The SDK licence is set up per instance; a failure is reported through onError during
-        // construction.
+        // The SDK licence is set up per instance; a failure is reported through onError once the
+        // screen has appeared, when the scanner service is waiting for its outcome.
         PelmerelSDK.SetupWithLicenseKey(AppKeys.PelmerelLicenseKey, out _error);
-        if (_error != null)
-        {
-            _onError(new InvalidScanningException(_error?.LocalizedDescription));
-        }
     }
 
     public override void ViewDidLoad()
@@ -59,6 +55,12 @@ public class ScannerViewControllerBase : UIViewController
     public override void ViewDidAppear(bool animated)
     {
         base.ViewDidAppear(animated);
+
+        if (_error != null)
+        {
+            _onError(new InvalidScanningException(_error.LocalizedDescription));
+            return;
+        }
 
         // Set up in ViewDidAppear so the view has its final size; the _initialized flag stops a
         // second setup.

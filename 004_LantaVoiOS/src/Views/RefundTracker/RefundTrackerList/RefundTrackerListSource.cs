@@ -495,7 +495,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
                 case SectionDataType.RefundDocument:
                 {
                     TransactionInfo transaction = _openRefundDocuments.ElementAt(indexPath.Row);
-                    _tableViewController.ViewModel.ShowRefundDetailsCommand.ExecuteAndTrack(transaction);
+                    _tableViewController.ViewModel.ShowRefundDetailsCommand.ExecuteAndTrack(transaction.ToRefundDocument());
 
                     break;
                 }
