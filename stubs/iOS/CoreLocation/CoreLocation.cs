@@ -1,12 +1,14 @@
 // Stands in for Xamarin.iOS CoreLocation. This host has no location hardware and no geocoding service: location
 // services are off until the host turns them on, the managers know no location until the host delivers a fix (Fix),
-// a region being monitored is kept and the host can enter it (Enter), and reverse geocoding answers with an error.
+// a region being monitored is kept and the host can enter it (Enter), and reverse geocoding answers with the nearest
+// of the cities in stubs/GeocoderPlaces.cs (the list the Android stand-in's geocoder knows).
 // Asking for authorisation puts the system prompt to the user while it is not determined (and once more to go from
 // when in use to always); the answer goes to every manager.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Foundation;
+using LantaVo.Stubs;
 
 namespace CoreLocation
 {
@@ -102,8 +104,21 @@ namespace CoreLocation
 
     public partial class CLGeocoder : NSObject
     {
+        // The known city nearest to the location, as a placemark; the completion handler runs on the main thread
+        // later, as the answer of a geocoding request does.
         public void ReverseGeocodeLocation(CLLocation location, CLGeocodeCompletionHandler completionHandler)
-            => completionHandler?.Invoke(null, new NSError(new NSString("kCLErrorDomain"), 2));
+        {
+            var nearest = GeocoderPlaces.All.OrderBy(p => location.DistanceFrom(new CLLocation(p.Latitude, p.Longitude))).First();
+            var placemark = new CLPlacemark
+            {
+                Name = nearest.City,
+                Locality = nearest.City,
+                Country = nearest.Country,
+                IsoCountryCode = nearest.Code,
+                Location = new CLLocation(nearest.Latitude, nearest.Longitude),
+            };
+            UIKit.MainThreadContext.Later(() => completionHandler?.Invoke(new[] { placemark }, null));
+        }
     }
 
     public class CLLocationUpdatedEventArgs : EventArgs

@@ -184,7 +184,7 @@ namespace Foundation
 
         public static NSProcessInfo ProcessInfo => _info ??= new NSProcessInfo();
 
-        public string OperatingSystemVersionString => Environment.OSVersion.VersionString;
+        public string OperatingSystemVersionString => "Version " + UIKit.UIDevice.CurrentDevice.SystemVersion;
 
         public string[] Arguments => Environment.GetCommandLineArgs();
 

@@ -24,12 +24,15 @@
 // waits for `tap Allow` or `tap Don't Allow`. The phone has location services on.
 // What the app posts to the main thread (InvokeOnMainThread, MainThread, the continuations of awaits started on it)
 // runs between the lines, until the app is idle or waits on the user; a step that keeps it busy longer than a minute
-// is left running. Lines starting with # are skipped.
+// is left running. Lines starting with # are skipped. The phone's /usr/lib/libSystem.dylib is the stand-in library
+// libSystem.so beside the app (stubs/iOS/Native/libSystem.c).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Runtime.Loader;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Threading;
@@ -52,6 +55,8 @@ namespace UIKit
             Directory.CreateDirectory(Path.Combine(sandbox, "Documents"));
             Directory.CreateDirectory(Path.Combine(sandbox, "Library", "Caches"));
             Environment.SetEnvironmentVariable("HOME", sandbox);
+            AssemblyLoadContext.Default.ResolvingUnmanagedDll += (assembly, name) => name == "/usr/lib/libSystem.dylib"
+                ? NativeLibrary.Load(Path.Combine(AppContext.BaseDirectory, "libSystem.so")) : IntPtr.Zero;
 
             var mainThread = new MainThreadContext();
             SynchronizationContext.SetSynchronizationContext(mainThread);

@@ -45,6 +45,48 @@ namespace LantaVo.Tests.Start
         }
 
         [Fact]
+        public void CreateAccountOpensANewAccountThatThenSignsIn()
+        {
+            var output = Run("tap SignInHomeButtonCreateAccount\ntype _emailTextField new.traveller@mail.example\ntype _passwordTextField Welcome2025\ntap Create\n"
+                + "type SignUpStep2LabelFirstName Ana\ntype SignUpStep2LabelLastName Silva\ntype SignUpStep2LabelPassportNumber P1234567\n"
+                + "tap CommonLabelCountryOfIssue\ntap France\ntap Select\ntap SignUpStep2LabelCountryOfResidence\ntap France\ntap Select\n"
+                + "tap SignUpStep2ButtonSignUp\ntap _closeButton\n" + ToHome + "tap Profile\ntap ProfileHomeButtonLogin\n"
+                + "type SignInLabelMailAddress new.traveller@mail.example\ntype SignUpStep1LabelPassword Welcome2025\ntap SignInHomeButtonLogin\n");
+
+            Assert.Contains("Sign up step 2 register successful", After(output, "tap SignUpStep2ButtonSignUp"));
+            Assert.Contains("== LantaVo.iOS.Views.Discover.DiscoverHomeViewController", After(output, "tap SignInHomeButtonLogin"));
+        }
+
+        [Fact]
+        public void RefundTabListsTheMembersFormsWithTheirStatusesAndOpensAFormsDetails()
+        {
+            var output = Run(Member + "tap Screen\ntap Allow\ntap Nordlicht Kurfürstendamm\n");
+
+            Assert.Contains("\"Zeitwerk Uhren | Form received | € 1890.00", After(output, "tap Allow"));
+            Assert.Contains("\"Status | Stamp needed | Have the form stamped by customs", After(output, "tap Nordlicht Kurfürstendamm"));
+        }
+
+        [Fact]
+        public void RefundValidationInSingaporeGoesThroughThePassportScanToTheAppsScanError()
+        {
+            var output = Run(Member + "location 1.3555 103.9865\ntap OK\ntap More\ntap Discover\ntap Card | Card\n"
+                + "tap RefundValidationButtonStartValidation\ntap GenericButtonScanPassport\ntap Allow\n");
+
+            var error = After(output, "tap Allow");
+            Assert.Contains("alert \"Scan\"", error);
+            Assert.Contains("message \"The document could not be read. Please try again.\"", error);
+        }
+
+        [Fact]
+        public void TappedPushNotificationOpensItsLinkOnceHomeIsUp()
+        {
+            var output = Run(Member + "push {\"aps\":{\"alert\":{\"title\":\"Your refund\",\"body\":\"See your forms\"}},\"url\":\"lantavo://refund-tracker\"}\n"
+                + "notification\ntap Allow\n");
+
+            Assert.Contains("== LantaVo.iOS.Views.RefundTracker.RefundTrackerViewController", After(output, "notification"));
+        }
+
+        [Fact]
         public void NotificationSettingKeepsItsSwitchAndLogOutLeadsToSignInHome()
         {
             var output = Run(Member + "tap Profile\ntap Account settings\ntap Notification settings\ntap _optInSwitch\nback\n"
@@ -52,6 +94,30 @@ namespace LantaVo.Tests.Start
 
             Assert.Contains("_optInSwitch [x]", After(output, "tap Notification settings"));
             Assert.Contains("== LantaVo.iOS.Views.Onboarding.SignInHomeViewController", After(output, "tap Logout"));
+        }
+
+        [Fact]
+        public void ChangePasswordRefusesAWrongOldPasswordAndTheNewPasswordThenSignsIn()
+        {
+            const string change = "tap Change password\ntype ChangePasswordLabelOldPassword {0}\ntype ChangePasswordLabelNewPassword Lantern2025\ntap ProfileDetailsButtonSave\n";
+            var output = Run(Member + "tap Profile\ntap Account settings\n" + string.Format(change, "Wrong2024") + "back\n"
+                + string.Format(change, "Lantern2024") + "tap _closeButton\ntap Logout\n"
+                + SignIn + "type SignUpStep1LabelPassword Lantern2025\ntap SignInHomeButtonLogin\n");
+
+            Assert.Contains("ErrorLabel \"The passwords do not match.\"", output);
+            Assert.Contains("_titleLabel \"Change password successful\"", After(output, "tap ProfileDetailsButtonSave"));
+            Assert.Contains("== LantaVo.iOS.Views.Home.", After(output, "tap SignInHomeButtonLogin"));
+        }
+
+        [Fact]
+        public void ChangeLanguageKeepsTheChosenLanguageAfterTheRestart()
+        {
+            var output = Run(Member + "tap Profile\ntap Account settings\ntap Change language\ntap русский\n"
+                + "tap Change language successful restart\ntap Allow\ntap Profile\ntap Account settings\ntap Change language\n");
+
+            var languages = After(output, "tap Change language");
+            Assert.Contains("\"русский\" [icon-tick]", languages);
+            Assert.DoesNotContain("\"English\" [icon-tick]", languages);
         }
 
         [Fact]
@@ -71,6 +137,16 @@ namespace LantaVo.Tests.Start
 
             Assert.Contains("\"Singapore | +65 6555 0100\"", After(output, "tap Worldwide top"));
             Assert.Contains("\"Tax free shopping in France | VAT | 20%", After(output, "tap France"));
+        }
+
+        [Fact]
+        public void RefundCalculatorRefusesAnAmountUnderTheMinimumAndWorksOutARefund()
+        {
+            var output = Run(Member + "tap Refund calculator header\ntap France\ntype RefundTrackerRegisterLabelPurchaseAmount 20\n"
+                + "type RefundTrackerRegisterLabelPurchaseAmount 250\n");
+
+            Assert.Contains("ErrorLabel \"The purchase amount must be at least €100.01.\"", After(output, "type RefundTrackerRegisterLabelPurchaseAmount 20"));
+            Assert.Contains("_amountLabel \"33.33\"", After(output, "type RefundTrackerRegisterLabelPurchaseAmount 250"));
         }
 
         [Fact]

@@ -37,6 +37,8 @@ namespace LantaVo.iOS.Utilities.Notifications
 		public override void DidReceiveNotificationResponse(UNUserNotificationCenter center, UNNotificationResponse response, Action completionHandler)
 		{
 			DeeplinkParse(response.Notification);
+			// A tap opens the link at once when Home is up; before that the link stays stored for Home.
+			Views.Home.HomeViewController.Current?.OnDeeplinkNavigation();
 
 			// Take action based on identifier
 			if ((string)response.ActionIdentifier == "reply")

@@ -53,6 +53,10 @@ namespace LantaVo.iOS.Views.Home
             .Current.GetInstance<ProfileAccountVerificationPresentationViewModel>();
         private ProfileRefundTargetPresentationViewModel _profileRefundTargetPVM = ServiceLocator
             .Current.GetInstance<ProfileRefundTargetPresentationViewModel>();
+        private readonly LantaVo.Portable.Merchants.IGeolocationService _geolocationService = ServiceLocator
+            .Current.GetInstance<LantaVo.Portable.Merchants.IGeolocationService>();
+        private readonly LantaVo.Portable.GeoFences.IGeofenceManagerService _geofenceManagerService = ServiceLocator
+            .Current.GetInstance<LantaVo.Portable.GeoFences.IGeofenceManagerService>();
         
         public HomeViewController() : base()
         {
@@ -139,6 +143,7 @@ namespace LantaVo.iOS.Views.Home
             ViewModel.ValidationEvent += ValidationFinished;
             ViewModel._taxFreeFormRepository.PropertyChanged += TffPropChange;
             ShouldSelectViewController += ShouldSelectViewControllerHandler;
+            _geolocationService.GeoCityChanged += GeoCityChanged;
         }
 
         /// <summary>
@@ -165,6 +170,16 @@ namespace LantaVo.iOS.Views.Home
             ViewModel.ValidationEvent -= ValidationFinished;
             ViewModel._taxFreeFormRepository.PropertyChanged -= TffPropChange;
             ShouldSelectViewController -= ShouldSelectViewControllerHandler;
+            _geolocationService.GeoCityChanged -= GeoCityChanged;
+        }
+
+        /// <summary>
+        /// The fences are registered when the city changes, as Home does for the older generation; the manager
+        /// registers only the fences not registered yet.
+        /// </summary>
+        private void GeoCityChanged(object sender, EventArgs e)
+        {
+            _geofenceManagerService.RegisterGeofencesAsync().Forget();
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 // Stand-in for Android.Locations (Mono.Android): the device's location as the host stand-in sets it. With no position
 // fix and no provider switched on (the default), the app sees location as off; Deliver hands a new fix to the
-// listeners. The geocoder knows a small list of cities with their countries: a position gives the nearest of them, a
-// name the ones so called.
+// listeners. The geocoder knows the small list of cities with their countries in stubs/GeocoderPlaces.cs: a position
+// gives the nearest of them, a name the ones so called.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +10,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
+using LantaVo.Stubs;
 
 namespace Android.Locations
 {
@@ -145,19 +146,6 @@ namespace Android.Locations
     [Register("android/location/Geocoder", DoNotGenerateAcw = true)]
     public sealed class Geocoder : Java.Lang.Object
     {
-        /// <summary>The places the geocoder knows: city, country, country code, latitude, longitude.</summary>
-        static readonly (string City, string Country, string Code, double Latitude, double Longitude)[] places = {
-            ("Berlin", "Germany", "DE", 52.5200, 13.4050),
-            ("Munich", "Germany", "DE", 48.1372, 11.5756),
-            ("Paris", "France", "FR", 48.8566, 2.3522),
-            ("Milan", "Italy", "IT", 45.4642, 9.1900),
-            ("Zurich", "Switzerland", "CH", 47.3769, 8.5417),
-            ("Singapore", "Singapore", "SG", 1.3521, 103.8198),
-            ("Shanghai", "China", "CN", 31.2304, 121.4737),
-            ("Hong Kong", "Hong Kong", "HK", 22.3193, 114.1694),
-            ("New York", "United States", "US", 40.7128, -74.0060),
-        };
-
         readonly Java.Util.Locale locale;
 
         public Geocoder(Context context) : this(context, Java.Util.Locale.Default) { }
@@ -174,13 +162,13 @@ namespace Android.Locations
         public Task<IList<Address>> GetFromLocationAsync(double latitude, double longitude, int maxResults)
         {
             var here = new Location(null) { Latitude = latitude, Longitude = longitude };
-            var nearest = places.OrderBy(p => here.DistanceTo(new Location(null) { Latitude = p.Latitude, Longitude = p.Longitude })).Take(Math.Min(1, maxResults));
+            var nearest = GeocoderPlaces.All.OrderBy(p => here.DistanceTo(new Location(null) { Latitude = p.Latitude, Longitude = p.Longitude })).Take(Math.Min(1, maxResults));
             return Task.FromResult<IList<Address>>(nearest.Select(ToAddress).ToList());
         }
 
         /// <summary>The known places of that name.</summary>
         public Task<IList<Address>> GetFromLocationNameAsync(string locationName, int maxResults) =>
-            Task.FromResult<IList<Address>>(places.Where(p => string.Equals(p.City, locationName?.Trim(), StringComparison.OrdinalIgnoreCase))
+            Task.FromResult<IList<Address>>(GeocoderPlaces.All.Where(p => string.Equals(p.City, locationName?.Trim(), StringComparison.OrdinalIgnoreCase))
                 .Take(maxResults).Select(ToAddress).ToList());
     }
 }
