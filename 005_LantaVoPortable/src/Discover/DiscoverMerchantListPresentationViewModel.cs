@@ -321,10 +321,11 @@ namespace LantaVo.Portable.Discover
                     }, token);
                 }
 
-                // This assignment runs even when the search was cancelled. Passing the token to
+                // A search that a later one cancelled leaves the list to that one. Passing the token to
                 // Task.Run only stops the task if it has not started yet, which raises
                 // TaskCanceledException and skips this line.
-                Merchants = merchantSearchResult;
+                if (!token.IsCancellationRequested)
+                    Merchants = merchantSearchResult;
             }
             catch (System.Threading.Tasks.TaskCanceledException ex)
             {
