@@ -145,6 +145,8 @@ namespace LantaVo.Stubs.Server
                     var (form, error) = Refunds.Check(docId, purchaseAmount);
                     if (error != null) return error;
                     device.DocIds.Add(Store.Str(form, "docId"));
+                    // The tracked form is linked to the traveller the device belongs to as well (Mars v2 lists the member's forms).
+                    if (device.TravellerId is int tpid) Store.TravellerById(tpid)?.DocIds.Add(Store.Str(form, "docId"));
                     return Results.Ok(Refunds.Document(form, language, request));
                 }
             });

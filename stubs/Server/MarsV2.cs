@@ -77,7 +77,7 @@ namespace LantaVo.Stubs.Server
                 ["LastName"] = Store.Str(p, "LastName"),
                 ["PersonalTitle"] = Store.Str(p, "PersonalTitle"),
                 ["Gender"] = Store.Str(p, "Gender"),
-                ["DateOfBirth"] = Store.Str(p, "DateOfBirth"),
+                ["DateOfBirth"] = FormatDate(Store.Str(p, "DateOfBirth"), "yyMMdd"),
                 ["PreferredLanguage"] = new JsonObject { ["Code"] = language is JsonObject ? Store.Str(language, "Code") : Store.Str(p, "PreferredLanguage") },
                 ["ResidentialAddress"] = address == null ? null : new JsonObject
                 {

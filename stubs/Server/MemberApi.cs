@@ -21,8 +21,8 @@ namespace LantaVo.Stubs.Server
         static IResult Errors(int status, params string[] errors) => Results.Json(errors, statusCode: status);
 
         /// <summary>
-        /// The member as the member API's model reads it: the stored profile, with the address and passport in that model's
-        /// form whichever API wrote them last (Mars v2 keeps e.g. the country of residence as a bare code).
+        /// The member as the member API's model reads it: the stored profile, with the address, passport and birth date in
+        /// that model's form whichever API wrote them last (Mars v2 keeps e.g. the country of residence as a bare code).
         /// </summary>
         static JsonObject MemberJson(Traveller t)
         {
@@ -47,6 +47,7 @@ namespace LantaVo.Stubs.Server
                     ["expiryDate"] = MarsV2.FormatDate(Store.Str(passport, "expiryDate"), "dd/MM/yyyy HH:mm:ss"),
                     ["CountryOfIssue"] = CountryJson(t.PassportCountry, "Code")
                 });
+            Store.Set(json, "DateOfBirth", MarsV2.FormatDate(Store.Str(t.Profile, "DateOfBirth"), "dd/MM/yyyy"));
             Store.Set(json, "Id", t.Id);
             Store.Set(json, "LoyaltyCards", new JsonArray(new JsonObject { ["Number"] = t.CardNumber }));
             Store.Set(json, "Status", "Active");

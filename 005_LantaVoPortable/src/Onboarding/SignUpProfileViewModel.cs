@@ -26,6 +26,7 @@ namespace LantaVo.Portable.Onboarding
     {
         private readonly LantaVo.Portable.Services.Travellers.ITravellerService _travellerService;
         private readonly LantaVo.Portable.Services.Login.ILoginService _loginService;
+        private readonly ILoginService _memberLoginService;
         private readonly ICredentialsService _credentialsService;
 
         protected override string PageName => TrackingStatics.ScreenName_SignUp2;
@@ -44,13 +45,15 @@ namespace LantaVo.Portable.Onboarding
         public SignUpProfileViewModel(INavigationService navigationService, ITrackingService trackingService,
             IResourceService resourceService, IDialogService dialogService, IScannerService scannerService,
             IPlatformService platformService, LantaVo.Portable.Services.Travellers.ITravellerService travellerService, IOnlineResourceService onlineResourceService,
-            LantaVo.Portable.Services.Login.ILoginService loginService, IMarsService marsService, ICameraService cameraService, ICredentialsService credentialsService)
+            LantaVo.Portable.Services.Login.ILoginService loginService, IMarsService marsService, ICameraService cameraService, ICredentialsService credentialsService,
+            ILoginService memberLoginService)
             : base(navigationService, trackingService, resourceService, dialogService, scannerService, platformService,
                    onlineResourceService, travellerService, marsService, cameraService, loginService)
         {
             _travellerService = travellerService;
             _loginService = loginService;
             _credentialsService = credentialsService;
+            _memberLoginService = memberLoginService;
             SignUpCommand = new RelayCommand(this, OnSignUp);
             ShowTermsAndConditionsCommand = new RelayCommand(this, ShowTermsAndConditions);
             ShowPrivacyPolicyCommand = new RelayCommand(this, ShowPrivacyPolicy);
@@ -259,6 +262,8 @@ namespace LantaVo.Portable.Onboarding
                             ResourceService.GetString("SignUpStep2RegisterSuccessfulButtonShowCard"));
 
                         _loginService.IsFirstLoginAfterRegistration = true;
+                        // The screens past Home read the member signed in with the credentials the sign-up kept.
+                        await _memberLoginService.AttemptLoginWithStoredCredentials();
                         NavigationService.Navigate(AppPages.Home, true, true);
 
                         break;

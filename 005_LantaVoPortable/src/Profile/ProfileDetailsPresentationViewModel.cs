@@ -295,7 +295,7 @@ namespace LantaVo.Portable.Profile
 						Number = PassportNumber
 					},
 
-                    DateOfBirth = _currentTraveller.DateOfBirth,
+                    DateOfBirth = DateOfBirth?.ToString("dd/MM/yyyy"),
                     PersonalTitle = _currentTraveller.PersonalTitle,
                     PreferredLanguage = new PreferredLanguage
                     {
@@ -461,6 +461,7 @@ namespace LantaVo.Portable.Profile
             SelectedCountryOfIssue = CountriesOfIssue.TryGetKeyOrDefault(traveller.CountryOfIssueCode == "D" ? "DEU" : traveller.CountryOfIssueCode, "");
 			SelectedCountryOfResidence = CountriesOfResidence.TryGetKeyOrDefault(traveller.CountryOfResidenceCode, "");
 			PassportExpiryDate = traveller.PassportExpiryDate;
+			DateOfBirth = traveller.DateOfBirth.ToDate("dd/MM/yyyy");
 			Street = traveller.Street;
             PostalCode = traveller.PostalCode;
             Town = traveller.Town;

@@ -126,7 +126,7 @@ namespace LantaVo.Portable.Profile
 		{
 			CurrentTraveller = _travellerCache.Retrieve();
 			var traveller = _travellerRepository?.Load();
-			HasRefundTarget = traveller == null ? null : !string.IsNullOrEmpty(traveller.Ncid) || !string.IsNullOrEmpty(traveller.PreferredRefundTarget);
+			HasRefundTarget = traveller?.HasRefundTarget;
 			if (traveller != null && _travellerValidator != null)
 			{
 				TravellerValidation = _travellerValidator.Validate(traveller);

@@ -162,25 +162,23 @@ namespace LantaVo.Portable.Profile
                 {
                     _passportNumberValidationProperty = value;
                     RaisePropertyChanged(nameof(PassportNumberValidationProperty));
+                    RaisePropertyChanged(nameof(DocumentNumberValidationProperty));
                 }
             }
         }
 
-        private ErrorFieldAndMessage _documentNumberValidationProperty;
-
+        /// <summary>
+        /// The passport number's error under the newer generation's name: one value, whichever name a screen binds.
+        /// </summary>
         public ErrorFieldAndMessage DocumentNumberValidationProperty
         {
             get
             {
-                return _documentNumberValidationProperty;
+                return PassportNumberValidationProperty;
             }
             set
             {
-                if (_documentNumberValidationProperty != value)
-                {
-                    _documentNumberValidationProperty = value;
-                    RaisePropertyChanged(nameof(DocumentNumberValidationProperty));
-                }
+                PassportNumberValidationProperty = value;
             }
         }
 

@@ -260,8 +260,7 @@ namespace LantaVo.Portable.RefundTracker
                 var travellerId = new TravellerId(traveller.TravellerProfileId);
                 if (force || _transactionsRepository?.Load() == null)
                 {
-                    await _marsV2Service.GetTransactions();
-                    RaisePropertyChanged(nameof(AllTransactions));
+                    AllTransactions = (await _marsV2Service.GetTransactions())?.Select(transaction => transaction.ToRefundDocument()).ToList();
                 }
 
                 InvoiceCandidates = await _marsV2Service.GetInvoiceCandidatesAsync(travellerId);

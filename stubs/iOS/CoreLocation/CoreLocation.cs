@@ -167,6 +167,7 @@ namespace CoreLocation
         static readonly List<CLLocationManager> Managers = new List<CLLocationManager>();
         static bool _asking;
         static bool _askedForAlways;
+        static Action<CLAuthorizationStatus> _waiting;
 
         readonly List<CLRegion> _monitored = new List<CLRegion>();
         bool _locationRequested;
@@ -211,11 +212,16 @@ namespace CoreLocation
         public virtual void RequestLocation() => _locationRequested = true;
 
         // The system prompt for the authorisation wanted, if the user is still to be asked; `answered` gets the status
-        // then (at once when nobody is asked).
+        // then (at once when nobody is asked; a request made while a prompt is up waits for its answer).
         internal static void Authorize(CLAuthorizationStatus wanted, Action<CLAuthorizationStatus> answered)
         {
             var always = wanted == CLAuthorizationStatus.AuthorizedAlways;
-            if (_asking || !(Status == CLAuthorizationStatus.NotDetermined || always && Status == CLAuthorizationStatus.AuthorizedWhenInUse && !_askedForAlways))
+            if (_asking)
+            {
+                _waiting += answered;
+                return;
+            }
+            if (!(Status == CLAuthorizationStatus.NotDetermined || always && Status == CLAuthorizationStatus.AuthorizedWhenInUse && !_askedForAlways))
             {
                 answered?.Invoke(Status);
                 return;
@@ -233,6 +239,9 @@ namespace CoreLocation
                     foreach (var manager in All)
                         manager.ChangeAuthorization(status);
                 answered?.Invoke(status);
+                var waiting = _waiting;
+                _waiting = null;
+                waiting?.Invoke(status);
             });
         }
 

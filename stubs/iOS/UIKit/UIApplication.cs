@@ -1,6 +1,6 @@
 // Stands in for Xamarin.iOS UIKit.UIApplication, UIApplicationDelegate, UIWindow, UIKeyboard and UIGraphics (Main and
 // the main thread are in UIApplicationMain.cs). One shared application keeps the windows,
-// the status bar state and the URLs it was asked to open (there is no other app to open them). UIGraphics keeps a
+// the status bar state and the URLs it was asked to open, printed as it opens them (there is no other app to open them). UIGraphics keeps a
 // stack of image contexts whose image is a blank one of the context's size.
 using System;
 using System.Collections.Generic;
@@ -104,6 +104,8 @@ namespace UIKit
             if (!CanOpenUrl(url))
                 return false;
             _openedUrls.Add(url);
+            // Another app (the browser, the phone, maps) takes the link; the host shows which.
+            Console.WriteLine($"[open url] {url.AbsoluteString}");
             return true;
         }
 

@@ -45,16 +45,49 @@ namespace LantaVo.Tests.Start
         }
 
         [Fact]
-        public void CreateAccountOpensANewAccountThatThenSignsIn()
+        public void CreateAccountOpensANewAccountThatProfileShowsAndThatThenSignsIn()
         {
             var output = Run("tap SignInHomeButtonCreateAccount\ntype _emailTextField new.traveller@mail.example\ntype _passwordTextField Welcome2025\ntap Create\n"
                 + "type SignUpStep2LabelFirstName Ana\ntype SignUpStep2LabelLastName Silva\ntype SignUpStep2LabelPassportNumber P1234567\n"
                 + "tap CommonLabelCountryOfIssue\ntap France\ntap Select\ntap SignUpStep2LabelCountryOfResidence\ntap France\ntap Select\n"
-                + "tap SignUpStep2ButtonSignUp\ntap _closeButton\n" + ToHome + "tap Profile\ntap ProfileHomeButtonLogin\n"
+                + "tap SignUpStep2ButtonSignUp\ntap _closeButton\n" + ToHome + "tap Profile\ntap Account settings\ntap Logout\ntap SignInHomeButtonLogin\n"
                 + "type SignInLabelMailAddress new.traveller@mail.example\ntype SignUpStep1LabelPassword Welcome2025\ntap SignInHomeButtonLogin\n");
 
             Assert.Contains("Sign up step 2 register successful", After(output, "tap SignUpStep2ButtonSignUp"));
-            Assert.Contains("== LantaVo.iOS.Views.Discover.DiscoverHomeViewController", After(output, "tap SignInHomeButtonLogin"));
+            Assert.Contains("_nameLabel \"Ana Silva\"", After(output, "tap Profile"));
+            Assert.Contains("== LantaVo.iOS.Views.Home.", After(output, "tap SignInHomeButtonLogin"));
+        }
+
+        [Fact]
+        public void PlusRefusesAWrongAmountWithTheAppsMessageAndRegistersAForm()
+        {
+            const string amount = "type RefundTrackerRegisterLabelPurchaseAmount {0}\ntap RefundTrackerRegisterButtonTrackRefund\n";
+            var output = Run(Member + "tap Screen\ntap Allow\ntap _addInvoiceButton\ntype RefundTrackerRegisterLabelDocId 276100000012\n"
+                + string.Format(amount, "100.00") + string.Format(amount, "249.90"));
+
+            Assert.Contains("ErrorLabel \"The purchase amount does not match the tax free form.\"", output[output.IndexOf("> tap RefundTrackerRegisterButtonTrackRefund")..]);
+            Assert.Contains("== LantaVo.iOS.Views.RefundTracker.RefundTrackerViewController", After(output, "tap RefundTrackerRegisterButtonTrackRefund"));
+        }
+
+        [Fact]
+        public void ACardAfterAWrongNumberAndThenAnAlipayAccountSetTheRefundMethod()
+        {
+            var output = Run(Member + "tap Profile\ntap Subtitle\ntap Credit or debit\ntype ProfileRefundTargetLabelCardNumber 4111111111111112\n"
+                + "type ProfileRefundCreditCardExpirationDateText 1229\ntap CommonButtonSave\ntap OK\ntype ProfileRefundTargetLabelCardNumber 4111111111111111\n"
+                + "tap CommonButtonSave\ntap Alipay\ntype RefundValidationAlipayLoginMobilePhoneNumber 13800138000\n"
+                + "tap RefundValidationButtonConfirmAndContinue\ntap RefundValidationButtonConfirmAndContinue\n");
+
+            Assert.Contains("_descriptionLabel \"The refund method could not be changed.\"", After(output, "tap Credit or debit"));
+            Assert.Contains("\"**** **** **** 1111\" [icon-tick]", After(output, "tap CommonButtonSave"));
+            Assert.Contains("\"138****8000\" [icon-tick]", After(output, "tap RefundValidationButtonConfirmAndContinue"));
+        }
+
+        [Fact]
+        public void AFormsDetailsOpenFromTheCompletedList()
+        {
+            var output = Run(Member + "tap Screen\ntap Allow\ntap Completed screen title\ntap Maison Ciel Haussmann\n");
+
+            Assert.Contains("\"Status | Completed | Your refund has been paid.", After(output, "tap Maison Ciel Haussmann"));
         }
 
         [Fact]

@@ -21,6 +21,15 @@ namespace LantaVo.iOS.Views.Profile
     {
         public ProfileAddRefundTargetViewController() : base(UITableViewStyle.Plain) { }
 
+        /// <summary>
+        /// Opened from a flow (the tax-free form request) that names the page the change screen goes back to once a
+        /// method is added.
+        /// </summary>
+        public ProfileAddRefundTargetViewController(string onBackDestinationPage) : this()
+        {
+            ProfileRefundTargetPresentationViewModel.OnBackDestinationPage = onBackDestinationPage;
+        }
+
         public override void ViewDidLoad()
         {
             base.ViewDidLoad();
