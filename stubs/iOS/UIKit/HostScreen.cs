@@ -48,9 +48,9 @@ namespace UIKit
             return chain;
         }
 
-        // The app waits on the user while a system prompt, an alert, a share sheet or a picker is up.
+        // The app waits on the user while a system prompt, an alert, a share sheet, a camera or a photo picker is up.
         public bool WaitsOnUser()
-            => SystemPrompt.Current != null || Chain().LastOrDefault() is UIAlertController or UIActivityViewController or UIImagePickerController;
+            => SystemPrompt.Current != null || Chain().LastOrDefault() is UIAlertController or UIActivityViewController or UIImagePickerController or PhotosUI.PHPickerViewController;
 
         // The layout pass after each turn of the main thread: what is pending in the views of the controllers on screen
         // and of the key window is laid out.
@@ -529,6 +529,24 @@ namespace UIKit
                 return;
             }
             Console.WriteLine("[host] nothing to go back to");
+        }
+
+        // `pick`: in the photo picker or camera on top, the user picks the photo library's one photo, a blank 1×1 JPEG
+        // (the camera takes the same), handed to the picker's delegate or handler. False when neither is up.
+        public static bool Pick()
+        {
+            var photo = new UIImage(new NSData("/9j/2wBDAAEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQH/wAALCAABAAEBAREA/8QAFAABAAAAAAAAAAAAAAAAAAAACv/EABQQAQAAAAAAAAAAAAAAAAAAAAD/2gAIAQEAAD8Afw//2Q==", NSDataBase64DecodingOptions.None));
+            switch (Chain().LastOrDefault())
+            {
+                case PhotosUI.PHPickerViewController picker:
+                    picker.Pick(new PhotosUI.PHPickerResult(new NSItemProvider(photo)));
+                    return true;
+                case UIImagePickerController camera:
+                    camera.Pick(photo);
+                    return true;
+                default:
+                    return false;
+            }
         }
     }
 

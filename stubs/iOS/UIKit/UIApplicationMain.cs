@@ -20,6 +20,8 @@
 //                        "url":"..."}): the app's notification delegate is asked whether to show it
 //   notification         the user taps the last notification posted or received: the app's notification delegate
 //                        gets the response
+//   pick                 in the photo picker or camera the app shows, the user picks the photo library's one photo
+//                        (a blank JPEG)
 // When the app asks for a permission (location, camera, notifications) the system prompt comes up as a screen and
 // waits for `tap Allow` or `tap Don't Allow`. The phone has location services on.
 // What the app posts to the main thread (InvokeOnMainThread, MainThread, the continuations of awaits started on it)
@@ -133,8 +135,11 @@ namespace UIKit
                     case "notification":
                         Run(mainThread, screen, () => Tell(UNUserNotificationCenter.Current.TapLast(), "no notification was posted or received"));
                         break;
+                    case "pick":
+                        Run(mainThread, screen, () => Tell(HostScreen.Pick(), "no photo picker or camera is up"));
+                        break;
                     default:
-                        Console.WriteLine("[host] unknown action; use: tap <text or id> | type <id> <text> | back | location <lat> <lon> | enter <region id> | push <json payload> | notification");
+                        Console.WriteLine("[host] unknown action; use: tap <text or id> | type <id> <text> | back | location <lat> <lon> | enter <region id> | push <json payload> | notification | pick");
                         break;
                 }
             }

@@ -25,6 +25,7 @@ namespace UIKit
         UINavigationItem _navigationItem;
         UITabBarItem _tabBarItem;
         UIPopoverPresentationController _popover;
+        UIViewController _presented;
 
         public UIViewController()
         {
@@ -76,7 +77,8 @@ namespace UIKit
             => ModalPresentationStyle == UIModalPresentationStyle.Popover ? _popover ??= new UIPopoverPresentationController() : null;
 
         public virtual UIViewController ParentViewController { get; internal set; }
-        public virtual UIViewController PresentedViewController { get; private set; }
+        // What this controller presented or, for a child, what an ancestor presented (as UIKit answers).
+        public virtual UIViewController PresentedViewController => _presented ?? ParentViewController?.PresentedViewController;
         public virtual UIViewController PresentingViewController { get; private set; }
         public virtual bool IsBeingPresented { get; private set; }
         public virtual bool IsBeingDismissed { get; private set; }
@@ -144,14 +146,14 @@ namespace UIKit
                 CameUp?.Invoke(this);
             }
             MainThreadContext.Later(Appeared);
-            PresentedViewController?.Appear();
+            _presented?.Appear();
         }
 
         internal virtual void Disappear()
         {
             if (!_appeared)
                 return;
-            PresentedViewController?.Disappear();
+            _presented?.Disappear();
             ViewWillDisappear(false);
             ViewDidDisappear(false);
             _appeared = false;
@@ -173,11 +175,18 @@ namespace UIKit
         public virtual void WillMoveToParentViewController(UIViewController parent) { }
         public virtual void DidMoveToParentViewController(UIViewController parent) { }
 
+        // A child presents from its presentation context, as UIKit does: the nearest ancestor that defines one, else
+        // the top-most (a tab's navigation controller presents from the tab bar controller).
         public virtual void PresentViewController(UIViewController viewControllerToPresent, bool animated, Action completionHandler)
         {
-            if (PresentedViewController != null)
+            if (ParentViewController != null && !DefinesPresentationContext)
+            {
+                ParentViewController.PresentViewController(viewControllerToPresent, animated, completionHandler);
                 return;
-            PresentedViewController = viewControllerToPresent;
+            }
+            if (_presented != null)
+                return;
+            _presented = viewControllerToPresent;
             viewControllerToPresent.PresentingViewController = this;
             viewControllerToPresent.IsBeingPresented = true;
             if (IsOnScreen)
@@ -192,18 +201,18 @@ namespace UIKit
             return Task.CompletedTask;
         }
 
-        // Dismisses what this controller presented or, if it presented nothing, itself from the one that presented it.
+        // Dismisses what this controller (or an ancestor) presented or, if none did, itself from the one that presented it.
         public virtual void DismissViewController(bool animated, Action completionHandler)
         {
-            var presenter = PresentedViewController != null ? this : PresentingViewController;
-            var presented = presenter?.PresentedViewController;
+            var presenter = PresentedViewController?.PresentingViewController ?? PresentingViewController;
+            var presented = presenter?._presented;
             if (presented != null)
             {
                 presented.IsBeingDismissed = true;
                 presented.Disappear();
                 presented.IsBeingDismissed = false;
                 presented.PresentingViewController = null;
-                presenter.PresentedViewController = null;
+                presenter._presented = null;
             }
             completionHandler?.Invoke();
         }

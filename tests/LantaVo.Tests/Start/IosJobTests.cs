@@ -8,8 +8,8 @@ namespace LantaVo.Tests.Start
     public class IosJobTests
     {
         const string SignIn = "tap SignInHomeButtonLogin\ntype SignInLabelMailAddress mei.lin@mail.example\n";
-        // The location prompt, then the location permission page Home opens for a user never asked.
-        const string ToHome = "tap Allow\ntap CommonLabelContinue\n";
+        // The location prompt, then the location permission page Home opens for a user never asked, and its "always" prompt.
+        const string ToHome = "tap Allow\ntap CommonLabelContinue\ntap Allow\n";
         const string Member = SignIn + "type SignUpStep1LabelPassword Lantern2024\ntap SignInHomeButtonLogin\n" + ToHome;
 
         static string Run(string input)
@@ -62,7 +62,7 @@ namespace LantaVo.Tests.Start
         public void PlusRefusesAWrongAmountWithTheAppsMessageAndRegistersAForm()
         {
             const string amount = "type RefundTrackerRegisterLabelPurchaseAmount {0}\ntap RefundTrackerRegisterButtonTrackRefund\n";
-            var output = Run(Member + "tap Screen\ntap Allow\ntap _addInvoiceButton\ntype RefundTrackerRegisterLabelDocId 276100000012\n"
+            var output = Run(Member + "tap Purchases\ntap Allow\ntap _addInvoiceButton\ntype RefundTrackerRegisterLabelDocId 276100000012\n"
                 + string.Format(amount, "100.00") + string.Format(amount, "249.90"));
 
             Assert.Contains("ErrorLabel \"The purchase amount does not match the tax free form.\"", output[output.IndexOf("> tap RefundTrackerRegisterButtonTrackRefund")..]);
@@ -85,7 +85,7 @@ namespace LantaVo.Tests.Start
         [Fact]
         public void AFormsDetailsOpenFromTheCompletedList()
         {
-            var output = Run(Member + "tap Screen\ntap Allow\ntap Completed screen title\ntap Maison Ciel Haussmann\n");
+            var output = Run(Member + "tap Purchases\ntap Allow\ntap Completed screen title\ntap Maison Ciel Haussmann\n");
 
             Assert.Contains("\"Status | Completed | Your refund has been paid.", After(output, "tap Maison Ciel Haussmann"));
         }
@@ -93,7 +93,7 @@ namespace LantaVo.Tests.Start
         [Fact]
         public void RefundTabListsTheMembersFormsWithTheirStatusesAndOpensAFormsDetails()
         {
-            var output = Run(Member + "tap Screen\ntap Allow\ntap Nordlicht Kurfürstendamm\n");
+            var output = Run(Member + "tap Purchases\ntap Allow\ntap Nordlicht Kurfürstendamm\n");
 
             Assert.Contains("\"Zeitwerk Uhren | Form received | € 1890.00", After(output, "tap Allow"));
             Assert.Contains("\"Status | Stamp needed | Have the form stamped by customs", After(output, "tap Nordlicht Kurfürstendamm"));
@@ -192,6 +192,28 @@ namespace LantaVo.Tests.Start
             Assert.Contains("Nordlicht Kurfürstendamm", list);
             Assert.Contains("Zeitwerk Uhren", list);
             Assert.DoesNotContain("Kilometer", After(output, "tap MAP"));
+        }
+
+        [Fact]
+        public void EnteredShopAndCustomsFencesNotifyAndTheirNotificationsOpenTheirLandingPages()
+        {
+            var output = Run(Member + "location 52.52 13.405\nenter 1647616059\ntap Allow\nnotification\nenter -50017326\nnotification\n");
+
+            Assert.Contains("_title \"Nordlicht Kurfürstendamm\"", After(output, "tap Allow"));
+            Assert.Contains("_title \"Customs at Berlin Brandenburg Airport, Terminal 1\"", After(output, "notification"));
+        }
+
+        [Fact]
+        public void AnInvoicePickedFromThePhotoLibraryIsAddedAndATaxFreeFormRequestedForIt()
+        {
+            var output = Run(Member + "tap Profile\ntap Subtitle\ntap Credit or debit\ntype ProfileRefundTargetLabelCardNumber 4111111111111111\n"
+                + "type ProfileRefundCreditCardExpirationDateText 1229\ntap CommonButtonSave\nlocation 1.3555 103.9865\ntap OK\ntap Purchases\ntap Allow\n"
+                + "tap _addInvoiceButton\ntap Invoice\ntap _switch\ntap Invoice\ntap Photo library\npick\ntap Request tax free form\ntap _confirmSwitch\n"
+                + "tap Action\ntap Understood\n");
+
+            Assert.Contains("\"Invoice 1 | 1 document • Just now\"", After(output, "pick"));
+            Assert.Contains("== LantaVo.iOS.Views.RefundTracker.RefundTrackerViewController", After(output, "tap Understood"));
+            Assert.Contains("\"Invoice 1 | 1 document • Just now | Status in progress\"", After(output, "tap Understood"));
         }
     }
 }

@@ -8,7 +8,7 @@ namespace LantaVo.Tests.Start
     public class IosProfileJobTests
     {
         const string Member = "tap SignInHomeButtonLogin\ntype SignInLabelMailAddress mei.lin@mail.example\n"
-            + "type SignUpStep1LabelPassword Lantern2024\ntap SignInHomeButtonLogin\ntap Allow\ntap CommonLabelContinue\n";
+            + "type SignUpStep1LabelPassword Lantern2024\ntap SignInHomeButtonLogin\ntap Allow\ntap CommonLabelContinue\ntap Allow\n";
 
         static string Run(string input)
         {
