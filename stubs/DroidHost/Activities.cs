@@ -2,7 +2,7 @@
 // lifecycle (OnCreate, OnStart, OnResume; OnPause, OnStop when another comes over it; OnDestroy when it finishes),
 // keeps the back stack of activities (Finish and back go back; NoHistory and ClearTask drop activities), and shows the
 // fragments a committed transaction adds: each is created, its view made and put into its container, and started and
-// resumed with its activity.
+// resumed with its activity; one taken away that no back stack entry brings back (e.g. popped) is destroyed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,6 +33,8 @@ namespace LantaVo.DroidHost
 
         public void Start(Intent intent)
         {
+            if (intent.Action == Intent.ActionChooser)
+                intent = (Intent) intent.Extras.Get(Intent.ExtraIntent); // a chooser offers the apps that handle the intent it wraps
             var type = intent.Component;
             if (type == null || !typeof(Activity).IsAssignableFrom(type)) {
                 Console.WriteLine($"[host] no app here handles the intent (action {intent.Action ?? "none"}{(intent.Data == null ? "" : ", data " + intent.Data)})");
@@ -132,8 +134,9 @@ namespace LantaVo.DroidHost
             stack.Remove(activity);
         }
 
-        /// <summary>FragmentManager.Changed: fragments no longer added are paused, stopped and their views taken away;
-        /// new ones are created, their views made and put in their containers, and started with their activity.</summary>
+        /// <summary>FragmentManager.Changed: fragments no longer added are paused, stopped and their views taken away,
+        /// and destroyed unless the back stack holds them; new ones are created, their views made and put in their
+        /// containers, and started with their activity.</summary>
         public void FragmentsChanged(FragmentManager manager)
         {
             var activity = manager.Activity;
@@ -146,6 +149,8 @@ namespace LantaVo.DroidHost
                 var view = shown[gone];
                 view?.Parent?.RemoveView(view);
                 shown.Remove(gone);
+                if (!manager.OnBackStack(gone) && created.Remove(gone))
+                    gone.OnDestroy();
             }
             foreach (var fragment in now.Where(f => !shown.ContainsKey(f)).ToArray()) {
                 if (created.Add(fragment))

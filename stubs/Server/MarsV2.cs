@@ -100,10 +100,10 @@ namespace LantaVo.Stubs.Server
                 ["NcidCaptureLegitimate"] = Store.Bool(p, "NcidCaptureLegitimate"),
                 ["Document"] = passport == null ? null : new JsonObject
                 {
-                    ["type"] = Store.Str(passport, "type") ?? "P",
+                    ["type"] = Store.Str(passport, "type") ?? "PASSPORT",
                     ["country"] = t.PassportCountry,
                     ["number"] = t.PassportNumber,
-                    ["expiryDate"] = FormatDate(Store.Str(passport, "expiryDate"), "yyMMdd"),
+                    ["expiryDate"] = FormatDate(Store.Str(passport, "expiryDate"), "dd/MM/yyyy"),
                     ["nationality"] = Store.Str(passport, "nationality") ?? t.PassportCountry,
                     ["verificationIds"] = new JsonArray(documentChecks),
                     ["images"] = Store.Get(passport, "images")?.DeepClone()

@@ -280,6 +280,7 @@ namespace LantaVo.iOS
             navigationService.Configure(AppPages.DiscoverMerchantDetails, typeof(DiscoverMerchantDetailsViewController));
             navigationService.Configure(AppPages.DiscoverMerchantDetailsGoogleMap, typeof(DiscoverMerchantDetailsMapViewController));
             navigationService.Configure(AppPages.DiscoverMerchantGeoFenceLanding, typeof(DiscoverMerchantGeoFenceLandingViewController));
+            navigationService.Configure(AppPages.HomeCardInfo, typeof(HomeCardInfoViewController));
             navigationService.Configure(AppPages.RefundTrackerHome, typeof(RefundTrackerViewController));
             navigationService.Configure(AppPages.RefundTrackerDetails, typeof(RefundTrackerDetailsViewController));
             navigationService.Configure(AppPages.RefundTrackerPointSearch, typeof(RefundTrackerPointSearchViewController));

@@ -34,6 +34,7 @@ namespace LantaVo.Portable.Discover
 
         private readonly ILocalCache _localCache;
         private readonly IMagnoliaApiClient _magnoliaApiClient;
+        private readonly IOnlineResourceRepository _onlineResourceRepository;
 
         private Traveller _currentTraveller;
         private IList<string> _topCities;
@@ -140,13 +141,15 @@ namespace LantaVo.Portable.Discover
                                                     IGeolocationService geolocationService,
                                                     IPlatformService platformService,
                                                     ILocalCache localCache,
-                                                    IMagnoliaApiClient magnoliaApiClient)
+                                                    IMagnoliaApiClient magnoliaApiClient,
+                                                    IOnlineResourceRepository onlineResourceRepository)
             : base(navigationService, trackingService, resourceService, dialogService, geolocationService, platformService)
         {
             _travellerCache = travellerCache;
             _deeplinkService = deeplinkService;
             _localCache = localCache;
             _magnoliaApiClient = magnoliaApiClient;
+            _onlineResourceRepository = onlineResourceRepository;
 
             ShowCitySearchCommand = new RelayCommand(ShowCitySearch);
             ShowDestinationInfoCommand = new RelayCommand(ShowDestinationInfo);
@@ -165,7 +168,7 @@ namespace LantaVo.Portable.Discover
             InitTopCities();
             if (_magnoliaApiClient != null)
             {
-                DoWorkAsync(LoadTopDestinationsAsync).Forget();
+                LoadTopDestinationsAsync().Forget();
             }
         }
 
@@ -179,7 +182,16 @@ namespace LantaVo.Portable.Discover
                 destination.Image,
                 destination.Title,
                 string.Join(" | ", new[] { destination.Vat, destination.MinimalPurchaseAmount }.Where(part => !string.IsNullOrWhiteSpace(part))),
-                () => NavigationService.Navigate(NavigationTargets.MoreDestinationInfo, destination.CountryKey))).ToList();
+                () => ShowDestinationInfo(destination.CountryKey))).ToList();
+        }
+
+        /// <summary>
+        /// A top destination's card shows the destination info of its country (keyed by two letters).
+        /// </summary>
+        private void ShowDestinationInfo(string countryKey)
+        {
+            _onlineResourceRepository.SetSelectedCountryCode(SupportedCountries.CountryCode2LetterMapping.TryGetValueOrDefault(countryKey, ""));
+            NavigationService.Navigate(NavigationTargets.MoreDestinationInfo, false);
         }
 
         private void ShowHomeCard(HomeCard homeCard)

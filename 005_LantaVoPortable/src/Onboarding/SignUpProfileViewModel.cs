@@ -261,7 +261,7 @@ namespace LantaVo.Portable.Onboarding
                             ResourceService.GetString("SignUpStep2RegisterSuccessfulTitle"),
                             ResourceService.GetString("SignUpStep2RegisterSuccessfulButtonShowCard"));
 
-                        _loginService.IsFirstLoginAfterRegistration = true;
+                        _memberLoginService.IsFirstLoginAfterRegistration = true;
                         // The screens past Home read the member signed in with the credentials the sign-up kept.
                         await _memberLoginService.AttemptLoginWithStoredCredentials();
                         NavigationService.Navigate(AppPages.Home, true, true);

@@ -130,7 +130,7 @@ namespace LantaVo.Portable.RefundTracker
                 },
                 token);
             }
-            catch (TaskCanceledException)
+            catch (OperationCanceledException)
             {
             }
         }

@@ -479,7 +479,19 @@ namespace LantaVo.Portable.Services
             throw new ValidationErrorResponseException(error, nameof(ChangePasswordAsync));
         }
 
-        public Task<Models.Travellers.Traveller> GetTravellerAsync() => GetAsync<Models.Travellers.Traveller>(PathToMe, nameof(GetTravellerAsync));
+        /// <summary>
+        /// The country of residence is read from CountryData, which the JSON leaves out; it is filled from the address's
+        /// country code as Parsers.ToTraveller fills it.
+        /// </summary>
+        public async Task<Models.Travellers.Traveller> GetTravellerAsync()
+        {
+            var traveller = await GetAsync<Models.Travellers.Traveller>(PathToMe, nameof(GetTravellerAsync));
+            if (traveller?.ResidentialAddress is { } address)
+            {
+                address.CountryData = new Country { Iso3AlphaCode = address.Country, Name = address.Country };
+            }
+            return traveller;
+        }
 
         public async Task<UpdateMemberResponse> UpdateMember(UpdateMemberRequest updateMemberRequest)
         {

@@ -1,7 +1,7 @@
 // Stands in for Xamarin.iOS UserNotifications: one notification center that keeps the requests added to it and the
 // user's answer to the permission prompt (the system prompt asks the first time). A notification reaches the app's
-// delegate when the host delivers it: a push arriving while the app is in front (Receive, then Present) and a tap on
-// the last notification posted or received (TapLast, then Respond).
+// delegate when the host delivers it: a request the app adds or a push arriving, while the app is in front (Present,
+// or Receive then Present), and a tap on the last notification posted or received (TapLast, then Respond).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -158,13 +158,15 @@ namespace UserNotifications
         public Task<UNNotificationSettings> GetNotificationSettingsAsync()
             => Task.FromResult(new UNNotificationSettings { AuthorizationStatus = AuthorizationStatus });
 
-        // A request with the same identifier replaces the earlier one.
+        // A request with the same identifier replaces the earlier one. It is delivered at once, as if its trigger fired
+        // with the app in front.
         public void AddNotificationRequest(UNNotificationRequest request, Action<NSError> completionHandler)
         {
             _pending.RemoveAll(r => r.Identifier == request.Identifier);
             _pending.Add(request);
             _last = request;
             completionHandler?.Invoke(null);
+            Present(request);
         }
 
         public void RemovePendingNotificationRequests(string[] identifiers) => _pending.RemoveAll(r => identifiers.Contains(r.Identifier));

@@ -286,8 +286,9 @@ namespace UIKit
         }
 
         // A table's header, its sections' headers and footers and its rows as the source makes them (a tap on a row,
-        // or on a text in it, selects the row, or recognizes the cell's own tap gesture; the controls in a row are
-        // listed after it), and its footer. The views held in the source's fields take those fields' names.
+        // or on a text in it, selects the row, or recognizes the cell's own tap gesture; the controls in a row and the
+        // texts in a view with its own tap gesture are listed after it), and its footer. The views held in the source's
+        // fields take those fields' names.
         void WalkTable(UITableView table, string id, List<Entry> entries, Dictionary<object, string> names)
         {
             Walk(table.TableHeaderView, entries, names, null);
@@ -326,9 +327,11 @@ namespace UIKit
                         entries.Add(new Entry { Line = printed ? $"{prefix}{section}.{row} (the cell fails: {e.GetType().Name}: {e.Message})" : null, Id = key, Tap = Select });
                         continue;
                     }
+                    var own = inner.Where(i => i.Field != null || i.Tap != null && i.Tap != tap).ToList();
                     var texts = string.Join(" | ", inner.Where(i => !string.IsNullOrEmpty(i.Text)).Select(i => i.Text));
-                    entries.Add(new Entry { Line = printed ? $"{prefix}{section}.{row} {Quote(texts)}{AccessoryOf(cell)}" : null, Id = key, Text = texts, Tap = tap });
-                    foreach (var entry in inner.Where(i => i.Field != null || i.Tap != null && !i.IsText))
+                    var rowTexts = string.Join(" | ", inner.Except(own).Where(i => !string.IsNullOrEmpty(i.Text)).Select(i => i.Text));
+                    entries.Add(new Entry { Line = printed ? $"{prefix}{section}.{row} {Quote(texts)}{AccessoryOf(cell)}" : null, Id = key, Text = rowTexts, Tap = tap });
+                    foreach (var entry in own)
                     {
                         entry.Line = printed ? "  " + entry.Line : null;
                         entries.Add(entry);

@@ -115,10 +115,13 @@ namespace UIKit
         }
 
         // The header (or footer) the source makes for the section, as the platform asks for it when the section comes on
-        // screen: it goes into the table, in place of the one made for the section before.
+        // screen and the source gives it a height (above 0, or automatic): it goes into the table, in place of the one
+        // made for the section before.
         internal UIView SectionViewAt(nint section, bool footer)
         {
-            var view = footer ? _source?.GetViewForFooter(this, section) : _source?.GetViewForHeader(this, section);
+            var height = (footer ? _source?.GetHeightForFooter(this, section) : _source?.GetHeightForHeader(this, section)) ?? 0;
+            var view = !(height > 0 || height == AutomaticDimension) ? null
+                : footer ? _source?.GetViewForFooter(this, section) : _source?.GetViewForHeader(this, section);
             if (_sectionViews.TryGetValue((section, footer), out var old) && old != view)
                 old?.RemoveFromSuperview();
             _sectionViews[(section, footer)] = view;

@@ -70,7 +70,8 @@ namespace LantaVo.Tests.Portable
                 method.Name == "get_GeoCity" ? new City("Singapore", "Singapore") { CountryCodeTwoLetter = "sg" } : null);
             var viewModel = new DiscoverHomePresentationViewModel(Service<INavigationService>(), Service<ITrackingService>(), Service<IResourceService>(),
                 Service<ITravellerCache>(), Service<IDeeplinkService>(), Service<IDialogService>(), geolocation.Object, Service<IPlatformService>(),
-                localCache.Object, Service<LantaVo.Portable.Api.Magnolia.IMagnoliaApiClient>());
+                localCache.Object, Service<LantaVo.Portable.Api.Magnolia.IMagnoliaApiClient>(),
+                Service<LantaVo.Portable.Storage.IOnlineResourceRepository>());
 
             Assert.Equal(new[] { "Singapore" }, viewModel.ValidHomeCards.Select(card => card.Header));
         }

@@ -77,14 +77,17 @@ namespace LantaVo.Tests.Start
         {
             var steps = Run(Member, new[] { "tap bottom_more", "tap buttonContactUs", "tap Phone", "tap TextViewInternationalNumber", "tap Worldwide top" });
 
-            Assert.Contains("action android.intent.action.DIAL, data tel:+00000000000", After(steps, "tap TextViewInternationalNumber"));
+            var phone = After(steps, "tap Phone");
+            Assert.Contains("TextViewInternationalNumberHeader \"International call centre\"", phone);
+            Assert.Contains("TextViewInternationalNumber \"+49 30 5550100\"", phone);
+            Assert.Contains("action android.intent.action.DIAL, data tel:+49305550100", After(steps, "tap TextViewInternationalNumber"));
             var worldwide = After(steps, "tap Worldwide top");
             Assert.Contains("MoreContactUsPhoneAllFragment", worldwide);
             Assert.Contains("\"Germany | +49 30 5550100\"", worldwide);
         }
 
         [Fact]
-        public void DiscoverCardsTfsPagesLanguageButtonsAndTheWhereToFindDialogWork()
+        public void DiscoverShowsTopCityNamesAndItsCardsTfsPagesLanguageButtonsAndTheWhereToFindDialogWork()
         {
             var steps = Run(Member, new[] {
                 "tap Destination info header", "back", "tap Refund calculator header", "back", "tap Refund point header", "back",
@@ -93,6 +96,13 @@ namespace LantaVo.Tests.Start
                 "tap bottom_refund_tracker", "tap Add new refund", "tap Find document ID",
             });
 
+            var cities = new[] {
+                "Berlin", "Munich", "Paris", "Milan", "Zurich", "Singapore", "Shanghai", "Hong Kong",
+                "New York", "London", "Rome", "Vienna", "Barcelona", "Tokyo", "Seoul", "Dubai",
+            };
+            var shown = string.Concat(steps).Split('\n').Where(line => line.Contains("TextSwitcher DiscoverHomeTextSwitcherCity")).ToList();
+            Assert.NotEmpty(shown);
+            Assert.All(shown, line => Assert.Contains(cities, city => line.EndsWith($"\"{city}\"")));
             Assert.Contains("MoreDestinationInfoFragment", After(steps, "tap Destination info header"));
             Assert.Contains("MoreRefundCalculatorFragment", After(steps, "tap Refund calculator header"));
             Assert.Contains("RefundTrackerPointSearchFragment", After(steps, "tap Refund point header"));
@@ -104,16 +114,19 @@ namespace LantaVo.Tests.Start
         }
 
         [Fact]
-        public void PointsFilterOffersItsThreeChoicesAndPointDetailsShowTheirInfosOnce()
+        public void PointsSearchTypedKeyByKeyThrowsNothingAndFilterOffersItsThreeChoicesAndPointDetailsShowTheirInfosOnce()
         {
             const string filter = "tap refund_tracker_point_list_entry_detail_filter_button";
             var steps = Run(Member, new[] {
-                "tap bottom_more", "tap Customs and refund points", "type editTextSearchInput Berlin Brandenburg",
+                "tap bottom_more", "tap Customs and refund points", "type editTextSearchInput Heathrow", "type editTextSearchInput Berlin Brandenburg",
                 "tap Berlin Brandenburg Airport, Terminal 1, Germany",
                 filter, "tap All", filter, "tap Refunds", filter, "tap Customs",
                 "tap Terminal 1, level 1, departures", "tap View on map", "back",
             });
 
+            Assert.DoesNotContain("unhandled", string.Concat(steps));
+            Assert.Contains("textViewNoEntry \"No entry found\"", After(steps, "type editTextSearchInput Heathrow"));
+            Assert.Contains("row listViewSearchResult 0 \"Berlin Brandenburg Airport, Terminal 1, Germany\"", After(steps, "type editTextSearchInput Berlin Brandenburg"));
             var all = After(steps, "tap All");
             Assert.Contains("\"Terminal 1, level 1, after customs", all);
             Assert.Contains("\"Terminal 1, level 1, departures", all);
@@ -135,6 +148,38 @@ namespace LantaVo.Tests.Start
             var shown = After(steps, "tap Track refund");
             Assert.Contains("RefundTrackerCompletedListFragment", shown);
             Assert.Contains("\"Completed | Maison Ciel Haussmann", shown);
+        }
+
+        [Fact]
+        public void AfterGoingBackFromOnePointListAnotherDestinationShowsItsOwnPointsAndGetMeThereOffersTheMapsLink()
+        {
+            var steps = Run(Member, new[] {
+                "tap bottom_more", "tap Customs and refund points", "type editTextSearchInput Berlin Brandenburg",
+                "tap Berlin Brandenburg Airport, Terminal 1, Germany", "tap Terminal 1, level 1, departures", "tap Get me there", "back", "back",
+                "type editTextSearchInput Changi", "tap Changi Airport, Terminal 3, Singapore",
+            });
+
+            Assert.Contains("(action android.intent.action.VIEW, data geo:0,0?q=52.3667%2C13.5033(Terminal+1%2C+level+1%2C+departures))",
+                After(steps, "tap Get me there"));
+            var changi = After(steps, "tap Changi Airport, Terminal 3, Singapore");
+            Assert.Contains("\"Terminal 3, departure check-in hall | 65 Airport Boulevard, 819663 Singapore\"", changi);
+            Assert.Contains("refund_tracker_point_list_entry_detail_type \"Singapore, SGP\"", changi);
+            Assert.DoesNotContain("Terminal 1", changi);
+        }
+
+        [Fact]
+        public void TrackRefundIsEnabledOnlyWhileBothFieldsHoldText()
+        {
+            const string track = "tap Track refund";
+            var steps = Run(Member, new[] {
+                "tap bottom_refund_tracker", "tap Add new refund", track, "type refundTrackerRegisterEditTextDocId 2501", track,
+                "type refundTrackerRegisterEditTextPurchaseAmount 12", track, "type refundTrackerRegisterEditTextDocId", track,
+            });
+
+            Assert.Contains("[host] that view is disabled", After(steps, track));
+            Assert.Contains("[host] that view is disabled", After(steps, track, 2));
+            Assert.Contains("error \"No tax free form was found with this document id.\"", After(steps, track, 3));
+            Assert.Contains("[host] that view is disabled", After(steps, track, 4));
         }
 
         [Fact]

@@ -38,16 +38,18 @@ namespace LantaVo.Tests.Start
 
         public string Server { get; }
 
-        /// <summary>Runs a program to the end of its input and gives back what it printed.</summary>
+        /// <summary>Runs a program to the end of its input and gives back what it printed, then what it printed on
+        /// standard error (where the hosts report what the app left unhandled).</summary>
         public string Run(string program, string input)
         {
             using var process = Start(program, "", Server);
+            var output = process.StandardOutput.ReadToEndAsync();
+            var errors = process.StandardError.ReadToEndAsync();
             process.StandardInput.Write(input);
             process.StandardInput.Close();
-            var output = process.StandardOutput.ReadToEndAsync();
             if (!process.WaitForExit(TimeSpan.FromMinutes(3)))
                 process.Kill(true);
-            return output.Result;
+            return output.Result + errors.Result;
         }
 
         static Process Start(string program, string arguments, string server)
@@ -55,6 +57,7 @@ namespace LantaVo.Tests.Start
             var start = new ProcessStartInfo("dotnet", $"exec \"{Path.Combine(AppContext.BaseDirectory, program)}\" {arguments}") {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
+                RedirectStandardError = true,
                 WorkingDirectory = AppContext.BaseDirectory,
             };
             if (server != null)

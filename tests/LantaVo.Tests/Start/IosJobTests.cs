@@ -12,6 +12,11 @@ namespace LantaVo.Tests.Start
         const string ToHome = "tap Allow\ntap CommonLabelContinue\ntap Allow\n";
         const string Member = SignIn + "type SignUpStep1LabelPassword Lantern2024\ntap SignInHomeButtonLogin\n" + ToHome;
 
+        // A card as refund method, the phone in Singapore, and an invoice picked from the photo library on Purchases.
+        const string FirstInvoice = Member + "tap Profile\ntap Subtitle\ntap Credit or debit\ntype ProfileRefundTargetLabelCardNumber 4111111111111111\n"
+            + "type ProfileRefundCreditCardExpirationDateText 1229\ntap CommonButtonSave\nlocation 1.3555 103.9865\ntap OK\ntap Purchases\ntap Allow\n"
+            + "tap _addInvoiceButton\ntap Invoice\ntap _switch\ntap Invoice\ntap Photo library\npick\n";
+
         static string Run(string input)
         {
             using var apps = new Apps();
@@ -21,11 +26,13 @@ namespace LantaVo.Tests.Start
         static string After(string output, string action) => output.Substring(output.LastIndexOf("> " + action));
 
         [Fact]
-        public void GuestReachesHomeWithItsFourTabs()
+        public void GuestReachesHomeWithItsFourTabsAndTheTopDestinationsAndNoScreenStaysBusy()
         {
-            var output = Run("tap SignInHomeButtonContinueAsGuest\n" + ToHome);
+            var output = Run("tap SignInHomeButtonContinueAsGuest\n" + ToHome + "tap More\ntap Profile\n");
 
             var home = After(output, "tap CommonLabelContinue");
+            Assert.DoesNotContain("(busy)", home);
+            Assert.Contains("_title \"France\"", home);
             Assert.Contains("== LantaVo.iOS.Views.Discover.DiscoverHomeViewController", home);
             Assert.Contains("tab \"Discover\" (selected)", home);
             Assert.Contains("tab \"Profile\"", home);
@@ -35,7 +42,8 @@ namespace LantaVo.Tests.Start
         [Fact]
         public void MemberSignsInToHomeAndProfileShowsNameAndCardWhileAWrongPasswordShowsTheSignInError()
         {
-            var member = After(Run(Member + "tap Profile\n"), "tap Profile");
+            var member = After(Run(Member + "tap Profile\n"), "tap CommonLabelContinue");
+            Assert.DoesNotContain("(busy)", member);
             Assert.Contains("_nameLabel \"Mei Lin\"", member);
             Assert.Contains("\"6201 0400 0100 0017\"", member);
 
@@ -50,10 +58,14 @@ namespace LantaVo.Tests.Start
             var output = Run("tap SignInHomeButtonCreateAccount\ntype _emailTextField new.traveller@mail.example\ntype _passwordTextField Welcome2025\ntap Create\n"
                 + "type SignUpStep2LabelFirstName Ana\ntype SignUpStep2LabelLastName Silva\ntype SignUpStep2LabelPassportNumber P1234567\n"
                 + "tap CommonLabelCountryOfIssue\ntap France\ntap Select\ntap SignUpStep2LabelCountryOfResidence\ntap France\ntap Select\n"
-                + "tap SignUpStep2ButtonSignUp\ntap _closeButton\n" + ToHome + "tap Profile\ntap Account settings\ntap Logout\ntap SignInHomeButtonLogin\n"
+                + "tap SignUpStep2ButtonSignUp\ntap _closeButton\ntap Allow\nback\ntap Allow\ntap Profile\ntap Account settings\ntap Logout\ntap SignInHomeButtonLogin\n"
                 + "type SignInLabelMailAddress new.traveller@mail.example\ntype SignUpStep1LabelPassword Welcome2025\ntap SignInHomeButtonLogin\n");
 
             Assert.Contains("Sign up step 2 register successful", After(output, "tap SignUpStep2ButtonSignUp"));
+            var card = output[output.IndexOf("> tap _closeButton")..output.IndexOf("> back")];
+            Assert.Contains("== LantaVo.iOS.Views.Profile.MembershipCard.MembershipCardViewController", card);
+            Assert.Contains("\"Ana Silva\"", card);
+            Assert.Matches("GenericLabel \"6201 0400 0100 \\d{4}\"", card);
             Assert.Contains("_nameLabel \"Ana Silva\"", After(output, "tap Profile"));
             Assert.Contains("== LantaVo.iOS.Views.Home.", After(output, "tap SignInHomeButtonLogin"));
         }
@@ -91,11 +103,12 @@ namespace LantaVo.Tests.Start
         }
 
         [Fact]
-        public void RefundTabListsTheMembersFormsWithTheirStatusesAndOpensAFormsDetails()
+        public void RefundTabListsTheMembersFormsWithTheirStatusesSetUpPaymentOpensTheVerificationAndARowItsDetails()
         {
-            var output = Run(Member + "tap Purchases\ntap Allow\ntap Nordlicht Kurfürstendamm\n");
+            var output = Run(Member + "tap Purchases\ntap Allow\ntap Set up payment\nback\ntap Nordlicht Kurfürstendamm\n");
 
             Assert.Contains("\"Zeitwerk Uhren | Form received | € 1890.00", After(output, "tap Allow"));
+            Assert.Contains("== LantaVo.iOS.Views.RefundTracker.RefundStartVerificationViewController", output[output.IndexOf("> tap Set up payment")..output.IndexOf("> back")]);
             Assert.Contains("\"Status | Stamp needed | Have the form stamped by customs", After(output, "tap Nordlicht Kurfürstendamm"));
         }
 
@@ -165,9 +178,11 @@ namespace LantaVo.Tests.Start
         [Fact]
         public void MoreShowsTheWorldwidePhoneListAndDestinationInfoOfAChosenCountry()
         {
-            var output = Run(Member + "tap More\ntap Contact\ntap Phone\ntap Worldwide top\nback\nback\nback\n"
+            var output = Run(Member + "tap More\ntap Contact\ntap Phone\ntap International call centre\ntap Worldwide top\nback\nback\nback\n"
                 + "tap Destination info\ntap France\n");
 
+            Assert.Contains("\"International call centre | +49 30 5550100\"", After(output, "tap Phone"));
+            Assert.Contains("[open url] tel:+49305550100", After(output, "tap International call centre"));
             Assert.Contains("\"Singapore | +65 6555 0100\"", After(output, "tap Worldwide top"));
             Assert.Contains("\"Tax free shopping in France | VAT | 20%", After(output, "tap France"));
         }
@@ -199,21 +214,73 @@ namespace LantaVo.Tests.Start
         {
             var output = Run(Member + "location 52.52 13.405\nenter 1647616059\ntap Allow\nnotification\nenter -50017326\nnotification\n");
 
-            Assert.Contains("_title \"Nordlicht Kurfürstendamm\"", After(output, "tap Allow"));
+            Assert.Contains("[notification] Nordlicht Kurfürstendamm is close by: Shop tax free at Nordlicht Kurfürstendamm", After(output, "tap Allow"));
+            var shop = output[output.IndexOf("> notification")..output.IndexOf("> enter -50017326")];
+            Assert.Contains("_title \"Nordlicht Kurfürstendamm\"", shop);
+            Assert.Contains("\"Nordlicht Kurfürstendamm | Kurfürstendamm 21, 10719 Berlin\"", shop);
+            Assert.DoesNotContain("No merchants", shop);
             Assert.Contains("_title \"Customs at Berlin Brandenburg Airport, Terminal 1\"", After(output, "notification"));
         }
 
         [Fact]
         public void AnInvoicePickedFromThePhotoLibraryIsAddedAndATaxFreeFormRequestedForIt()
         {
-            var output = Run(Member + "tap Profile\ntap Subtitle\ntap Credit or debit\ntype ProfileRefundTargetLabelCardNumber 4111111111111111\n"
-                + "type ProfileRefundCreditCardExpirationDateText 1229\ntap CommonButtonSave\nlocation 1.3555 103.9865\ntap OK\ntap Purchases\ntap Allow\n"
-                + "tap _addInvoiceButton\ntap Invoice\ntap _switch\ntap Invoice\ntap Photo library\npick\ntap Request tax free form\ntap _confirmSwitch\n"
+            var output = Run(FirstInvoice + "tap Request tax free form\ntap _confirmSwitch\n"
                 + "tap Action\ntap Understood\n");
 
             Assert.Contains("\"Invoice 1 | 1 document • Just now\"", After(output, "pick"));
+            var request = After(output, "tap Request tax free form");
+            Assert.Contains("\"Passport | E12345678\"", request);
+            Assert.Contains("\"Passport expiry date | 30/06/2031\"", request);
+            Assert.Contains("\"Country of residence | China\"", request);
             Assert.Contains("== LantaVo.iOS.Views.RefundTracker.RefundTrackerViewController", After(output, "tap Understood"));
             Assert.Contains("\"Invoice 1 | 1 document • Just now | Status in progress\"", After(output, "tap Understood"));
+        }
+
+        [Fact]
+        public void DestinationCardsOfTheDiscoverCarouselOpenTheirCountrysDestinationInfo()
+        {
+            var output = Run(Member + "tap Germany\nback\ntap France\n");
+
+            Assert.Contains("\"Tax free shopping in Germany", After(output, "tap Germany"));
+            Assert.Contains("\"Tax free shopping in France", After(output, "tap France"));
+        }
+
+        [Fact]
+        public void TappedHomeCardsOpenTheirHeaderAndContentAndBackReturnsToDiscover()
+        {
+            var output = Run("tap SignInHomeButtonContinueAsGuest\n" + ToHome + "location 52.52 13.405\ntap More\ntap Discover\n"
+                + "tap Shop tax free\nback\nlocation 1.3555 103.9865\ntap OK\ntap Refunds in Singapore\n");
+
+            var germany = output[output.IndexOf("> tap Shop tax free")..output.IndexOf("> back")];
+            Assert.Contains("== LantaVo.iOS.Views.Discover.HomeCardInfoViewController", germany);
+            Assert.Contains("_headerLabel \"Shop tax free\"", germany);
+            Assert.Contains("_contentLabel \"Ask for a tax-free form when you pay.\"", germany);
+            Assert.Contains("== LantaVo.iOS.Views.Discover.DiscoverHomeViewController", After(output, "back"));
+            Assert.Contains("_headerLabel \"Refunds in Singapore\"", After(output, "tap Refunds in Singapore"));
+        }
+
+        [Fact]
+        public void KeepMyAccountSaysTheAccountIsKeptAndItStillSignsIn()
+        {
+            var output = Run(Member + "tap Profile\ntap Account settings\ntap Delete account\ntap Keep my account\ntap OK\ntap Logout\n"
+                + SignIn + "type SignUpStep1LabelPassword Lantern2024\ntap SignInHomeButtonLogin\n");
+
+            Assert.Contains("ProfileDeleteConfirmMessage \"Delete my account\"", After(output, "tap Delete account"));
+            Assert.Contains("_descriptionLabel \"Your account has been kept.\"", After(output, "tap Keep my account"));
+            Assert.Contains("== LantaVo.iOS.Views.Home.", After(output, "tap SignInHomeButtonLogin"));
+        }
+
+        [Fact]
+        public void EachTapOnAddInvoiceOpensTheChooserOnceAndASecondAndThirdInvoiceAreAdded()
+        {
+            const string invoice = "tap _addInvoiceButton\ntap Invoice\ntap Invoice\ntap Photo library\npick\n";
+            var output = Run(FirstInvoice + invoice + invoice);
+
+            var added = After(output, "pick");
+            Assert.Contains("\"Invoice 3 | 1 document • Just now\"", added);
+            Assert.DoesNotContain("== UIKit.UIAlertController", added);
+            Assert.Equal(3, output.Split("== UIKit.UIAlertController").Length - 1);
         }
     }
 }

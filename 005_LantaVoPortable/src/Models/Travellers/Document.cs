@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 namespace LantaVo.Portable.Models.Travellers
 {
     /// <summary>
-    /// The traveller's identity document. ExpiryDate is in "yyMMdd" form.
+    /// The traveller's identity document. ExpiryDate is in "dd/MM/yyyy" form.
     /// </summary>
     public class Document
     {
@@ -36,6 +36,6 @@ namespace LantaVo.Portable.Models.Travellers
         public List<Verification> Verifications { get; set; }
 
         [JsonIgnore]
-        public DateTime? DocumentExpiryDate => ExpiryDate.ToDate("yyMMdd");
+        public DateTime? DocumentExpiryDate => ExpiryDate.ToDate("dd/MM/yyyy");
     }
 }

@@ -343,6 +343,16 @@ namespace Android.App
             return 0;
         }
 
+        /// <summary>Whether a back stack entry brings the fragment back, for the host stand-in (it destroys the others
+        /// it takes away).</summary>
+        public bool OnBackStack(Fragment fragment)
+        {
+            foreach (var entry in backStack)
+                if (entry.Exists(pair => pair.Value == fragment))
+                    return true;
+            return false;
+        }
+
         public bool PopBackStackImmediate()
         {
             ExecutePendingTransactions();

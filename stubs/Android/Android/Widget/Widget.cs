@@ -1,6 +1,7 @@
 // Stand-in for Android.Widget (Mono.Android): the text, button, image, list, spinner, layout and toolbar widgets, the
 // adapters that feed lists, and Toast. A widget keeps what is set on it; its events fire when the host stand-in
-// delivers the input (typing into a field, a tap on a list item, a picked spinner entry, the toolbar's back arrow).
+// delivers the input (typing into a field, a tap on a list item, a picked spinner entry, the toolbar's back arrow); a
+// text set, even the same one, raises the text-changed events.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,8 +61,6 @@ namespace Android.Widget
             text = value ?? string.Empty;
             if (SelectionStart > text.Length)
                 SelectionStart = SelectionEnd = text.Length;
-            if (before == text)
-                return;
             TextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(text), 0, before.Length, text.Length));
             AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new Editable(text)));
         }

@@ -250,13 +250,14 @@ namespace LantaVo.iOS.Views.RefundTracker.Views
 
         /// <summary>
         /// Hooks the button to AddInvoiceHandler when the view is placed. The null check covers the
-        /// case where the layout has not been built yet.
+        /// case where the layout has not been built yet; UIKit also calls this on removal, with no
+        /// superview, and then nothing is hooked.
         /// </summary>
         public override void MovedToSuperview()
         {
             base.MovedToSuperview();
 
-            if (_addInvoiceButton != null)
+            if (_addInvoiceButton != null && Superview != null)
             {
                 _addInvoiceButton.TouchUpInside += AddInvoiceHandler;
             }
