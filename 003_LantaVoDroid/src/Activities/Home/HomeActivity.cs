@@ -286,6 +286,7 @@ namespace LantaVo.Droid.Activities.Home
         {
             // The active tab is stored first, so a later badge change redraws icons for this tab.
             _activeBottomItem = itemId;
+            BottomNavigation.Menu.FindItem(itemId)?.SetChecked(true);
             UpdateAllBottomNavigationItems(itemId);
             LoadFragment(itemId);
         }

@@ -268,6 +268,9 @@ namespace Android.Support.Design.Widget
 
         public ColorStateList ItemIconTintList { get; set; }
 
+        /// <summary>The bar's items: checking one makes it the selected item, with no selection event.</summary>
+        public IMenu Menu => new ItemMenu(this);
+
         public int SelectedItemId
         {
             get => selectedItemId;
@@ -283,6 +286,19 @@ namespace Android.Support.Design.Widget
             if (args.Handled)
                 selectedItemId = itemId;
             return args.Handled;
+        }
+
+        sealed class ItemMenu : Java.Lang.Object, IMenu
+        {
+            readonly BottomNavigationView view;
+
+            public ItemMenu(BottomNavigationView view)
+            {
+                this.view = view;
+            }
+
+            public IMenuItem FindItem(int id) =>
+                view.FindViewById(id) == null ? null : new Android.Support.Design.Internal.MenuItem(id, () => view.selectedItemId = id);
         }
 
         public class NavigationItemSelectedEventArgs : EventArgs
@@ -349,9 +365,12 @@ namespace Android.Support.Design.Internal
     /// <summary>An item of a bottom navigation menu.</summary>
     public sealed class MenuItem : Java.Lang.Object, IMenuItem
     {
-        public MenuItem(int itemId)
+        readonly Action onChecked;
+
+        public MenuItem(int itemId, Action onChecked = null)
         {
             ItemId = itemId;
+            this.onChecked = onChecked;
         }
 
         public int ItemId { get; }
@@ -367,6 +386,8 @@ namespace Android.Support.Design.Internal
         public IMenuItem SetChecked(bool @checked)
         {
             IsChecked = @checked;
+            if (@checked)
+                onChecked?.Invoke();
             return this;
         }
     }

@@ -74,6 +74,12 @@ namespace Android.Views
     {
     }
 
+    [Register("android/view/Menu", "", "")]
+    public interface IMenu : IJavaObject
+    {
+        IMenuItem FindItem(int id);
+    }
+
     [Register("android/view/MenuItem", "", "")]
     public interface IMenuItem : IJavaObject
     {
