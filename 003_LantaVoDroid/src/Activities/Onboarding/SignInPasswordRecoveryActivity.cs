@@ -63,8 +63,8 @@ namespace LantaVo.Droid.Activities.Onboarding
             // Prefills the field from the view model after init has run.
             TextInputEditTextEmail.Text = _viewModel.Email;
 
-            // The reset button's state is refreshed only on key presses. It is recomputed here
-            // because the text was set in code.
+            // The reset button's state is refreshed on text changes and key presses. It is also
+            // recomputed here, after the text was set in code.
             UpdateLoginButtonEnabledState();
         }
 
@@ -80,6 +80,7 @@ namespace LantaVo.Droid.Activities.Onboarding
         protected override void RegisterEvents()
         {
             TextInputEditTextEmail.KeyPress += TextInputEditTextEmailOnKeyPress;
+            TextInputEditTextEmail.TextChanged += TextInputEditTextEmailOnTextChanged;
             ButtonReset.Click += ButtonResetOnClick;
             Toolbar.NavigationOnClick += ToolbarOnNavigationOnClick;
             _viewModel.PropertyChanged += ViewModelOnPropertyChanged;
@@ -88,6 +89,7 @@ namespace LantaVo.Droid.Activities.Onboarding
         protected override void UnregisterEvents()
         {
             TextInputEditTextEmail.KeyPress -= TextInputEditTextEmailOnKeyPress;
+            TextInputEditTextEmail.TextChanged -= TextInputEditTextEmailOnTextChanged;
             Toolbar.NavigationOnClick -= ToolbarOnNavigationOnClick;
             ButtonReset.Click -= ButtonResetOnClick;
             _viewModel.PropertyChanged -= ViewModelOnPropertyChanged;
@@ -107,6 +109,12 @@ namespace LantaVo.Droid.Activities.Onboarding
         private void ButtonResetOnClick(object sender, System.EventArgs eventArgs)
         {
             InvokeReset();
+        }
+
+        private void TextInputEditTextEmailOnTextChanged(object sender,
+            Android.Text.TextChangedEventArgs textChangedEventArgs)
+        {
+            UpdateLoginButtonEnabledState();
         }
 
         private void TextInputEditTextEmailOnKeyPress(object sender,
