@@ -14,10 +14,13 @@ namespace LantaVo.Droid.Activities.Onboarding
         {
             base.OnCreate(savedInstanceState);
 
-            // Adds a new fragment on every OnCreate.
-            FragmentManager.BeginTransaction()
-                .Add(Android.Resource.Id.Content, new MorePrivacyPolicyFragment())
-                .Commit();
+            // Adds the fragment only on first creation; a recreated activity restores it.
+            if (savedInstanceState == null)
+            {
+                FragmentManager.BeginTransaction()
+                    .Add(Android.Resource.Id.Content, new MorePrivacyPolicyFragment())
+                    .Commit();
+            }
         }
 
         /// <summary>
