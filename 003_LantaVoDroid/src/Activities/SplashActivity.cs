@@ -55,9 +55,9 @@ namespace LantaVo.Droid.Activities
 
                 SetContentView(rootView);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                throw;
             }
         }
 
