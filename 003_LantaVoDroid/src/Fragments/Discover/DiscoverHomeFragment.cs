@@ -88,7 +88,7 @@ namespace LantaVo.Droid.Fragments.Discover
                     0.0f,
                 Dimension.RelativeToSelf, // Moves Start
                     0.0f,
-                Dimension.RelativeToSelf, // Moves End
+                Dimension.Absolute, // Moves End
                     -translationOffset)
                 {
                     Duration = _outAnimationDurationInMs,
@@ -101,7 +101,7 @@ namespace LantaVo.Droid.Fragments.Discover
                     0.0f,
                     Dimension.Absolute, // Rest location
                     0.0f,
-                    Dimension.RelativeToSelf, // Moves Start
+                    Dimension.Absolute, // Moves Start
                     translationOffset,
                     Dimension.RelativeToSelf, // Moves End
                     0.0f)
