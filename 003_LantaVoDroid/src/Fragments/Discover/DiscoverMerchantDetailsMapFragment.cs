@@ -126,7 +126,10 @@ namespace LantaVo.Droid.Fragments.Discover
             RegisterEvents();
             // The card is refreshed on every resume. UpdateCard needs a non-null merchant, because
             // Address is read without a null check.
-            UpdateCard(_viewModel.CurrentMerchant);
+            if (_viewModel.CurrentMerchant != null)
+            {
+                UpdateCard(_viewModel.CurrentMerchant);
+            }
         }
 
         private void UpdateCard(DiscoverMerchant currentMerchant)
