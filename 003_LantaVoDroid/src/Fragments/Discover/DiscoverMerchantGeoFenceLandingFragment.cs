@@ -201,7 +201,7 @@ namespace LantaVo.Droid.Fragments.Discover
 
                 // Keeps the area header visible above the message even when there are no
                 // merchants.
-                if (ListViewMechantList.HeaderViewsCount == 0)
+                if (ListViewMechantList.HeaderViewsCount == 0 && _viewModel.CurrentGeoFence != null)
                 {
                     UpdateListHeader();
                 }
