@@ -250,7 +250,7 @@ namespace LantaVo.Droid.Fragments.More
                     GetViewDelegate = GetViewDelegate
                 };
 
-                if (ListViewMechantList.HeaderViewsCount == 0)
+                if (ListViewMechantList.HeaderViewsCount == 0 && _viewModel.CurrentGeoFence != null)
                 {
                     UpdateListHeader();
                 }
@@ -337,6 +337,10 @@ namespace LantaVo.Droid.Fragments.More
                 // Address lines are joined on one line, with embedded newlines turned into spaces:
                 // ["Main St 1", "Gate\nB"] becomes "Main St 1, Gate B".
                 textViewAdress.Text = string.Join(", ", dataContext.Address).Replace(Environment.NewLine, " ");
+            }
+            else
+            {
+                textViewAdress.Text = string.Empty;
             }
 
             var textViewDistance = recycledView.FindViewById<TextView>(Resource.Id.textViewDistance);
