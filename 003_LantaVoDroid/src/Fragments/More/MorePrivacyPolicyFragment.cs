@@ -44,6 +44,7 @@ namespace LantaVo.Droid.Fragments.More
             // is not run again.
             if (_viewModel.PrivacyPolicies.HasItems())
             {
+                LinearLayoutInfos.RemoveAllViews();
                 PopulateInfos(_viewModel.PrivacyPolicies);
             }
             else
