@@ -44,6 +44,7 @@ namespace LantaVo.Droid.Fragments.More
             // is not run again.
             if (_viewModel.DisclaimerSections.HasItems())
             {
+                LinearLayoutInfos.RemoveAllViews();
                 PopulateInfos(_viewModel.DisclaimerSections);
             }
             else
