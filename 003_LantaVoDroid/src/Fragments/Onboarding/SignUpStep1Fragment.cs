@@ -183,6 +183,11 @@ namespace LantaVo.Droid.Fragments.Onboarding
         {
             CloseKeyboard();
 
+            if (_viewModel == null)
+            {
+                return;
+            }
+
             _viewModel.Email = EditTextEmail.Text;
             _viewModel.Password = EditTextPassword.Text;
 
