@@ -61,15 +61,17 @@ namespace LantaVo.Droid.Fragments.Profile
                 _rootView = inflater.Inflate(Resource.Layout.fragment_profile_home, container, false);
             }
 
-            // Only the matching panel is made visible. Nothing here hides the other one, so its
-            // visibility comes from the layout.
+            // Only the matching panel is made visible. The other one is hidden, because the root
+            // view may be reused after a login state change.
             if (_viewModel.IsLoggedIn)
             {
                 ScrollViewRegisteredUser.Visibility = ViewStates.Visible;
+                RelativeLayoutGuest.Visibility = ViewStates.Gone;
             }
             else
             {
                 RelativeLayoutGuest.Visibility = ViewStates.Visible;
+                ScrollViewRegisteredUser.Visibility = ViewStates.Gone;
             }
 
             InitToolbar(Toolbar, Resources.GetString(Resource.String.profile_title_toolbar), false);
