@@ -371,6 +371,11 @@ namespace LantaVo.Droid.Fragments.RefundTracker
 		    }
 
 		    // One colour drives both the status bar background and the indicator tint.
+		    if (currentRefundDocument == null)
+		    {
+			    return;
+		    }
+
 		    var statusColor = TransactionStatusToColorConverter.Convert(currentRefundDocument.TxnStatus);
 		    ViewStausBar.SetBackgroundColor(statusColor);
 		    ImageViewStatusIndicator.SetColorFilter(statusColor);
