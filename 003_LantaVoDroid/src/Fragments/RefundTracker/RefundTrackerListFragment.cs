@@ -358,6 +358,7 @@ namespace LantaVo.Droid.Fragments.RefundTracker
 			RelativeLayoutEmpty.Visibility = ViewStates.Gone;
 			RelativeLayoutEmptyGuest.Visibility = ViewStates.Gone;
 			RelativeLayoutFilled.Visibility = ViewStates.Gone;
+			RelativeLayoutWithCompleted.Visibility = ViewStates.Gone;
 		}
 
 		private void PropagateRefundList()
@@ -557,6 +558,10 @@ namespace LantaVo.Droid.Fragments.RefundTracker
 
 		private void ListViewTransactionsOnItemClick(object sender, AdapterView.ItemClickEventArgs itemClickEventArgs)
 		{
+			if (itemClickEventArgs.Position >= _allRefunds.Count)
+			{
+				return;
+			}
 			RefundDocument selectedRefund = _allRefunds[itemClickEventArgs.Position];
 			_viewModel.ShowRefundDetailsCommand.Execute(selectedRefund);
 		}
@@ -600,6 +605,7 @@ namespace LantaVo.Droid.Fragments.RefundTracker
 			{
 				// Re-runs the resume path, which clears the local state, hides the guest layout,
 				// removes the back icon and refreshes the list.
+				UnregisterEvents();
 				OnResume();
 			}
 		}
