@@ -149,6 +149,7 @@ namespace LantaVo.Droid.Fragments.RefundTracker
 
             if (_viewModel?.Points != null)
             {
+                _map.Clear();
                 _clusterManager = new ClusterManager(Activity, _map);
                 _clusterRenderer = new CustomsAndRefundPointClusterRenderer(Activity, _map, _clusterManager);
                 _clusterManager.Renderer = _clusterRenderer;
@@ -211,7 +212,7 @@ namespace LantaVo.Droid.Fragments.RefundTracker
                     ZoomToPoint(point.Point);
                 }
             }
-            else
+            else if (itemList.Count > 1)
             {
                 var builder = new LatLngBounds.Builder();
 
@@ -313,9 +314,10 @@ namespace LantaVo.Droid.Fragments.RefundTracker
             if (_viewModel.Points.HasItems())
             {
                 RenderList();
-                // Preselects the first point on every resume so Get me there works before any
-                // swipe.
-                _snappedItem = _viewModel.Points.FirstOrDefault();
+                // Preselects the first point whenever the list is built anew, so Get me there works
+                // before any swipe; a list kept on return from a point's details keeps its point.
+                if (_lastKnownCameraPosition == null)
+                    _snappedItem = _viewModel.Points.FirstOrDefault();
             }
         }
 
