@@ -224,7 +224,7 @@ namespace LantaVo.Droid.Fragments.RefundTracker
                 .WithCustomDataResolver(new SvgDataResolver())
                 .Into(img);
 
-            var locationName = dataContext.LocationName?.Trim();
+            var locationName = dataContext.LocationName?.Trim() ?? string.Empty;
             var countryName = dataContext.Country?.Trim();
             var text = $"{locationName}, {countryName}";
 
