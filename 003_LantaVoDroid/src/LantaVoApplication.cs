@@ -26,7 +26,7 @@ namespace LantaVo.Droid
 
         private void CurrentDomainOnUnhandledException(object sender,UnhandledExceptionEventArgs unhandledExceptionEventArgs)
         {
-            CommonServiceLocator.ServiceLocator.Current.GetInstance<ITrackingService>()?.TrackException($"{nameof(LantaVoApplication)}.cs || {nameof(this.CurrentDomainOnUnhandledException)} || " + unhandledExceptionEventArgs.ToString(), true, null);    
+            CommonServiceLocator.ServiceLocator.Current.GetInstance<ITrackingService>()?.TrackException($"{nameof(LantaVoApplication)}.cs || {nameof(this.CurrentDomainOnUnhandledException)} || " + unhandledExceptionEventArgs.ExceptionObject?.ToString(), true, null);    
         }
 
         public override void OnCreate()
