@@ -42,9 +42,9 @@ namespace LantaVo.Droid.Services
 
         public void DeleteAllWithNameContaining(string contentNameSubstring)
         {
-            // Case-sensitive match against the full path that EnumerateFiles returns. Subfolders
+            // Case-sensitive match against the file name of each path that EnumerateFiles returns. Subfolders
             // are not searched.
-            var filesOnFolder = Directory.EnumerateFiles(RootFolderPath).Where(file => file.Contains(contentNameSubstring));
+            var filesOnFolder = Directory.EnumerateFiles(RootFolderPath).Where(file => Path.GetFileName(file).Contains(contentNameSubstring));
             foreach (var file in filesOnFolder)
             {
                 File.Delete(file);
