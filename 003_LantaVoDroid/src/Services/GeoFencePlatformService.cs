@@ -42,7 +42,7 @@ namespace LantaVo.Droid.Services
 
         public bool RemoveProximityAlert(int requestId)
         {
-            var intent = new Intent(Application.Context, typeof(GeofenceTransitionsIntentService));
+            var intent = new Intent(Application.Context, typeof(GeofenceTriggerReceiver));
             try
             {
                 PendingIntent pendingIntent = PendingIntent.GetBroadcast(Application.Context, requestId, intent,
