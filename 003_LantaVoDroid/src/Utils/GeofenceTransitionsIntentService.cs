@@ -58,8 +58,6 @@ namespace LantaVo.Droid.Utils
                 dispayPushCommuincation = true;
             }
 
-            dispayPushCommuincation = true;
-
             if (entered && dispayPushCommuincation)
             {
                 var platformService = ServiceLocator.Current.GetInstance<IPlatformService>();
