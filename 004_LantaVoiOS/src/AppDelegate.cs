@@ -60,7 +60,7 @@ namespace LantaVo.iOS
 
 			// Maui Essentials is initialised after the bootstrapper has given the window a root
 			// controller, which the current-controller lookup depends on.
-			Microsoft.Maui.ApplicationModel.Platform.Init (Microsoft.Maui.ApplicationModel.Platform.GetCurrentUIViewController);
+			Microsoft.Maui.ApplicationModel.Platform.Init (() => Window?.RootViewController);
 
 			((UINavigationController)Window.RootViewController).PushViewController (splashController, false);
 			Window.MakeKeyAndVisible ();
@@ -220,9 +220,9 @@ namespace LantaVo.iOS
 		public void RestartApp ()
 		{
 			// Loads the .lproj bundle for the first preferred language; if that language has no
-			// bundle the path lookup returns null.
-			Foundation.NSBundle bundle = Foundation.NSBundle.FromPath (Foundation.NSBundle.MainBundle.PathForResource (Foundation.NSLocale.PreferredLanguages.FirstOrDefault (), "lproj"));
-			MyMainBundle.LoadNewBundle (bundle);
+			// bundle the path lookup returns null and lookups go back to the main bundle.
+			string bundlePath = Foundation.NSBundle.MainBundle.PathForResource (Foundation.NSLocale.PreferredLanguages.FirstOrDefault (), "lproj");
+			MyMainBundle.LoadNewBundle (bundlePath is null ? null : Foundation.NSBundle.FromPath (bundlePath));
 
 			// Reruns the full startup (appearance, bootstrapper, language, notification delegate)
 			// against the existing window, then pushes a fresh splash screen.
