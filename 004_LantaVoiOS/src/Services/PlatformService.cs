@@ -159,9 +159,9 @@ namespace LantaVo.iOS.Services
         {
             try
             {
-                // StoreUrl is used unformatted here, so its "{0}" segment goes into the path as it
-                // stands.
-                var nsUrl = new NSUrl(new Uri(StoreUrl).AbsoluteUri);
+                // StoreUrl's "{0}" storefront segment is dropped here, so the App Store picks the
+                // user's own storefront.
+                var nsUrl = new NSUrl(new Uri(StoreUrl.Replace("/{0}", string.Empty)).AbsoluteUri);
                 if (UIApplication.SharedApplication.CanOpenUrl(nsUrl))
                 {
                     UIApplication.SharedApplication.OpenUrl(nsUrl, new NSDictionary(), (b) =>
@@ -216,13 +216,16 @@ namespace LantaVo.iOS.Services
 
             if (authorizationStatus == AVAuthorizationStatus.NotDetermined)
             {
-                // If the user declines the first prompt, neither callback runs. The callback may
-                // also run off the main thread.
+                // The callback may run off the main thread.
                 AVCaptureDevice.RequestAccessForMediaType(AVAuthorizationMediaType.Video, (accessGranted) =>
                 {
                     if (accessGranted)
                     {
                         permissionGranted();
+                    }
+                    else
+                    {
+                        permissionDenied();
                     }
                 });
             }
