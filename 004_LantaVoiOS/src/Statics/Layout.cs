@@ -38,9 +38,9 @@ namespace LantaVo.iOS.Statics
 		/// </summary>
 		private static string GetSystemProperty(string property)
 		{
-			var lengthPtr = Marshal.AllocHGlobal(sizeof(int));
+			var lengthPtr = Marshal.AllocHGlobal(IntPtr.Size);
 			sysctlbyname(property, IntPtr.Zero, lengthPtr, IntPtr.Zero, 0);
-			var machinePtr = Marshal.AllocHGlobal(Marshal.ReadInt32(lengthPtr));
+			var machinePtr = Marshal.AllocHGlobal(Marshal.ReadIntPtr(lengthPtr));
 			sysctlbyname(property, machinePtr, lengthPtr, IntPtr.Zero, 0);
 			// The value is read as a zero-terminated ANSI string, before both buffers are freed.
 			var value = Marshal.PtrToStringAnsi(machinePtr);
