@@ -16,11 +16,11 @@ namespace LantaVo.iOS.Utilities.Extensions
                 return;
             }
 
-            // A length of zero means "to the end of the text", so the attributes cover the whole
-            // string.
+            // A length of zero means "to the end of the text", so the attributes cover the string
+            // from start to its end.
             if (length == 0)
             {
-                length = text.Length;
+                length = text.Length - start;
             }
 
             label.AttributedText = (NSAttributedString)CreateTextAttributes(text, letterSpacing, font, foregroundColor, false, start, length, lineHeight, isCenterAligned);
@@ -68,12 +68,17 @@ namespace LantaVo.iOS.Utilities.Extensions
                 attributedText.AddAttribute(UIStringAttributeKey.UnderlineStyle, NSObject.FromObject(NSUnderlineStyle.Single), new NSRange(start, length));
             }
 
-            // This paragraph style replaces the one set for lineHeight above, so setting both
-            // options keeps only the centre alignment.
+            // This paragraph style replaces the one set for lineHeight above, so it carries the
+            // line height as well as the centre alignment.
             if (isCenterAligned)
             {
                 var paragraphStyle = new NSMutableParagraphStyle();
                 paragraphStyle.Alignment = UITextAlignment.Center;
+                if (lineHeight != 0)
+                {
+                    paragraphStyle.MinimumLineHeight = lineHeight;
+                    paragraphStyle.MaximumLineHeight = lineHeight;
+                }
                 attributedText.AddAttribute(UIStringAttributeKey.ParagraphStyle, paragraphStyle, new NSRange(start, length));
             }
         }
@@ -93,7 +98,7 @@ namespace LantaVo.iOS.Utilities.Extensions
             // Unlike SetTextAttributes, this has no null check, so a null text throws here.
             if (length == 0)
             {
-                length = text.Length;
+                length = text.Length - start;
             }
 
             NSMutableAttributedString attributedText = new NSMutableAttributedString(text);
