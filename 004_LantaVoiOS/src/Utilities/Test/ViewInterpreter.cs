@@ -7,8 +7,8 @@ using UIKit;
 namespace LantaVo.iOS.Utilities.Test
 {
 	/// <summary>
-	/// Gives on-screen controls stable accessibility identifiers for UI tests. Scans run only the
-	/// first time a view name is seen, and later instances reuse the cached result.
+	/// Gives on-screen controls stable accessibility identifiers for UI tests. Every instance is
+	/// scanned; the record is cached the first time a view name is seen, and later instances reuse it.
 	/// </summary>
 	public class ViewInterpreter
 	{
@@ -32,6 +32,11 @@ namespace LantaVo.iOS.Utilities.Test
 			}
 			else
 			{
+				_view.ViewName = viewName;
+
+				FindClickableElements(uiView);
+				FindClickableElements(navigationView);
+
 				_view = view;
 			}
 		}
