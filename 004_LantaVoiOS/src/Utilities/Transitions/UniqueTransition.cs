@@ -84,9 +84,8 @@ namespace LantaVo.iOS.Utilities.Transitions
                 return false;
             }
 
-            // Actions match when their flag values share any bit, which is looser than the hash.
-            // Equal objects can therefore have different hashes.
-            return (((int)unique.TransitionAction & (int)TransitionAction) > 0)
+            // Actions match only when their values are the same, which agrees with the hash.
+            return (unique.TransitionAction == TransitionAction)
                 && (unique.FromViewControllerType == FromViewControllerType)
                 && (unique.ToViewControllerType == ToViewControllerType);
         }
