@@ -48,7 +48,7 @@ namespace LantaVo.iOS.Views.B2COnboarding
 			var titleLabel = new ParagraphTitleLabel()
 							.WithTextAlignment(UITextAlignment.Center)
 							.WithAutoLayoutEnabled()
-							.WithText(_resourceService.GetString(_resourceService.GetString("B2CLandingPageLantaVoinFrance")), UIColor.Black)
+							.WithText(_resourceService.GetString("B2CLandingPageLantaVoinFrance"), UIColor.Black)
 							.WithFont(Fonts.Bold_20);
 			titleLabel.TranslatesAutoresizingMaskIntoConstraints = false;
 			AddSubview(titleLabel);
