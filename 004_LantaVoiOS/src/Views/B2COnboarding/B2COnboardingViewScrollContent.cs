@@ -73,7 +73,7 @@ namespace LantaVo.iOS.Views.B2COnboarding
 			instoreView.BackgroundColor = generalWhite;
 			// Each section is fixed to the intrinsic height it reports now, so that height must
 			// already be right before layout runs.
-			instoreView.Height().EqualTo(instoreView.IntrinsicContentSize.Height);
+			instoreView.AddConstraints(instoreView.Height().EqualTo(instoreView.IntrinsicContentSize.Height));
 			this.AddSubview(instoreView);
 
 			// End In Store Section
@@ -96,7 +96,7 @@ namespace LantaVo.iOS.Views.B2COnboarding
 
 			B2COnboardingAfterShoppingView afterShoppingView = new B2COnboardingAfterShoppingView(_resourceService, _navigationService, _b2conboardingViewController);
 			afterShoppingView.BackgroundColor = generalWhite;
-			afterShoppingView.Height().EqualTo(afterShoppingView.IntrinsicContentSize.Height);
+			afterShoppingView.AddConstraints(afterShoppingView.Height().EqualTo(afterShoppingView.IntrinsicContentSize.Height));
 			this.AddSubview(afterShoppingView);
 
 			// End After Shopping Section
@@ -121,7 +121,7 @@ namespace LantaVo.iOS.Views.B2COnboarding
 
 			B2COnboardingBeforeLeavingCountryView beforeLeavingCountryView = new B2COnboardingBeforeLeavingCountryView(_resourceService, _navigationService, _b2conboardingViewController);
 			beforeLeavingCountryView.BackgroundColor = generalWhite;
-			beforeLeavingCountryView.Height().EqualTo(beforeLeavingCountryView.IntrinsicContentSize.Height);
+			beforeLeavingCountryView.AddConstraints(beforeLeavingCountryView.Height().EqualTo(beforeLeavingCountryView.IntrinsicContentSize.Height));
 			this.AddSubview(beforeLeavingCountryView);
 			// End Before Leaving Country Section
 
@@ -131,7 +131,7 @@ namespace LantaVo.iOS.Views.B2COnboarding
 			termsAndConditionsView.BackgroundColor = generalWhite;
 			// The terms view takes the height of the before-leaving section, not its own intrinsic
 			// height.
-			termsAndConditionsView.Height().EqualTo(beforeLeavingCountryView.IntrinsicContentSize.Height);
+			termsAndConditionsView.AddConstraints(termsAndConditionsView.Height().EqualTo(beforeLeavingCountryView.IntrinsicContentSize.Height));
 			this.AddSubview(termsAndConditionsView);
 
 			this.AddConstraints
