@@ -14,8 +14,7 @@ namespace LantaVo.iOS.Views.Common.Controls.Buttons
 		#region Properties
 
 		/// <summary>
-		/// Disabling dims text and background to half alpha; enabling restores only the background,
-		/// so the text colour stays dimmed after a disable and enable.
+		/// Disabling dims text and background to half alpha; enabling restores both to full alpha.
 		/// </summary>
 		public override bool Enabled
 		{
@@ -29,6 +28,7 @@ namespace LantaVo.iOS.Views.Common.Controls.Buttons
 
 				if (value)
 				{
+					TextColor = TextColor.ColorWithAlpha(1f);
 					BackgroundColor = ButtonColor;
 				}
 				else
