@@ -411,8 +411,19 @@ namespace UIKit
 
         static void Recognize(UIView view)
         {
+            var size = view.Bounds.Size;
+            // Nothing lays views out here, so a label has no size: the finger lands on the middle of its text.
+            if (size.Width == 0 && view is UILabel { AttributedText: { } text }) {
+                var layoutManager = new NSLayoutManager();
+                var container = new NSTextContainer(CoreGraphics.CGSize.Empty);
+                var storage = new NSTextStorage();
+                storage.Append(text);
+                layoutManager.AddTextContainer(container);
+                storage.AddLayoutManager(layoutManager);
+                size = layoutManager.GetUsedRect(container).Size;
+            }
             foreach (var recognizer in view.GestureRecognizers.Where(g => g.Enabled))
-                recognizer.Recognize(new CoreGraphics.CGPoint(view.Bounds.Width / 2, view.Bounds.Height / 2));
+                recognizer.Recognize(new CoreGraphics.CGPoint(size.Width / 2, size.Height / 2));
         }
 
         // What a tap on a text does: the control or tap gesture it sits in; inside a table cell, the row's.

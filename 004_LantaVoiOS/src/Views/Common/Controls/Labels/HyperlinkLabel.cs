@@ -91,9 +91,11 @@ namespace LantaVo.iOS.Views.Common.Controls.Labels
             // Find the tapped character location and compare it to the specified range
             var locationOfTouchInLabel = recognizer.LocationInView(this);
             var usedRect = layoutManager.GetUsedRect(textContainer);
-            // Assumes the text is centered in the bounds; for used width 200 in a 300-point frame
-            // the offset is 50 points horizontally.
-            var textContainerOffset = new CoreGraphics.CGPoint((frameSize.Width - usedRect.Size.Width) * 0.5f - usedRect.X,
+            // Places the text horizontally per the label's alignment; for centered text with used width 200
+            // in a 300-point frame the offset is 50 points horizontally.
+            var alignRight = TextAlignment == UITextAlignment.Right || (TextAlignment == UITextAlignment.Natural && UIApplication.SharedApplication.UserInterfaceLayoutDirection == UIUserInterfaceLayoutDirection.RightToLeft);
+            var alignmentFactor = TextAlignment == UITextAlignment.Center ? 0.5f : (alignRight ? 1f : 0f);
+            var textContainerOffset = new CoreGraphics.CGPoint((frameSize.Width - usedRect.Size.Width) * alignmentFactor - usedRect.X,
                                                                (frameSize.Height - usedRect.Size.Height) * 0.5f - usedRect.Y);
 
             var locationOfTouchInTextContainer = new CoreGraphics.CGPoint(locationOfTouchInLabel.X - textContainerOffset.X, locationOfTouchInLabel.Y - textContainerOffset.Y);
