@@ -42,7 +42,7 @@ namespace LantaVo.iOS.Views.Common.Controls.TextField
 
                 if (!string.IsNullOrEmpty(unmaskedReplacement))
                 {
-                    var newUnmaskedText = textField.Text.Insert((int)range.Location, replacementString).GetDocumentIdUnmaskedText();
+                    var newUnmaskedText = textField.Text.Remove((int)range.Location, (int)range.Length).Insert((int)range.Location, replacementString).GetDocumentIdUnmaskedText();
 
                     // The limit is checked on unmasked text, so separators never count toward
                     // MaxLength.
@@ -117,7 +117,7 @@ namespace LantaVo.iOS.Views.Common.Controls.TextField
                 }
             }
 
-            CustomEditingChanged.Invoke(this, EventArgs.Empty);
+            CustomEditingChanged?.Invoke(this, EventArgs.Empty);
             return false;
         }
 
