@@ -143,8 +143,9 @@ public class ScannerViewControllerBase : UIViewController
 
             _onStart();
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            _onError(ex);
         }
     }
 
