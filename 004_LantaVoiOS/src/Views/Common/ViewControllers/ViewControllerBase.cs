@@ -330,14 +330,12 @@ public abstract class ViewControllerBase<T> :
         UIView.SetAnimationDuration(UIKeyboard.AnimationDurationFromNotification(notification));
         UIView.SetAnimationCurve((UIViewAnimationCurve)(uint)UIKeyboard.AnimationCurveFromNotification(notification));
 
-        var landscape = InterfaceOrientation == UIInterfaceOrientation.LandscapeLeft || InterfaceOrientation == UIInterfaceOrientation.LandscapeRight;
-
         // When hiding, the begin frame is taken so the height reflects the keyboard that is going
         // away.
         var keyboardFrame = isShowing ? UIKeyboard.FrameEndFromNotification(notification) : UIKeyboard.FrameBeginFromNotification(notification);
 
-        // In landscape the frame's width is used as the height.
-        CurrentKeyboardHeight = landscape ? keyboardFrame.Width : keyboardFrame.Height;
+        // The frame is already in rotated screen coordinates, so its height is used in every orientation.
+        CurrentKeyboardHeight = keyboardFrame.Height;
 
         OnKeyboardChanged(isShowing);
 
