@@ -149,8 +149,8 @@ public sealed class GenericMessageView : ViewBase
     }
 
     /// <summary>
-    /// Only the animated path removes the overlay from its superview; with animated false
-    /// PopWillClose is raised and the view stays in the window.
+    /// Removes the overlay from its superview and raises PopWillClose; with animated false this
+    /// happens at once.
     /// </summary>
     public void Close(bool animated = true)
     {
@@ -163,6 +163,8 @@ public sealed class GenericMessageView : ViewBase
         }
         else
         {
+            RemoveFromSuperview();
+            effectView.RemoveFromSuperview();
             PopWillClose?.Invoke();
         }
     }
