@@ -219,7 +219,12 @@ namespace LantaVo.iOS.Views.Common.Views
 					}
 				);
 			}
-			else PopWillClose?.Invoke(result);
+			else
+			{
+				RemoveFromSuperview();
+				effectView.RemoveFromSuperview();
+				PopWillClose?.Invoke(result);
+			}
 		}
 
 		#endregion
