@@ -30,6 +30,7 @@ namespace LantaVo.iOS.Views.Common.Views
 		private void CreateLayout()
 		{
 			TranslatesAutoresizingMaskIntoConstraints = false;
+			ClipsToBounds = true;
 			_indicatorLabel = new UILabel().WithAutoLayoutEnabled().WithText(_labelText).WithTextColor(Colors.LoadingIndicatorTextColor);
 			_activityIndicator = new UIActivityIndicatorView(UIActivityIndicatorViewStyle.Medium).WithAutoLayoutEnabled().WithAnimationStarted();
 
@@ -58,7 +59,7 @@ namespace LantaVo.iOS.Views.Common.Views
 				_outerContainer.AtTopOf(this, 16),
 				_outerContainer.AtLeadingOf(this, 16),
 				_outerContainer.AtTrailingOf(this, 16),
-				_outerContainer.AtBottomOf(this, 8),
+				_outerContainer.AtBottomOf(this, 8).SetPriority(UILayoutPriority.DefaultHigh),
 				_innerContainer.AtTopOf(_outerContainer),
 				_innerContainer.AtBottomOf(_outerContainer),
 				_innerContainer.WithSameCenterX(_outerContainer)
