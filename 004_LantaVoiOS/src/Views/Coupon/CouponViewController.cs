@@ -49,14 +49,22 @@ namespace LantaVo.iOS.Views.Coupon
         {
             NavigationController.NavigationBar.Hidden = false;
 
-            // A new handler is added on every appearance, so after several appearances the header
-            // update runs more than once per scroll.
-            ScrollView.Scrolled += (object sender, EventArgs e) =>
-            {
-                UpdateImageView();
-            };
+            // The handler is added on every appearance and removed when the screen disappears.
+            ScrollView.Scrolled += ScrollView_Scrolled;
 
             base.ViewWillAppear(animated);
+        }
+
+        public override void ViewWillDisappear(bool animated)
+        {
+            ScrollView.Scrolled -= ScrollView_Scrolled;
+
+            base.ViewWillDisappear(animated);
+        }
+
+        private void ScrollView_Scrolled(object sender, EventArgs e)
+        {
+            UpdateImageView();
         }
 
         public override void ViewDidAppear(bool animated)
