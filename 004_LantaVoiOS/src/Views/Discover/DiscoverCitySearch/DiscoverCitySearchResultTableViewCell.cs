@@ -89,6 +89,7 @@ namespace LantaVo.iOS.Views.Discover.DiscoverCitySearch
         /// </summary>
         public override void LayoutSubviews()
         {
+            base.LayoutSubviews();
             SelectionStyle = UITableViewCellSelectionStyle.Default;
             _imageView.LoadCountryFlag("icon-flag-placeholder.png", _countryCode, this);
         }
