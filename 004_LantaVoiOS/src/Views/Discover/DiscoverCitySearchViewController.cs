@@ -58,7 +58,7 @@ namespace LantaVo.iOS.Views.Discover
             View.AddSubviews(_resultsView, _navigationBar);
             View.SubviewsDoNotTranslateAutoresizingMaskIntoConstraints();
             View.AddConstraints(
-                _navigationBar.TopAnchor.ConstraintEqualTo(View.SafeAreaLayoutGuide.BottomAnchor)
+                _navigationBar.TopAnchor.ConstraintLessThanOrEqualTo(View.SafeAreaLayoutGuide.BottomAnchor)
                 );
             View.AddConstraints(
                 _navigationBar.AtTopOf(View, StatusBarHeight),
