@@ -281,11 +281,7 @@ namespace LantaVo.iOS.Views.Discover.DiscoverMerchantDetails
                     {
                         if (indexPath.Row == 0)
                         {
-                            var addressCell = tableView.DequeueReusableCell(AddressCellIdentifier);
-                            if (addressCell == null)
-                            {
-                                addressCell = new DiscoverMerchantDetailsAddressCell(_viewModel.CurrentMerchant, AddressCellIdentifier);
-                            }
+                            var addressCell = new DiscoverMerchantDetailsAddressCell(_viewModel.CurrentMerchant, AddressCellIdentifier);
                             return addressCell;
                         } else if (indexPath.Row == 1)
                         {
@@ -314,14 +310,10 @@ namespace LantaVo.iOS.Views.Discover.DiscoverMerchantDetails
                     }
                 case ScheduleCellIdentifier:
                     {
-                        UITableViewCell scheduleCell = tableView.DequeueReusableCell(ScheduleCellIdentifier);
-                        if (scheduleCell == null)
-                        {
-                            // The address, schedule and payment cells take their data only when
-                            // they are created. A dequeued cell is returned as it is and is not
-                            // updated with the current merchant.
-                            scheduleCell = new DiscoverMerchantDetailsOpenHoursCell(_viewModel.CurrentMerchant, _viewModel.Days, ScheduleCellIdentifier);
-                        }
+                        // The address, schedule and payment cells take their data only when
+                        // they are created, so a new one is built for the current merchant on
+                        // each request instead of taking one from the reuse pool.
+                        UITableViewCell scheduleCell = new DiscoverMerchantDetailsOpenHoursCell(_viewModel.CurrentMerchant, _viewModel.Days, ScheduleCellIdentifier);
                         return scheduleCell;
                     }
                 case PhoneCellIdentifier:
@@ -344,11 +336,7 @@ namespace LantaVo.iOS.Views.Discover.DiscoverMerchantDetails
                     }
                 case PaymentCellIdentifier:
                     {
-                        UITableViewCell paymentCell = tableView.DequeueReusableCell(PaymentCellIdentifier);
-                        if (paymentCell == null)
-                        {
-                            paymentCell = new DiscoverMerchantDetailsPaymentsCell(_viewModel.CurrentMerchant, PaymentCellIdentifier);
-                        }
+                        UITableViewCell paymentCell = new DiscoverMerchantDetailsPaymentsCell(_viewModel.CurrentMerchant, PaymentCellIdentifier);
                         return paymentCell;
                     }
                 case LanguagesCellIdentifier:
