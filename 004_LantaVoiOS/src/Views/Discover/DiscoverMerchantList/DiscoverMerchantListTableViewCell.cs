@@ -108,6 +108,8 @@ namespace LantaVo.iOS.Views.Discover.DiscoverMerchantList
             _subheading2Label.TranslatesAutoresizingMaskIntoConstraints = false;
             _imageDistanceArrow.TranslatesAutoresizingMaskIntoConstraints = false;
             _distanceLabel.TranslatesAutoresizingMaskIntoConstraints = false;
+            _featuredIcon.TranslatesAutoresizingMaskIntoConstraints = false;
+            _featuredLabel.TranslatesAutoresizingMaskIntoConstraints = false;
             
 
             // The featured and distance containers only hold subviews, so the labels inside them
