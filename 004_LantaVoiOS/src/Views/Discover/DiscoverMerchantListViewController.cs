@@ -50,7 +50,7 @@ namespace LantaVo.iOS.Views.Discover
 			View.AddSubviews(_tableView, _navigationBar);
 
 			View.AddConstraints(
-				_navigationBar.TopAnchor.ConstraintEqualTo(View.SafeAreaLayoutGuide.BottomAnchor));
+				_navigationBar.TopAnchor.ConstraintLessThanOrEqualTo(View.SafeAreaLayoutGuide.BottomAnchor));
 
 			View.AddConstraints(
 				_navigationBar.AtTopOf(View, StatusBarHeight),
