@@ -70,6 +70,7 @@ namespace LantaVo.iOS.Views.Discover.DiscoverMerchantMap
                 }
                 else
                 {
+                    view.Annotation = annotation;
                     clusterLabel = (UILabel)view.ViewWithTag(TagClusterLabel);
                 }
 
