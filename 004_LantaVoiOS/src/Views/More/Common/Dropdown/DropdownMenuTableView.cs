@@ -14,6 +14,7 @@ namespace LantaVo.iOS.Views.More.Common.Dropdown
         public DropdownMenuTableView(CGRect frame, IEnumerable<DestinationInfo> items, DropdownMenuConfiguration configuration) 
             : base(frame, UITableViewStyle.Plain)
         {
+            _items = items;
             var source = new DropwdownMenuTableViewSource(items, configuration);
             // Re-raised with the table as sender, so subscribers never see the source object.
             source.ItemSelected += (sender, e) => ItemSelected?.Invoke(this, e);
@@ -28,6 +29,8 @@ namespace LantaVo.iOS.Views.More.Common.Dropdown
         }
         #endregion
 
+        private readonly IEnumerable<DestinationInfo> _items;
+
         #region Events
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
         #endregion
@@ -36,7 +39,15 @@ namespace LantaVo.iOS.Views.More.Common.Dropdown
         public void SelectCountry(DestinationInfo country)
         {
 
-            var selIndexPath = NSIndexPath.FromRowSection(20, 0);
+            int row = -1, i = 0;
+            foreach (var item in _items ?? new List<DestinationInfo>())
+            {
+                if (Equals(item, country)) { row = i; break; }
+                i++;
+            }
+            if (row < 0 || row >= NumberOfRowsInSection(0))
+                return;
+            var selIndexPath = NSIndexPath.FromRowSection(row, 0);
             SelectRow(selIndexPath, false, UITableViewScrollPosition.None);
         }
         #endregion
