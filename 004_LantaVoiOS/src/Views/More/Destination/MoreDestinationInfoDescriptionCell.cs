@@ -154,7 +154,7 @@ namespace LantaVo.iOS.Views.More.Destination
         {
             // A null image leaves the banner at zero height and raises no event.
             var image = task.Result;
-            if (image == null)
+            if (image == null || _topImageViewHeightConstraint == null)
             {
                 return;
             }
