@@ -126,7 +126,13 @@ namespace LantaVo.iOS.Views.More.GeoFence
 			var imageUrl = destinationInfo.LandingPageImageUrl;
 			// Bounds.Width is passed as an int, so any fraction is dropped for the requested
 			// download width.
-			new ImageLoader().BeginDownload(imageUrl, ImageDownloaded, (int)this.Bounds.Width);
+			var heightConstraint = _topImageViewHeightConstraint;
+			new ImageLoader().BeginDownload(imageUrl, task =>
+			{
+				// Only the download from the latest update may change the image.
+				if (heightConstraint == _topImageViewHeightConstraint)
+					ImageDownloaded(task);
+			}, (int)this.Bounds.Width);
 		}
 
 		/// <summary>
