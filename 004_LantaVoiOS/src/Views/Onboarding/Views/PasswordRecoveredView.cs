@@ -200,8 +200,11 @@ namespace LantaVo.iOS.Views.Onboarding.Views
 			}
 			else
 			{
-				// Without animation the view is not removed from its superview; only PopWillClose
-				// fires.
+				// Without animation the view is removed from its superview at once, then
+				// PopWillClose fires.
+				RemoveFromSuperview();
+				effectView.RemoveFromSuperview();
+
 				PopWillClose?.Invoke();
 			}
 		}
