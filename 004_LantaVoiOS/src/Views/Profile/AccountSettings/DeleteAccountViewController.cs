@@ -128,8 +128,7 @@ namespace LantaVo.iOS.Views.Profile.AccountSettings
 				secondMainButton.TouchUpInside += StartValidation;
             }
 
-			// This handler is added here but never removed in UnsubscribeEvents, so each further
-			// subscribe cycle adds another handler.
+			// This handler is added here and removed again in UnsubscribeEvents.
 			ViewModel.PropertyChanged += ViewModel_PropertyChanged;
 			
 			// Re-enables the buttons each time events are subscribed, undoing the disable done by
@@ -158,6 +157,8 @@ namespace LantaVo.iOS.Views.Profile.AccountSettings
             {
                 secondMainButton.TouchUpInside -= StartValidation;
             }
+
+            ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
         }
 
         void KeepIt(object sender, EventArgs e)
