@@ -883,13 +883,13 @@ namespace LantaVo.iOS.Views.Profile.Details
             datePicker.DatePicker.SetDate(GetInitialDateForPicker(datePickerType).DateTimeToNSDate(), false);
 
             // The callback runs on every dismissal, whatever button was tapped, and passes the
-            // picker's current date. UnsavedDataCommand is run with false here, unlike the true
-            // used for other edits.
+            // picker's current date. UnsavedDataCommand is run with true here, as for other
+            // edits.
             datePicker.OnModalPickerDismissed += (_, __) =>
             {
                 this.InvokeOnMainThread(() =>
                 {
-                    this.ViewModel.UnsavedDataCommand.ExecuteAndTrack(false, nameof(ShowDatePicker));
+                    this.ViewModel.UnsavedDataCommand.ExecuteAndTrack(true, nameof(ShowDatePicker));
                     callback(datePicker.DatePicker.Date.NSDateToDateTime());
                 });
             };
