@@ -27,6 +27,7 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard {
         UILabel _idLabel;
         UILabel _shopTaxFreeLabel;
         readonly UITapGestureRecognizer _cardTapGestureRecognizer;
+        CAGradientLayer _gradientLayer;
         #endregion
 
         #region Constructors and Deconstructors
@@ -74,7 +75,7 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard {
             };
             _idLabel.AddDefaultShadow();
 
-            _labelStackView = new UIStackView(_nameLabel, _idLabel) {
+            _labelStackView = new UIStackView(new UIView[] { _nameLabel, _idLabel }) {
                 Axis = UILayoutConstraintAxis.Vertical,
                 Spacing = 8f,
                 Distribution = UIStackViewDistribution.FillProportionally,
@@ -92,7 +93,7 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard {
             };
             _shopTaxFreeLabel.AddDefaultShadow();
 
-            _shopTaxFreeLabelStackView = new UIStackView(_shopTaxFreeLabel) {
+            _shopTaxFreeLabelStackView = new UIStackView(new UIView[] { _shopTaxFreeLabel }) {
                 Axis = UILayoutConstraintAxis.Vertical,
                 Spacing = 8f,
                 Distribution = UIStackViewDistribution.FillProportionally,
@@ -138,7 +139,7 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard {
         #region Overrides
         /// <summary>
         /// The gradient is rebuilt on each layout pass so it matches the current Bounds. Each call
-        /// inserts a new layer and leaves the earlier ones in place.
+        /// inserts a new layer and removes the one inserted by the previous call.
         /// </summary>
         public override void LayoutSubviews() {
             base.LayoutSubviews();
@@ -168,6 +169,7 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard {
         }
 
         public void LayoutGradient() {
+            _gradientLayer?.RemoveFromSuperLayer();
             CAGradientLayer gradient = new CAGradientLayer();
             gradient.StartPoint = new CGPoint(0, 0.5f);
             gradient.EndPoint = new CGPoint(1, 0.5f);
@@ -176,6 +178,7 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard {
             // Inserting the gradient below the logo's layer keeps the gradient behind every
             // subview, because the logo was added first.
             Layer.InsertSublayerBelow(gradient, _titleImage.Layer);
+            _gradientLayer = gradient;
         }
         #endregion
     }
