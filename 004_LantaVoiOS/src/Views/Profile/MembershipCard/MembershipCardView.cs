@@ -44,7 +44,7 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard
             var barcodeWidth = UIScreen.MainScreen.Bounds.Width - 42;
             _barcodeView = new BarcodeView(_viewModel?.CurrentTraveller?.LoyaltyCardId, _viewModel?.CurrentTraveller?.FormattedLoyaltyCardId(), (int) barcodeWidth, 80);
 
-            _contentCardView = new UIStackView(_nameLabel, _barcodeView) {
+            _contentCardView = new UIStackView(new UIView[] { _nameLabel, _barcodeView }) {
                 Axis = UILayoutConstraintAxis.Vertical,
                 Alignment = UIStackViewAlignment.Center,
                 Spacing = 16f,
@@ -89,10 +89,13 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard
         public void UpdateCurrentTravelerLabels() {
             _nameLabel.Text = _viewModel?.CurrentTraveller?.FirstName + " " + _viewModel?.CurrentTraveller?.LastName;
             var barcodeWidth = UIScreen.MainScreen.Bounds.Width - 42;
-            // A new barcode view is assigned to the field but never added to the stack, so the
-            // barcode on screen still shows the previous traveller.
+            // The previous barcode view is taken out of the stack and replaced by a new one for
+            // the current traveller.
+            _contentCardView.RemoveArrangedSubview(_barcodeView);
+            _barcodeView.RemoveFromSuperview();
             _barcodeView = new BarcodeView(_viewModel?.CurrentTraveller?.LoyaltyCardId,
                 _viewModel?.CurrentTraveller?.FormattedLoyaltyCardId(), (int) barcodeWidth, 80);
+            _contentCardView.AddArrangedSubview(_barcodeView);
         }
         #endregion
     }
