@@ -89,9 +89,9 @@ namespace LantaVo.iOS.Views.Profile
             var changeLanguage = Tuple.Create(CHANGE_LANGUAGE_ROW, UITableViewCellAccessory.DisclosureIndicator, "ChangeLanguageLabelScreenTitle", UIColor.Black.ColorWithAlpha(0.87f));
             var biometryTouchId = Tuple.Create(BIOMETRY_ROW, UITableViewCellAccessory.DisclosureIndicator, "ProfileAccountSettingsButtonTouchId", UIColor.Black.ColorWithAlpha(0.87f));
             var biometryFaceId = Tuple.Create(BIOMETRY_ROW, UITableViewCellAccessory.DisclosureIndicator, "ProfileAccountSettingsButtonFaceId", UIColor.Black.ColorWithAlpha(0.87f));
-            // This tuple stores the already translated string, not a key. GetCell passes Item3
-            // through GetString again, so the translated text is used as a lookup key.
-            var notification = Tuple.Create(NOTIFICATION_ROW, UITableViewCellAccessory.DisclosureIndicator, ResourceService.GetString("NotificationSettingsPageTitle"), UIColor.Black.ColorWithAlpha(0.87f));
+            // This tuple stores the resource key, like the others. GetCell passes Item3
+            // through GetString to get the translated text.
+            var notification = Tuple.Create(NOTIFICATION_ROW, UITableViewCellAccessory.DisclosureIndicator, "NotificationSettingsPageTitle", UIColor.Black.ColorWithAlpha(0.87f));
             var clearCache = Tuple.Create(CLEAR_CACHE_ROW, UITableViewCellAccessory.None, "ProfileAccountSettingsButtonClearCache", Colors.RainbowBlue);
             var deleteAccount = Tuple.Create(DELETE_ACCOUNT_ROW, UITableViewCellAccessory.None, "ProfileDeleteAccount", Colors.RainbowBlue);
             var logout = Tuple.Create(LOGOUT_ROW, UITableViewCellAccessory.None, "ProfileAccountSettingsButtonLogout", Colors.RainbowBlue);
