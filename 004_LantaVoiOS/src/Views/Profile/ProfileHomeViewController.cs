@@ -105,6 +105,8 @@ namespace LantaVo.iOS.Views.Profile
             switch (e.PropertyName)
             {
                 case nameof(ViewModel.CurrentTraveller):
+                    _source = new ProfileHomeTableViewSource(this, ResourceService, ViewModel.CurrentTraveller, ViewModel.TaxFreeFormRepository, ViewModel.OnlineResourceService);
+                    _tableView.Source = _source;
                     _tableView.ReloadData();
                     break;
                 case nameof(ViewModel.IsBusy):
