@@ -163,8 +163,7 @@ namespace LantaVo.iOS.Views.Profile.RefundMethod.Ncpt
             base.CreateLayoutConstraints();
 
             // The description is pinned both below the image (50 + 150 + 16 = 216) and at 180 from
-            // the top; these two cannot both hold, so Auto Layout will break one of them at run
-            // time.
+            // the top; the 180 pin has low priority, so the position below the image wins.
             View?.AddConstraints(
 
                 _topImage.AtTopOf(View, 50),
@@ -173,7 +172,7 @@ namespace LantaVo.iOS.Views.Profile.RefundMethod.Ncpt
                 _topImage.Height().EqualTo(150),
 
                 _sectionDescription.Below(_topImage, 16),
-                _sectionDescription.AtTopOf(View, 180),
+                _sectionDescription.AtTopOf(View, 180).SetPriority(UILayoutPriority.DefaultLow),
                 _sectionDescription.AtLeadingOf(View, 16),
                 _sectionDescription.AtTrailingOf(View, 16),
 
