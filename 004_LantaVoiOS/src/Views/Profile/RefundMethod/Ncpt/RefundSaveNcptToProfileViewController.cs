@@ -108,8 +108,8 @@ public sealed class RefundSaveNcptToProfileViewController : ViewControllerBase<P
 
 	protected override void CreateLayoutConstraints()
 	{
-		// The description is pinned both 24 below the image and 200 from the top; with the image
-		// at 50 plus 150 high, the first gives 224.
+		// The description is pinned both 24 below the image and 224 from the top; with the image
+		// at 50 plus 150 high, both give 224.
 		View?.AddConstraints(
 			_topImage.AtTopOf(View, 50),
 			_topImage.AtLeadingOf(View),
@@ -117,7 +117,7 @@ public sealed class RefundSaveNcptToProfileViewController : ViewControllerBase<P
 			_topImage.Height().EqualTo(150),
 			
 			_sectionDescription.Below(_topImage, 24),
-			_sectionDescription.AtTopOf(View, 200),
+			_sectionDescription.AtTopOf(View, 224),
 			_sectionDescription.AtLeadingOf(View, 16),
 			_sectionDescription.AtTrailingOf(View, 16),
 			_sectionDescription.Height().EqualTo(150),
