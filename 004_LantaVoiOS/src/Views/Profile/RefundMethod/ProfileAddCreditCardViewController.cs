@@ -292,7 +292,7 @@ namespace LantaVo.iOS.Views.Profile.RefundMethod
             => InvokeOnMainThread(() => ViewModel.ScanCreditCardCommand.ExecuteAndTrack());
 
         void PermissionDenied()
-            => ViewModel.ShowGoToSettingsDialogCommand.ExecuteAndTrack();
+            => InvokeOnMainThread(() => ViewModel.ShowGoToSettingsDialogCommand.ExecuteAndTrack());
 
         void ConfirmRefundButtonTouchUpInside(object sender, EventArgs e)
         {
