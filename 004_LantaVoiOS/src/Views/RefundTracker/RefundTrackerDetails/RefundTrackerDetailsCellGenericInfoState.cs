@@ -77,6 +77,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerDetails
 
         private void CreateLayout()
         {
+            _container?.RemoveFromSuperview();
             var color = _refundDocument.GetTransactionStateColor();
             this.WithBackground(Colors.Transparent);
 
@@ -91,8 +92,8 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerDetails
                 .WithFont(Fonts.Medium_16)
                 .WithTextColor(Colors.PurchasesLightGray);
 
-            _statusBadge = new TffStatusBadge(_resourceService.GetString(_resourceService.GetString(_refundDocument
-                .TransactionStatusEnum)), color);
+            _statusBadge = new TffStatusBadge(_resourceService.GetString(_refundDocument
+                .TransactionStatusEnum), color);
 
             _transactionStatusDescription = new ParagraphLabel()
                 .WithText(_refundDocument.TransactionStatusDescription, UIColor.Black.ColorWithAlpha(0.87f))
