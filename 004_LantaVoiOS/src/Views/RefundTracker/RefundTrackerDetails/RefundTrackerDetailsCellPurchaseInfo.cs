@@ -30,9 +30,8 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerDetails
         public TransactionInfo Transaction
         {
             get => _transaction;
-            // Each assignment rebuilds every label and embeds a fresh container, so setting this
-            // again on a reused cell adds another set of subviews and constraints on top of the
-            // old ones.
+            // Each assignment rebuilds every label and embeds a fresh container, replacing the
+            // previous container and its constraints.
             set
             {
                 _transaction = value;
@@ -52,6 +51,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerDetails
         private void CreateLayout()
         {
             this.WithBackground(Colors.Transparent);
+            _container?.RemoveFromSuperview();
             _container = new UIView()
                 .WithAutoLayoutEnabled()
                 .WithBackground(UIColor.White)
