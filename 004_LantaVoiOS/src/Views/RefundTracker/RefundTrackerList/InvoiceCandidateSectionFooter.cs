@@ -141,11 +141,19 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
 
         /// <summary>
         /// WillMoveToSuperview can run more than once, for example on removal with a null
-        /// superview; each call adds another handler, so one tap can fire the action several times.
+        /// superview; handlers are removed first and added again only when a superview is given.
         /// </summary>
         public override void WillMoveToSuperview(UIView newsuper)
         {
+            _requestTaxFreeFormButton.TouchUpInside -= RequestTaxFreeFormButtonOnTouchUpInside;
+            _viewModel.PropertyChanged -= ViewModel_PropertyChanged;
+            if (newsuper == null)
+            {
+                return;
+            }
             _requestTaxFreeFormButton.TouchUpInside += RequestTaxFreeFormButtonOnTouchUpInside;
+            _viewModel.PropertyChanged += ViewModel_PropertyChanged;
+            RequestTaxFreeButtonSetEnabled();
         }
 
         /// <summary>
