@@ -104,6 +104,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
             var statusColor = _refundDocument.GetTransactionStateColor();
 
             this.WithBackground(Colors.Transparent);
+            _container?.RemoveFromSuperview();
             _container = new UIView()
                 .WithAutoLayoutEnabled()
                 .WithBackground(UIColor.White)
@@ -116,9 +117,8 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
                 .WithTextColor(Colors.DetailsTableValueTextColor)
                 .WithMultiline();
 
-            // The status enum is first mapped to a resource key, then that key is looked up again
-            // to get the display text.
-            _statusBadge = new TffStatusBadge(_resourceService.GetString(_resourceService.GetString(_refundDocument.TransactionStatusEnum)), statusColor);
+            // The status enum is itself the resource key of the display text.
+            _statusBadge = new TffStatusBadge(_resourceService.GetString(_refundDocument.TransactionStatusEnum), statusColor);
 
             _rightArrow = new UIImageView(Icons.ArrowRight)
                 .WithAutoLayoutEnabled()
@@ -184,8 +184,8 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
                 }));
             }
 
-            // Each update embeds a new container into the content view; views from earlier updates
-            // are not removed here.
+            // Each update embeds a new container into the content view; the container from the
+            // previous update was removed before this one was built.
             ContentView.EmbedSubviews(new UIView[]
             {
                 _container.EmbedSubviews(new UIView[]
