@@ -21,7 +21,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
         /// Also used as the frame height, so it has to fit 30 top, the title, 10 gap, the amount
         /// and 30 bottom.
         /// </summary>
-        public static readonly nfloat Height = 110;
+        public static readonly nfloat Height = 138;
 
         private SmallParagraphLabel _titleLabel;
         private Headline1Label _currencyLabel;
