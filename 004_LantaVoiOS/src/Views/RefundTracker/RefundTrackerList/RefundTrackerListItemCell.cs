@@ -173,7 +173,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
         public void HighlightCell()
         {
             // This changes only the ContentView background. UpdateCell does not reset it.
-            ContentView.BackgroundColor = UIColor.FromRGBA(245, 245, 220, 1);
+            ContentView.BackgroundColor = UIColor.FromRGBA(245, 245, 220, 255);
         }
         #endregion
     }
