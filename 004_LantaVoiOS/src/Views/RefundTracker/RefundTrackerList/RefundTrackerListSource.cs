@@ -464,9 +464,11 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
 
             switch (sectionType)
             {
-                // Menu rows do nothing when tapped in this source.
+                // Menu rows raise RowSelectedEvent with the tapped index path as sender.
                 case SectionDataType.Menu:
                 {
+                    RowSelectedEvent?.Invoke(indexPath, EventArgs.Empty);
+
                     break;
                 }
 
