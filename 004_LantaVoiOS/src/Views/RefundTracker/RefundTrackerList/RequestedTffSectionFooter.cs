@@ -133,7 +133,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
 			{
                 // On hold only when the current request is among those in CorrectionRequired; a
                 // null list counts as not on hold.
-                if (_requestedTffs?.Where(r => r.Status == "CorrectionRequired")
+                if (_requestedTff != null && _requestedTffs?.Where(r => r.Status == "CorrectionRequired")
                         .Any(r => r.Reference == _requestedTff.Reference) == true)
 				{
 					_imageView.WithImage(Icons.IconExclamationInCircle).WithTintColor(Colors.WarningOrange);
@@ -143,9 +143,12 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerList
 				}
 				else
 				{
-					// The in-progress state rebuilds every view and constraint and embeds them
-					// again, rather than changing the existing labels.
-					CreateLayout();
+					// The in-progress state restores the existing views to their initial content.
+					_imageView.WithImage(Icons.IconHourglass);
+					_imageView.TintColor = null;
+					_containerView.WithBackground(Colors.RequestedSectionBackground);
+					_headerLabel.WithText(_resourceService.GetString("RequestedTffInProgressInformationHeader"), null);
+					_descriptionLabel.WithText(_resourceService.GetString("RequestedTffInProgressInformationDescription"), null);
 				}
             }
 		}
