@@ -87,6 +87,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerMap
 				{
 					// Cast assumes a reused cluster view always came from the branch above with
 					// its tagged label.
+					annotationClusterView.Annotation = annotation;
 					clusterLabel = (UILabel)annotationClusterView.ViewWithTag((nint)TagClusterLabel);
 				}
 
