@@ -89,7 +89,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointDetails
                 }
             }
 
-            _horizontalStackView = new UIStackView(imageView, _openHoursStackView);
+            _horizontalStackView = new UIStackView(new UIView[] { imageView, _openHoursStackView });
             _horizontalStackView.Axis = UILayoutConstraintAxis.Horizontal;
             _horizontalStackView.Spacing = 17;
 			_horizontalStackView.Distribution = UIStackViewDistribution.FillProportionally;
