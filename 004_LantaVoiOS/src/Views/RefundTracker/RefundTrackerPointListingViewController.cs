@@ -50,7 +50,7 @@ namespace LantaVo.iOS.Views.RefundTracker
             AutomaticallyAdjustsScrollViewInsets = false;
             View.AddSubviews(_tableView, _navigationBar);
 
-            View.AddConstraints(new[] { _navigationBar.TopAnchor.ConstraintEqualTo(View.SafeAreaLayoutGuide.BottomAnchor) });
+            View.AddConstraints(new[] { _navigationBar.TopAnchor.ConstraintLessThanOrEqualTo(View.SafeAreaLayoutGuide.BottomAnchor) });
 
             View.AddConstraints(
                 _navigationBar.AtTopOf(View, StatusBarHeight),
