@@ -137,7 +137,7 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointSearch
             {
                 // Recents with no entries give zero rows; a search with no hits gives one row for
                 // the "no entry found" cell.
-                int count = _resultValues.Count;
+                int count = _resultValues?.Count ?? 0;
                 if (count == 0 && ShowResults) // there is search text, but no results
                 {
                     count = 1;
