@@ -114,10 +114,11 @@ namespace LantaVo.iOS.Views.RefundTracker.RefundTrackerPointSearch
 
 		/// <summary>
 		/// The flag is loaded on each layout pass, with the placeholder image shown until it is
-		/// available; base.LayoutSubviews is not called here.
+		/// available; base.LayoutSubviews is called first.
 		/// </summary>
 		public override void LayoutSubviews()
 		{
+			base.LayoutSubviews();
 			SelectionStyle = UITableViewCellSelectionStyle.Default;
 			_imageView.LoadCountryFlag("icon-flag-placeholder.png", _countryCode, this);
 		}
