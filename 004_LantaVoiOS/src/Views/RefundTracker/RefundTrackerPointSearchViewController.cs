@@ -66,7 +66,7 @@ namespace LantaVo.iOS.Views.RefundTracker
             // is not switched anywhere else.
             View.SubviewsDoNotTranslateAutoresizingMaskIntoConstraints();
 
-            View.AddConstraints(new[] { _navigationBar.TopAnchor.ConstraintEqualTo(View.SafeAreaLayoutGuide.BottomAnchor) });
+            View.AddConstraints(new[] { _navigationBar.TopAnchor.ConstraintLessThanOrEqualTo(View.SafeAreaLayoutGuide.BottomAnchor) });
 
             View.AddConstraints(
                 _navigationBar.AtTopOf(View, StatusBarHeight),
