@@ -302,7 +302,12 @@ namespace LantaVo.iOS.Views.RefundTracker
 
         private void PermissionDenied()
         {
-            ViewModel.ShowGoToSettingsDialogCommand.ExecuteAndTrack();
+            // The permission callback can arrive off the main thread, and the dialog is UI, so it
+            // runs on the main thread.
+            InvokeOnMainThread(() =>
+            {
+                ViewModel.ShowGoToSettingsDialogCommand.ExecuteAndTrack();
+            });
         }
 
         private void FindDocIdButtonTouchUpInside(object sender, EventArgs e)
