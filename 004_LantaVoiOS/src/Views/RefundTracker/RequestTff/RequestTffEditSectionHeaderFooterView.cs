@@ -77,13 +77,14 @@ namespace LantaVo.iOS.Views.RefundTracker.RequestTff
         }
 
         /// <summary>
-        /// This runs on every move, including removal with a null superview, and each run adds
-        /// another handler. Removal through a different path skips RemoveFromSuperview, so the
+        /// This runs on every move, including removal with a null superview, and each run keeps
+        /// a single handler attached. Removal through a different path skips RemoveFromSuperview, so the
         /// handler is not detached.
         /// </summary>
         public override void WillMoveToSuperview(UIView newsuper)
         {
             base.WillMoveToSuperview(newsuper);
+            _editButton.TouchUpInside -= _editButton_TouchUpInside;
             _editButton.TouchUpInside += _editButton_TouchUpInside;
         }
 
