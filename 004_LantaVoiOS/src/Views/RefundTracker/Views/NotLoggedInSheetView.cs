@@ -119,6 +119,9 @@ namespace LantaVo.iOS.Views.RefundTracker.Views
         {
             base.MovedToSuperview();
 
+            if (Superview == null)
+                return;
+
             _loginButton.TouchUpInside += _loginButtonTouchUpInside;
             _signupButton.TouchUpInside += _signupButtonTouchUpInside;
         }
