@@ -103,7 +103,8 @@ namespace LantaVo.iOS.Views.RefundTracker.Views
         {
             base.MovedToSuperview();
 
-            _button.TouchUpInside += buttonTouchUpInside;
+            if (Superview != null)
+                _button.TouchUpInside += buttonTouchUpInside;
         }
 
         public override void RemoveFromSuperview()
