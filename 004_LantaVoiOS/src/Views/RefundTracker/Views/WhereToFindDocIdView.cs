@@ -169,7 +169,9 @@ namespace LantaVo.iOS.Views.RefundTracker.Views
             }
             else
             {
-                // Without animation, PopWillClose is raised but the view stays in the hierarchy.
+                // Without animation, the view is removed at once and PopWillClose is raised.
+                RemoveFromSuperview();
+                effectView.RemoveFromSuperview();
                 PopWillClose?.Invoke();
             }
         }
