@@ -58,9 +58,8 @@ namespace LantaVo.Portable.Api
 
                     _logger.Log("Request Starts".PadLeft(30, '*'));
 
-                    // Reading content to log it happens before sending; bodies are written to the
-                    // log in full.
-                    _logger.Log($"Request[{request.Method}] to: {request.RequestUri.AbsoluteUri} - content: {await GetContent(request.Content)}");
+                    // Request bodies are not written to the log, as they may carry credentials.
+                    _logger.Log($"Request[{request.Method}] to: {request.RequestUri.AbsoluteUri}");
 
                     _logger.Log("Request Ends".PadLeft(30, '*'));
 
