@@ -106,14 +106,17 @@ namespace LantaVo.Portable.Api.MultiMedia
                 {
                     FileName = imageRequest.OriginalFileName
                 };
-                content.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
+                var fileContent = new ByteArrayContent(imageRequest.FileContent);
+                fileContent.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
 
                 // The bytes are sent as form field "file" under the original file name.
-                content.Add(new ByteArrayContent(imageRequest.FileContent), "file", imageRequest.OriginalFileName);
+                content.Add(fileContent, "file", imageRequest.OriginalFileName);
 
                 request.Content = content;
 
                 var response = await _client.SendAsync(request);
+                if (!response.IsSuccessStatusCode)
+                    throw new ApiConnectionFailureException($"Filename={imageRequest.OriginalFileName}, Status={response.StatusCode}");
 
                 var responseString = await response.Content.ReadAsStringAsync();
                 var imageResponse = JsonConvert.DeserializeObject<UploadImageResponse>(responseString);
