@@ -159,9 +159,9 @@ namespace LantaVo.Portable.Api.SalesForce
             }
             catch (TaskCanceledException ex)
             {
-                // A cancellation whose own token was not cancelled is reported as a connection
+                // A cancellation while the caller's token was not cancelled is reported as a connection
                 // failure. Otherwise it becomes OperationCanceledException.
-                if (!ex.CancellationToken.IsCancellationRequested)
+                if (!cancellationToken.IsCancellationRequested)
                 {
                     throw new ApiConnectionFailureException("SalesForce API Error: " + ex.Message, ex);
                 }
