@@ -109,6 +109,7 @@ namespace LantaVo.Portable.Api
 
             httpClient.DefaultRequestHeaders.AcceptCharset.Add(new StringWithQualityHeaderValue("utf-8"));
             httpClient.DefaultRequestHeaders.Accept.Add(JsonMediaType);
+            httpClient.DefaultRequestHeaders.TryAddWithoutValidation(AuthorizationHeader, _apiKey);
             return await ExecuteRequest(httpClient, httpClient.PutAsync(uri, putContent));
         }
 
