@@ -40,9 +40,20 @@ namespace LantaVo.Portable.Common
 
             StartWork();
 
-            var idToken = await _loginService.SignUpAsync();
-
-            FinishWork();
+            string idToken;
+            try
+            {
+                idToken = await _loginService.SignUpAsync();
+            }
+            catch (Exception ex)
+            {
+                TrackingService.TrackException(ex);
+                return;
+            }
+            finally
+            {
+                FinishWork();
+            }
 
             if (!string.IsNullOrEmpty(idToken))
             {
@@ -62,9 +73,20 @@ namespace LantaVo.Portable.Common
 
             StartWork();
 
-            var result = await _loginService.LoginAsync();
-
-            FinishWork();
+            bool? result;
+            try
+            {
+                result = await _loginService.LoginAsync();
+            }
+            catch (Exception ex)
+            {
+                TrackingService.TrackException(ex);
+                return;
+            }
+            finally
+            {
+                FinishWork();
+            }
 
             // Null means the B2C exchange began and a redirect is pending, not a failure.
             if (result == null)
