@@ -163,6 +163,8 @@ namespace LantaVo.Portable.GeoFences
                 return;
             
             var geoFenceInfo = _availableGeoFences.FirstOrDefault(g => g.Id == id);
+            if (geoFenceInfo == null)
+                return;
 
             var geoFenceLastNotifiedDate = GetGeoFenceLastNotifiedDate(geoFenceId);
             // Notifications are limited to one per fence every 60 days. The stored value is a
@@ -236,8 +238,8 @@ namespace LantaVo.Portable.GeoFences
         public void ClearCache()
         {
             var registeredGeoFences = _geoFenceRepository.GetRegisteredGeoFenceInfosAsync();
-            // Fences are unregistered from the platform, but the registered list file is left as
-            // it is.
+            // Fences are unregistered from the platform, and the registered list file is then
+            // emptied.
             foreach (var registeredGeoFence in registeredGeoFences)
             {
                 _geoFencePlatformService.UnregisterGeoFence(registeredGeoFence.Id);
@@ -246,6 +248,9 @@ namespace LantaVo.Portable.GeoFences
             {
                 _trackingService.TrackEvent(TrackingStatics.Event_GeoFence_Fences_Removed, string.Format(TrackingStatics.Parameter_GeoFence_RemovedFencesCount, registeredGeoFences.Count), "");
             }
+
+            registeredGeoFences.Clear();
+            _geoFenceRepository.SaveRegisteredGeoFenceInfos(registeredGeoFences);
 
             // Clearing the notification dates resets the 60-day limit for every fence.
             var notificationSettings = new Dictionary<string, string>();
