@@ -38,6 +38,7 @@ namespace LantaVo.Portable.GeoFences
 
         public void SaveAvailableGeoFenceInfos(IList<GeoFenceInfo> geoFenceInfos)
         {
+            _availableGeoFenceInfos = geoFenceInfos?.ToList();
             var json = JsonConvert.SerializeObject(geoFenceInfos);
             _contentStore.Save(json, AvailableGeoFenceInfosFileName);
         }
@@ -73,6 +74,8 @@ namespace LantaVo.Portable.GeoFences
         {
             _contentStore.Delete(RegisteredGeoFenceInfosFileName);
             _contentStore.Delete(AvailableGeoFenceInfosFileName);
+            _registeredGeoFences = null;
+            _availableGeoFenceInfos = null;
         }
 
         private List<GeoFenceInfo> ReadFromFile(string fileName)
