@@ -201,8 +201,7 @@ public class GeofenceManagerService : IGeofenceManagerService
 
         if (int.TryParse(geofenceId, out var geofenceIdNumeric))
         {
-            // FirstOrDefault returns null for an unknown id, and the ShouldNotify read below
-            // dereferences it.
+            // FirstOrDefault returns null for an unknown id, which raises no notification.
             var geofenceInfo = _availableGeofences.FirstOrDefault(g => g.Id == geofenceIdNumeric);
 
             var lastNotificationDate = GetGeofenceLastNotifiedDate(geofenceId);
@@ -210,7 +209,7 @@ public class GeofenceManagerService : IGeofenceManagerService
             // The last notified time includes a time of day while DateTime.Today is midnight. A
             // notice at 18:00 yesterday gives 0.25 days at today's midnight, so the next notice
             // waits until the day after.
-            var shouldTriggerNotification = geofenceInfo.ShouldNotify &&
+            var shouldTriggerNotification = geofenceInfo != null && geofenceInfo.ShouldNotify &&
                                             (!lastNotificationDate.HasValue || (DateTime.Today - lastNotificationDate).Value.TotalDays >= 1);
 
             if (shouldTriggerNotification)
@@ -274,7 +273,7 @@ public class GeofenceManagerService : IGeofenceManagerService
     }
 
     /// <summary>
-    /// Fences are unregistered on the platform but the registered file is kept. Only the per-fence
+    /// Fences are unregistered on the platform and the registered file is emptied. The per-fence
     /// notification times are reset.
     /// </summary>
     public void ClearCache()
@@ -289,6 +288,9 @@ public class GeofenceManagerService : IGeofenceManagerService
         {
             _trackingService.TrackEvent(TrackingStatics.Event_GeoFence_Fences_Removed, string.Format(TrackingStatics.Parameter_GeoFence_RemovedFencesCount, geofences.Count));
         }
+
+        geofences.Clear();
+        _geoFenceRepository.SaveRegisteredGeofenceInfos(geofences);
 
         var geofenceNotification = new Dictionary<string, string>();
         _preferencesService.SaveDictionaryWithKey(SettingsKeys.GeoFenceNotificationSettings, geofenceNotification);
