@@ -45,11 +45,14 @@ namespace LantaVo.Portable.Merchants
             }
 
             byte[] cachedImage;
-            // This read is outside the lock, so it can race with a concurrent Add or Remove from
-            // another caller.
-            if (imagesByUri.TryGetValue(imageUri, out cachedImage)) 
+            // This read is taken under the lock so it cannot race with a concurrent Add or Remove
+            // from another caller.
+            lock (lockObject)
             {
-                return cachedImage;
+                if (imagesByUri.TryGetValue(imageUri, out cachedImage))
+                {
+                    return cachedImage;
+                }
             }
 
             // Load failures come back as null and are cached like real images, so a failed URI is
