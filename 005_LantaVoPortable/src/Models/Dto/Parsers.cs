@@ -207,6 +207,7 @@ internal static class Parsers
         // and Metadata stays unset.
         if (_latestTraveller is null)
         {
+            result.Images = traveller.Images;
             return result;
         }
 
