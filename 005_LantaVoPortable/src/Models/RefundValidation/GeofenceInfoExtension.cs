@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using LantaVo.Portable.GeoFences;
 using LantaVo.Portable.Storage;
 
@@ -18,10 +19,10 @@ namespace LantaVo.Portable.Models.RefundValidation
                 // Active with null Coordinates throws in foreach.
                 foreach (var coordinates in localCache?.AppSettings?.MobileValidation?.GeofenceCheck?.Coordinates)
                 {
-                    // TryParse uses the current culture, so a decimal separator that does not
-                    // match the device culture makes the entry fail to parse and it is skipped.
-                    var validLatitude = double.TryParse(coordinates.Latitude, out double coordinatesLatitude);
-                    var validLongitude = double.TryParse(coordinates.Longitude, out double coordinatesLongitude);
+                    // Coordinates are parsed with the invariant culture (dot as decimal separator),
+                    // whatever the device culture; an entry that fails to parse is skipped.
+                    var validLatitude = double.TryParse(coordinates.Latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out double coordinatesLatitude);
+                    var validLongitude = double.TryParse(coordinates.Longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out double coordinatesLongitude);
                     var validRadius = long.TryParse(coordinates.RadiusMeters, out long radiusMeters);
 
                     if (validLatitude && validLongitude && validRadius)
