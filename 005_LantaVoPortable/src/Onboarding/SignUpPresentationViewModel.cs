@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using System.Globalization;
 using LantaVo.Portable.Api;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
@@ -248,10 +249,10 @@ namespace LantaVo.Portable.Onboarding
 
 
             var gender = Gender?.ToUpper();
-            // Formats use the current culture's separators and calendar; e.g. 5 March 2030 gives
-            // "05/03/2030 00:00:00" under an invariant-style culture.
-            var passportExpiryDateString = PassportExpiryDate.HasValue ? PassportExpiryDate.Value.ToString("dd/MM/yyyy HH:mm:ss") : string.Empty;
-            var dateOfBirthString = DateOfBirth.HasValue ? DateOfBirth.Value.ToString("dd/MM/yyyy") : string.Empty;
+            // Formats use the invariant culture's separators and calendar; e.g. 5 March 2030 gives
+            // "05/03/2030 00:00:00".
+            var passportExpiryDateString = PassportExpiryDate.HasValue ? PassportExpiryDate.Value.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) : string.Empty;
+            var dateOfBirthString = DateOfBirth.HasValue ? DateOfBirth.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : string.Empty;
 
             var traveller = new Traveller
             {
