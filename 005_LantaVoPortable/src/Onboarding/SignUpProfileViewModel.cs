@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using LantaVo.Portable.Api;
 using LantaVo.Portable.Api.Exceptions;
@@ -180,10 +181,10 @@ namespace LantaVo.Portable.Onboarding
             // Sign-up sends dates in "dd/MM/yyyy" form. For example, 5 March 2024 becomes
             // "05/03/2024".
             var documentExpiryDate = DocumentExpiryDate.HasValue
-                                         ? DocumentExpiryDate.Value.ToString(@"dd/MM/yyyy")
+                                         ? DocumentExpiryDate.Value.ToString(@"dd/MM/yyyy", CultureInfo.InvariantCulture)
                                          : string.Empty;
 
-            var dateOfBirth = DateOfBirth.HasValue ? DateOfBirth.Value.ToString(@"dd/MM/yyyy") : string.Empty;
+            var dateOfBirth = DateOfBirth.HasValue ? DateOfBirth.Value.ToString(@"dd/MM/yyyy", CultureInfo.InvariantCulture) : string.Empty;
 
             // An empty document type defaults to "PASSPORT".
             var documentType = string.IsNullOrEmpty(DocumentType) ? "PASSPORT" : DocumentType;
