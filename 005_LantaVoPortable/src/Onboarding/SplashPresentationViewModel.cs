@@ -162,6 +162,7 @@ namespace LantaVo.Portable.Onboarding
 			catch (Exception ex)
 			{
 				TrackingService.TrackException(ex.ToString(), true, ex);
+				NavigationService.Navigate(NavigationTargets.SignInHome, true);
 				return;
 			}
 
