@@ -69,11 +69,16 @@ namespace LantaVo.Portable.Profile
             {
                 StartWork();
 
-                bool deleted = await _memberStrategy.DeleteMember();
-
-                // Only reached when DeleteMember returns; if it throws, the catch shows the error
-                // without calling FinishWork.
-                FinishWork();
+                bool deleted;
+                try
+                {
+                    deleted = await _memberStrategy.DeleteMember();
+                }
+                finally
+                {
+                    // Runs whether DeleteMember returns or throws, so the busy state always ends.
+                    FinishWork();
+                }
 
                 if (deleted)
                 {
