@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.Maui.ApplicationModel;
@@ -130,11 +131,13 @@ namespace LantaVo.Portable.Profile
                 int? documentId = traveller.Document.Images.First().MultimediaId;
                 await Task.Delay(300);
                 StartWork(false);
+                try
+                {
                 // Rebuilds the reading info from the stored profile, so a later save compares the
                 // profile against its own values.
                 documentReadingInfo = new DocumentReadingInfo()
                 {
-                    DateOfBirth = traveller.DateOfBirth.ToDate("yyMMdd"),
+                    DateOfBirth = traveller.DateOfBirth.ToDate() ?? traveller.DateOfBirth.ToDate("dd/MM/yyyy"),
                     DocumentExpiryDate = traveller.Document.DocumentExpiryDate,
                     DocumentNumber = traveller.Document.Number,
                     DocumentType = traveller.Document.Type,
@@ -143,8 +146,16 @@ namespace LantaVo.Portable.Profile
                     IssuingCountryIcaoCode = traveller.Document.Country,
                     DocumentImageEncoded64 = await _marsService.GetDocumentImage(documentId.Value)
                 };
-                FinishWork(false);
                 DocumentImage64 = documentReadingInfo.DocumentImageEncoded64;
+                }
+                catch (Exception)
+                {
+                    await ShowError(ResourceService.GetString("CommonErrorUnexpected"));
+                }
+                finally
+                {
+                    FinishWork(false);
+                }
             }
             base.OnInit();
         }
@@ -179,6 +190,7 @@ namespace LantaVo.Portable.Profile
             documentReadingInfo = this;
             if (_travellerRepository.Load() == null || string.IsNullOrEmpty(DocumentFaceImage))
             {
+                FinishWork(false);
                 await ShowError(ResourceService.GetString("CommonErrorUnexpected"));
                 return;
             }
@@ -314,7 +326,7 @@ namespace LantaVo.Portable.Profile
             {
                 Task<Traveller> verifiedTraveller = _marsService.VerifyTraveller(traveller.TravellerProfileId, verifyTraveller);
                 Task<Traveller> travellerTask = _travellerService.UpdateTravellerInCacheAsync(traveller);
-                await Task.Run(() => verifiedTraveller).ContinueWith(t => travellerTask);
+                await Task.WhenAll(verifiedTraveller, travellerTask);
             }
             else
             {
@@ -334,9 +346,9 @@ namespace LantaVo.Portable.Profile
             // Dates are compared as dd/MM/yyyy strings, for example 7 March 1990 becomes
             // "07/03/1990". A missing date becomes an empty string, which never matches a stored
             // date.
-            string dob = documentReadingInfo.DateOfBirth.HasValue ? documentReadingInfo.DateOfBirth.Value.ToString("dd/MM/yyyy") : string.Empty;
+            string dob = documentReadingInfo.DateOfBirth.HasValue ? documentReadingInfo.DateOfBirth.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : string.Empty;
             string documentType = documentReadingInfo.DocumentType;
-            string dateOfExpiry = documentReadingInfo.DocumentExpiryDate.HasValue ? documentReadingInfo.DocumentExpiryDate.Value.ToString("dd/MM/yyyy") : string.Empty;
+            string dateOfExpiry = documentReadingInfo.DocumentExpiryDate.HasValue ? documentReadingInfo.DocumentExpiryDate.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : string.Empty;
 
             // A single differing field overwrites every document and name field with the scanned
             // values. If all fields match, nothing is sent and no message is shown.
@@ -417,8 +429,8 @@ namespace LantaVo.Portable.Profile
         /// </summary>
         private void ShowSuccessMessageAsync()
         {
-            string titleResource = ResourceService.GetString(ResourceService.GetString("VerificationDocumentVerifiedTitleText"));
-            string textResource = ResourceService.GetString(ResourceService.GetString("VerificationDocumentVerifiedText"));
+            string titleResource = ResourceService.GetString("VerificationDocumentVerifiedTitleText");
+            string textResource = ResourceService.GetString("VerificationDocumentVerifiedText");
             string okResource = ResourceService.GetString("CommonLabelOk");
             DialogService.ShowGenericMessageAsync(textResource, titleResource, okResource);
         }
