@@ -284,8 +284,15 @@ namespace LantaVo.Portable.Profile
 
             // The repository saves the traveller together with the current verifications, so they
             // are fetched fresh before each save.
-            var verifications = await _marsService.GetVerificationsAsync();
-            _travellerRepository.Save(_traveller, verifications);
+            try
+            {
+                var verifications = await _marsService.GetVerificationsAsync();
+                _travellerRepository.Save(_traveller, verifications);
+            }
+            catch (Exception exception)
+            {
+                TrackingService.TrackException(exception);
+            }
         }
 
         private string CreateWholeMobileNumber()
