@@ -244,7 +244,7 @@ namespace LantaVo.Portable.Profile
 				{
 					// With no expiry date an empty string is sent instead of a formatted date. The
 					// format string uses fixed day/month order and a 24-hour clock.
-					passportExpiryDate = PassportExpiryDate.Value.ToString("dd/MM/yyyy HH:mm:ss");
+					passportExpiryDate = PassportExpiryDate.Value.ToString("dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 				}
 				else
 				{
@@ -295,7 +295,7 @@ namespace LantaVo.Portable.Profile
 						Number = PassportNumber
 					},
 
-                    DateOfBirth = DateOfBirth?.ToString("dd/MM/yyyy"),
+                    DateOfBirth = DateOfBirth?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture),
                     PersonalTitle = _currentTraveller.PersonalTitle,
                     PreferredLanguage = new PreferredLanguage
                     {
