@@ -421,6 +421,7 @@ namespace LantaVo.Portable.Profile
 			_traveller.ResidentialAddress ??= new ResidentialAddress();
 
 			_traveller.ResidentialAddress.CountryData = new Country { Name = _countryOfResidence, Iso3AlphaCode = _countryOfResidenceKey };
+			_traveller.ResidentialAddress.Country = _countryOfResidenceKey;
 			_traveller.ResidentialAddress.AddressLine1 = _street;
 			_traveller.ResidentialAddress.TownCity = _city;
 			_traveller.ResidentialAddress.PostCode = _postalCode;
