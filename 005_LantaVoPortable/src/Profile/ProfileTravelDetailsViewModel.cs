@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using LantaVo.Portable.Api;
@@ -247,7 +248,7 @@ namespace LantaVo.Portable.Profile
                 // hit null.
                 _traveller.Metadata ??= new TravellerMetadata();
                 // A cleared date is sent as an empty string, not null.
-                _traveller.Metadata.DepartureDate = TripDepartureDate?.ToString("yyyy-MM-dd") ?? string.Empty;
+                _traveller.Metadata.DepartureDate = TripDepartureDate?.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) ?? string.Empty;
                 _traveller.Metadata.DepartureCountry = TripDepartureCountryKey;
 
                 var travellerUpdateDto = new TravellerUpdateDto
