@@ -35,7 +35,7 @@ namespace LantaVo.Portable.RefundCalculator
 
             try
             {
-                // Only a connection failure is turned into an unsuccessful result, which lets the
+                // A connection failure is turned into an unsuccessful result, which lets the
                 // caller fall back to cached or bundled data.
                 httpResponseMessage = await _apiClient.GetRequestAsync(SupportedCountriesPath);
             }
@@ -45,14 +45,14 @@ namespace LantaVo.Portable.RefundCalculator
                 return RequestResult<IEnumerable<SupportedCountry>>.UnsuccessfulResult();
             }
 
-            // A non-OK reply throws instead of returning an unsuccessful result, so the caller's
-            // fallback is not used in this case.
+            // A non-OK reply also returns an unsuccessful result, so the caller's
+            // fallback is used in this case too.
             if (httpResponseMessage.StatusCode != HttpStatusCode.OK)
             {
                 var errorMessage = string.Format("OnlineRefundCalculatorSupportedCountriesRepository || GetSupportedCountries || Server returned {0} error",
                     httpResponseMessage.StatusCode);
                 _trackingService.TrackException(errorMessage, false, null);
-                throw new UnexpectedApiResponseException(errorMessage);
+                return RequestResult<IEnumerable<SupportedCountry>>.UnsuccessfulResult();
             }
 
             var supportedCountriesJson = await httpResponseMessage.Content.ReadAsStringAsync();
