@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -385,7 +386,7 @@ namespace LantaVo.Portable.RefundTracker
             // a time part, for example 05/03/2030 00:00:00.
             if (PassportExpiryDate != null)
             {
-                traveller.Passport.ExpiryDate = PassportExpiryDate.Value.ToString("dd/MM/yyyy HH:mm:ss");
+                traveller.Passport.ExpiryDate = PassportExpiryDate.Value.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             }
 
             try
