@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using LantaVo.Portable.Common;
@@ -152,7 +153,7 @@ namespace LantaVo.Portable.RefundTracker
                     var verifyResponse = await MarsService.CreateVerificationForTraveller(new VerificationForTravellerRequest()
                     {
                         DocumentId = CurrentTraveller.Document.Images.First().MultimediaId.Value,
-                        SelfieId = CurrentTraveller.Images.First().MultimediaId.Value,
+                        SelfieId = CurrentTraveller.Images.First(x => x.Type == MediaTypeSelfie).MultimediaId.Value,
                         TpId = CurrentTraveller.TravellerProfileId,
                         Method = VerificationForTravellerTypes.Facial
                     });
@@ -303,13 +304,13 @@ namespace LantaVo.Portable.RefundTracker
                 // The scan gives dates as yyMMdd; they are stored as dd/MM/yyyy, e.g. "300115"
                 // becomes "15/01/2030".
                 traveller.Document.ExpiryDate = DocumentScanResult.DocumentExpiryDate.HasValue()
-                    ? DocumentScanResult.DocumentExpiryDate.ToDate("yyMMdd").Value.ToString("dd/MM/yyyy")
+                    ? DocumentScanResult.DocumentExpiryDate.ToDate("yyMMdd").Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)
                     : null;
 
                 traveller.FirstName = DocumentScanResult.FirstName;
                 traveller.LastName = DocumentScanResult.LastName;
                 traveller.DateOfBirth = DocumentScanResult.DateOfBirth.HasValue()
-                    ? DocumentScanResult.DateOfBirth.ToDate("yyMMdd").Value.ToString("dd/MM/yyyy")
+                    ? DocumentScanResult.DateOfBirth.ToDate("yyMMdd").Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)
                     : null;
 
                 traveller.AutoCaptureDocument = true;
