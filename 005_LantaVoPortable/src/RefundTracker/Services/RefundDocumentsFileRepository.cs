@@ -21,6 +21,7 @@ namespace LantaVo.Portable.RefundTracker.Services
         private readonly IContentStore _contentStore;
         private readonly ITrackingService _trackingService;
         private IList<GroupedRefundDocuments> _allGroupedRefundDocuments;
+        private bool _loadFailedTransiently;
 
         public RefundDocument SelectedRefundDocument { get; private set; }
 
@@ -78,6 +79,10 @@ namespace LantaVo.Portable.RefundTracker.Services
             _allGroupedRefundDocuments ??= TryLoadRefundDocuments();
             if (groupedRefundDocuments != null && groupedRefundDocuments.Count > 0)
             {
+                if (_allGroupedRefundDocuments == null && _loadFailedTransiently)
+                {
+                    throw new IOException("Stored refund documents could not be read.");
+                }
                 foreach (var group in groupedRefundDocuments)
                 {
                     var updated = UpdateRefundDocuments(group);
@@ -173,6 +178,7 @@ namespace LantaVo.Portable.RefundTracker.Services
 
         private List<GroupedRefundDocuments> TryLoadRefundDocuments()
         {
+            _loadFailedTransiently = false;
             try
             {
                 // Any failure other than a missing file is tracked as an exception and treated
@@ -187,6 +193,7 @@ namespace LantaVo.Portable.RefundTracker.Services
             catch (Exception ex)
             {
                 _trackingService.TrackException($"RefundDocumentsFileRepository loadingh failed with: ({ex.Message})", false, ex);
+                _loadFailedTransiently = ex is IOException;
                 return null;
             }
         }
