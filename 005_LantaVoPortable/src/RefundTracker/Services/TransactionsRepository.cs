@@ -53,7 +53,7 @@ namespace LantaVo.Portable.RefundTracker.Services
         {
             if (_transactions == null)
             {
-                _transactions = new List<RefundDocument>();
+                _transactions = TryLoadTransactions() ?? new List<RefundDocument>();
             }
 
             if (_transactions.Contains(transaction, _comparer))
@@ -78,11 +78,12 @@ namespace LantaVo.Portable.RefundTracker.Services
         }
 
         /// <summary>
-        /// Removes only the file; the list in memory stays until it is replaced.
+        /// Removes the file and the list held in memory.
         /// </summary>
         public void ClearCache()
         {
             _contentStore.Delete(TransactionsFileName);
+            _transactions = null;
         }
 
         private List<RefundDocument> TryLoadTransactions()
