@@ -27,7 +27,7 @@ public class MagnoliaClient : IMerchantService
     public string GetQueryMerchantsForByLocation(IGeolocation location, string? unit = "km", double? searchRadius = 5)
     {
         // unit is ignored, and a null radius leaves "radius=" empty.
-        return $"latitude={location.Latitude}&longitude={location.Longitude}&radius={searchRadius}";
+        return System.FormattableString.Invariant($"latitude={location.Latitude}&longitude={location.Longitude}&radius={searchRadius}");
     }
 
     public string GetQueryMerchantsByIds(string[] ids, string? latitude = null, string? longitude = null, string? unit = "km")
