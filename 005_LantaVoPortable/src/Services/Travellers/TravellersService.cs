@@ -156,9 +156,14 @@ namespace LantaVo.Portable.Services.Travellers
             {
                 try
                 {
-                    // If Load finds no data it returns null instead of throwing, and response then
-                    // stays null and is dereferenced below.
+                    // If Load finds no data it returns null instead of throwing, which is handled
+                    // the same way as a missing file.
                     response = _travellerRepository.Load();
+                    if (response == null)
+                    {
+                        _credentialsService.Clear();
+                        return traveller;
+                    }
                 }
                 catch (FileNotFoundException)
                 {
