@@ -29,8 +29,9 @@ namespace LantaVo.Portable.Services.Validators
                 .WithErrorCode(nameof(Traveller.LastName));
 
             // Passport Details
-            RuleFor(traveller => traveller.Document.Number)
+            RuleFor(traveller => traveller.Document != null ? traveller.Document.Number : null)
                 .NotEmpty()
+                .OverridePropertyName("Document.Number")
                 .WithErrorCode("DocumentNumber");
 
             // B2C - Passport Details
