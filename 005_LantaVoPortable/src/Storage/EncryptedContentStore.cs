@@ -46,7 +46,11 @@ namespace LantaVo.Portable.Storage
 
         public T Load<T>(string contentName)
         {
-            return JsonConvert.DeserializeObject<T>(Load(contentName));
+            var content = Load(contentName);
+            if (content == null)
+                return default(T);
+
+            return JsonConvert.DeserializeObject<T>(content);
         }
 
         public void Delete(string contentName)
