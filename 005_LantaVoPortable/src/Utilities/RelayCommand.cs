@@ -138,6 +138,7 @@ namespace LantaVo.Portable.Utilities
         public RelayCommand(RelayCommand showMembershipCard)
         {
             this.showMembershipCard = showMembershipCard;
+            _execute = () => this.showMembershipCard.Execute(null);
         }
 
 
