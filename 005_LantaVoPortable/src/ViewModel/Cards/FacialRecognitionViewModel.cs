@@ -108,6 +108,7 @@ namespace LantaVo.Portable.ViewModel.Cards
 
                                 case TaskStatus.Faulted:
                                 case TaskStatus.Canceled:
+                                    MainThread.InvokeOnMainThreadAsync(() => FinishWork(false));
                                     // Not awaited inside the continuation, so dialog errors go
                                     // unobserved.
                                     ShowValidationError();
@@ -117,11 +118,13 @@ namespace LantaVo.Portable.ViewModel.Cards
                 }
                 else
                 {
+                    FinishWork(false);
                     await ShowValidationError();
                 }
             }
             catch (Exception)
             {
+                FinishWork(false);
                 await ShowValidationError();
             }
         }
