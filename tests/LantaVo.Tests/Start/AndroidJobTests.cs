@@ -183,6 +183,28 @@ namespace LantaVo.Tests.Start
         }
 
         [Fact]
+        public void AGuestBackFromAddingAndAddingAgainOpensTheFormScreenOnce()
+        {
+            var steps = Run(new[] {
+                "tap Get started", "tap Continue as guest", "tap Skip", "tap bottom_refund_tracker", "tap button_enter_doc_id_1",
+                "type refundTrackerRegisterEditTextDocId 276100000012", "type refundTrackerRegisterEditTextPurchaseAmount 249.90",
+                "tap Track refund", "tap floatingAddTransaction", "back", "tap floatingAddTransaction", "tap button_enter_doc_id_1", "back",
+            });
+
+            Assert.Contains("RefundTrackerListFragment", After(steps, "back", 2));
+        }
+
+        [Fact]
+        public void AfterALinkOpenedTheRefundTabDiscoverOpensAsATab()
+        {
+            var steps = Run(Member, new[] { "push body=Moved url=com.zennono.cyronia://refund-tracker", "notification", "tap bottom_discover", "back" });
+
+            var back = After(steps, "back");
+            Assert.Contains("[toast] Press back again to exit", back);
+            Assert.DoesNotContain("RefundTrackerListFragment", back);
+        }
+
+        [Fact]
         public void PasswordRecoveryShowsTheErrorOfAnUnknownMailAndTheResetDialogOfAKnownOne()
         {
             const string reset = "tap lo_signin_passwordrecovery_reset_btn";
