@@ -45,5 +45,13 @@ namespace LantaVo.Tests.Portable
         {
             Assert.Empty(CreateValidator().ValidateTraveller(CreateTraveller(ReasonCodes.DocumentVerificationManual)));
         }
+
+        [Fact]
+        public void IdentityValidator_ReportsTheMissingDocumentNumberOfATravellerWithoutADocument()
+        {
+            var errors = new TravellerIdentityValidator().ValidateTraveller(new Traveller { FirstName = "Ana", LastName = "Silva" });
+
+            Assert.Equal(new[] { "DocumentNumber" }, errors);
+        }
     }
 }
