@@ -149,7 +149,7 @@ namespace LantaVo.iOS.Views.Profile.MembershipCard {
             contentLabel.AddDefaultShadow();
             contentLabel.ApplyAllTextAttributes(GetLetterSpacing(secondaryContent));
 
-            UIStackView labelStackView = new UIStackView(headerLabel, contentLabel) {
+            UIStackView labelStackView = new UIStackView(new UIView[] { headerLabel, contentLabel }) {
                 Axis = UILayoutConstraintAxis.Vertical,
                 Spacing = 4f,
                 Distribution = UIStackViewDistribution.FillProportionally,
