@@ -34,6 +34,15 @@ namespace LantaVo.Tests.Start
         }
 
         [Fact]
+        public void ProfileDetailsAskToSaveAnEditAfterTheDatePickerIsClosed()
+        {
+            var output = Run(Member + "tap Profile\ntap Information\ntype CommonLabelFirstName Meiling\n"
+                + "tap ProfileIdentityInformationDateOfBirth\ntap Done\ntap CommonButtonBack\n");
+
+            Assert.Contains("== UIKit.UIAlertController\n   action \"Save\"", After(output, "tap CommonButtonBack"));
+        }
+
+        [Fact]
         public void PermanentAddressSavesTheChangedStreetAndCity()
         {
             var output = Run(Member + "tap Profile\ntap Permanent address\ntype Street 99 Lujiazui Ring Road\ntype City Pudong\n"
