@@ -155,10 +155,10 @@ namespace LantaVo.Portable.Api
                 }
                 catch (TaskCanceledException e)
                 {
-                    // Only a cancellation whose token reports it becomes
-                    // OperationCanceledException. Any other TaskCanceledException is treated as a
+                    // Only a cancellation of the caller's token becomes OperationCanceledException.
+                    // Any other TaskCanceledException, such as a timeout, is treated as a
                     // connection failure.
-                    if (e.CancellationToken.IsCancellationRequested)
+                    if (cancellationToken.IsCancellationRequested)
                         throw new OperationCanceledException("Request was cancled manually", e);
 
                     throw new ApiConnectionFailureException($"SalesForce API Error: {e.Message}", e);
