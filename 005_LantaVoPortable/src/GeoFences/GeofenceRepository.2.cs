@@ -39,6 +39,7 @@ public class GeofenceRepository : IGeofenceRepository
 
     public void SaveAvailableGeofenceInfos(IList<GeofenceInfo> geoFenceInfos)
     {
+        _availableGeofenceInfos = geoFenceInfos?.ToList();
         var json = JsonConvert.SerializeObject(geoFenceInfos);
         _contentStore.Save(json, AvailableGeofenceInfosFileName);
     }
@@ -64,8 +65,8 @@ public class GeofenceRepository : IGeofenceRepository
 
     public GeofenceInfo GetGeofenceInfo(int id)
     {
-        // Loads from the file only when the in-memory list is empty, so a later save of available
-        // infos is not seen until then.
+        // Loads from the file only when the in-memory list is empty; a save of available infos
+        // replaces the in-memory list.
         if (!_availableGeofenceInfos.HasItems())
             GetGeofenceInfosAsync();
 
@@ -76,6 +77,8 @@ public class GeofenceRepository : IGeofenceRepository
     {
         _contentStore.Delete(RegisteredGeofenceInfosFileName);
         _contentStore.Delete(AvailableGeofenceInfosFileName);
+        _registeredGeoFences = null;
+        _availableGeofenceInfos = null;
     }
 
     /// <summary>
