@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using LantaVo.Portable.Api;
@@ -351,7 +352,7 @@ namespace LantaVo.Portable.RefundValidation
                         AlipayUserId = SelfValidationInfo.Instance.AlipayAccount?.AlipayUserId,
                         AlipayUserLoginId = SelfValidationInfo.Instance.AlipayLoginId,
                         OutOrderNo = SelfValidationInfo.Instance.AlipayAccount?.OutOrderNo,
-                        ConfirmDate = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"),
+                        ConfirmDate = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                         DocId = transactions.Select(t => new SingleDocId { DocId = t.DocIdentifierNumericCode }).ToList()
                     });
                     refundInfo.AlipayReferenceId = confirmation?.AlipayReferenceId;
