@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using LantaVo.Portable.Common;
@@ -250,7 +251,7 @@ namespace LantaVo.Portable.Profile
                 IsB2C = stored.IsB2C,
                 FirstName = FirstName,
                 LastName = LastName,
-                DateOfBirth = DateOfBirth?.ToString("yyMMdd"),
+                DateOfBirth = DateOfBirth?.ToString("yyMMdd", CultureInfo.InvariantCulture),
                 Images = SelfieMultimediaId.HasValue ? new List<Image> { new Image { MultimediaId = (int)SelfieMultimediaId.Value.Value } } : null,
                 Verifications = stored.Verifications,
                 Document = new Document
@@ -259,7 +260,7 @@ namespace LantaVo.Portable.Profile
                     Number = DocumentNumber,
                     Country = CountriesOfIssue.TryGetValueOrDefault(SelectedCountryOfIssue ?? string.Empty, stored.Document?.Country),
                     Nationality = NationalityKey,
-                    ExpiryDate = DocumentExpiryDate?.ToString("yyMMdd"),
+                    ExpiryDate = DocumentExpiryDate?.ToString("yyMMdd", CultureInfo.InvariantCulture),
                     Images = DocumentMultimediaId.HasValue ? new[] { new Image { MultimediaId = (int)DocumentMultimediaId.Value.Value } } : null,
                     Verifications = stored.Document?.Verifications
                 }
