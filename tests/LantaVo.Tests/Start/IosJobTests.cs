@@ -115,12 +115,15 @@ namespace LantaVo.Tests.Start
         [Fact]
         public void RefundValidationInSingaporeGoesThroughThePassportScanToTheAppsScanError()
         {
-            var output = Run(Member + "location 1.3555 103.9865\ntap OK\ntap More\ntap Discover\ntap Card | Card\n"
-                + "tap RefundValidationButtonStartValidation\ntap GenericButtonScanPassport\ntap Allow\n");
+            const string scan = Member + "location 1.3555 103.9865\ntap OK\ntap More\ntap Discover\ntap Card | Card\n"
+                + "tap RefundValidationButtonStartValidation\ntap GenericButtonScanPassport\n";
+            var output = Run(scan + "tap Allow\n");
 
             var error = After(output, "tap Allow");
             Assert.Contains("alert \"Scan\"", error);
             Assert.Contains("message \"The document could not be read. Please try again.\"", error);
+            // Declining the camera prompt says so at once.
+            Assert.Contains("alert \"Camera disabled\"", After(Run(scan + "tap Don't Allow\n"), "tap Don't Allow"));
         }
 
         [Fact]
