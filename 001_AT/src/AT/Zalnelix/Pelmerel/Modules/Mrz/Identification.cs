@@ -49,7 +49,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getGivenNames == IntPtr.Zero)
 					id_getGivenNames = JNIEnv.GetMethodID (class_ref, "getGivenNames", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getGivenNames), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getGivenNames", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -78,7 +78,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getSurNames == IntPtr.Zero)
 					id_getSurNames = JNIEnv.GetMethodID (class_ref, "getSurNames", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getSurNames), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSurNames", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -107,7 +107,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getDocumentNumber == IntPtr.Zero)
 					id_getDocumentNumber = JNIEnv.GetMethodID (class_ref, "getDocumentNumber", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getDocumentNumber), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDocumentNumber", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -136,7 +136,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getCheckDigitNumber == IntPtr.Zero)
 					id_getCheckDigitNumber = JNIEnv.GetMethodID (class_ref, "getCheckDigitNumber", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getCheckDigitNumber), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCheckDigitNumber", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -165,7 +165,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getIssuingCountryCode == IntPtr.Zero)
 					id_getIssuingCountryCode = JNIEnv.GetMethodID (class_ref, "getIssuingCountryCode", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getIssuingCountryCode), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getIssuingCountryCode", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -194,7 +194,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getDayOfBirth == IntPtr.Zero)
 					id_getDayOfBirth = JNIEnv.GetMethodID (class_ref, "getDayOfBirth", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getDayOfBirth), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getDayOfBirth", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -223,7 +223,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getCheckDigitDayOfBirth == IntPtr.Zero)
 					id_getCheckDigitDayOfBirth = JNIEnv.GetMethodID (class_ref, "getCheckDigitDayOfBirth", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getCheckDigitDayOfBirth), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCheckDigitDayOfBirth", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -252,7 +252,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getExpirationDate == IntPtr.Zero)
 					id_getExpirationDate = JNIEnv.GetMethodID (class_ref, "getExpirationDate", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getExpirationDate), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getExpirationDate", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -281,7 +281,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getCheckDigitExpirationDate == IntPtr.Zero)
 					id_getCheckDigitExpirationDate = JNIEnv.GetMethodID (class_ref, "getCheckDigitExpirationDate", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getCheckDigitExpirationDate), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCheckDigitExpirationDate", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -310,7 +310,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getSex == IntPtr.Zero)
 					id_getSex = JNIEnv.GetMethodID (class_ref, "getSex", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getSex), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSex", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -339,7 +339,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getMrzString == IntPtr.Zero)
 					id_getMrzString = JNIEnv.GetMethodID (class_ref, "getMrzString", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getMrzString), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMrzString", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -368,7 +368,7 @@ namespace AT.Zalnelix.Pelmerel.Modules.Mrz
 			get {
 				if (id_getCheckDigitFinal == IntPtr.Zero)
 					id_getCheckDigitFinal = JNIEnv.GetMethodID (class_ref, "getCheckDigitFinal", "()Ljava/lang/String;");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getCheckDigitFinal), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getCheckDigitFinal", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
