@@ -3,7 +3,7 @@ using Xunit;
 namespace LantaVo.Tests.Start
 {
     /// <summary>
-    /// The iOS app's profile, More and Discover jobs (issue 14), run as the README's start command runs them: stdin actions in, the printed screens out.
+    /// The iOS app's profile, More and Discover jobs, run as the README's start command runs them: stdin actions in, the printed screens out.
     /// </summary>
     public class IosProfileJobTests
     {
