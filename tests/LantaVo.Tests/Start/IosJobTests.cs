@@ -181,12 +181,13 @@ namespace LantaVo.Tests.Start
         [Fact]
         public void MoreShowsTheWorldwidePhoneListAndDestinationInfoOfAChosenCountry()
         {
-            var output = Run(Member + "tap More\ntap Contact\ntap Phone\ntap International call centre\ntap Worldwide top\nback\nback\nback\n"
+            var output = Run(Member + "tap More\ntap Contact\ntap Phone\ntap International call centre\ntap Worldwide top\ntap _label\nback\nback\nback\n"
                 + "tap Destination info\ntap France\n");
 
             Assert.Contains("\"International call centre | +49 30 5550100\"", After(output, "tap Phone"));
             Assert.Contains("[open url] tel:+49305550100", After(output, "tap International call centre"));
             Assert.Contains("\"Singapore | +65 6555 0100\"", After(output, "tap Worldwide top"));
+            Assert.Contains("[open url] https://www.lantavo.example/contact", After(output, "tap _label"));
             Assert.Contains("\"Tax free shopping in France | VAT | 20%", After(output, "tap France"));
         }
 
