@@ -90,7 +90,7 @@ namespace LantaVo.Tests.Start
         public void DiscoverShowsTopCityNamesAndItsCardsTfsPagesLanguageButtonsAndTheWhereToFindDialogWork()
         {
             var steps = Run(Member, new[] {
-                "tap Destination info header", "back", "tap Refund calculator header", "back", "tap Refund point header", "back",
+                "tap Destination info header", "back", "tap Refund calculator header", "tap Total saving", "back", "back", "tap Refund point header", "back",
                 "tap bottom_more", "tap buttonTfsp", "swipe left", "swipe left", "back",
                 "tap bottom_profile", "tap Account settings", "tap Change language", "tap Русский", "tap Cancel", "back",
                 "tap bottom_refund_tracker", "tap Add new refund", "tap Find document ID",
@@ -105,6 +105,7 @@ namespace LantaVo.Tests.Start
             Assert.All(shown, line => Assert.Contains(cities, city => line.EndsWith($"\"{city}\"")));
             Assert.Contains("MoreDestinationInfoFragment", After(steps, "tap Destination info header"));
             Assert.Contains("MoreRefundCalculatorFragment", After(steps, "tap Refund calculator header"));
+            Assert.Contains("MoreRefundCalculatorDisclaimerFragment", After(steps, "tap Total saving"));
             Assert.Contains("RefundTrackerPointSearchFragment", After(steps, "tap Refund point header"));
             Assert.Contains("\"Shop info 1\"", After(steps, "tap buttonTfsp"));
             Assert.Contains("\"Refund info 3\"", After(steps, "swipe left", 2));

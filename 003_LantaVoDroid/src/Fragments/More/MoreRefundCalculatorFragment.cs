@@ -355,6 +355,6 @@ namespace LantaVo.Droid.Fragments.More
         TextInputLayout TextInputLayoutPurchaseAmount => _textInputLayoutPurchaseAmount ?? (_textInputLayoutPurchaseAmount = _rootView.FindViewById<TextInputLayout>(Resource.Id.textInputLayout_PurchaseAmount));
         TextView TextViewUsersCurrencyPurchaseAmount => _textViewUsersCurrencyPurchaseAmount ?? (_textViewUsersCurrencyPurchaseAmount = _rootView.FindViewById<TextView>(Resource.Id.textViewUsersCurrency_PurchaseAmount));
         TextView TextViewUsersCurrencyRefundAmount => _textViewUsersCurrencyRefundAmount ?? (_textViewUsersCurrencyRefundAmount = _rootView.FindViewById<TextView>(Resource.Id.textView_UsersCurrency_RefundAmount));
-        TextView DisclaimerButtonId => _disclaimerButtonId ?? (_disclaimerButtonId = _rootView.FindViewById<TextView>(Resource.Id.textView_UsersCurrency_RefundAmount));
+        TextView DisclaimerButtonId => _disclaimerButtonId ?? (_disclaimerButtonId = _rootView.FindViewById<TextView>(Resource.Id.RefundCalculatorHeaderTotalSaving));
     }
 }
