@@ -236,11 +236,9 @@ namespace LantaVo.iOS.Views.RefundValidation
 			if (_creditCardNumber.Text?.Length < SelfValidationInfo.Instance.CreditCardNumber?.Length)
 			{
 				_creditCardNumber.Text = string.Empty;
+				SelfValidationInfo.Instance.CreditCardNumber = string.Empty;
 			}
 
-			// Whatever the field holds, including an empty string after a clear, replaces the
-			// stored number.
-			SelfValidationInfo.Instance.CreditCardNumber = _creditCardNumber.Text;
 			UpdateConfirmRefundButtonAvailability();
 		}
 
@@ -271,6 +269,10 @@ namespace LantaVo.iOS.Views.RefundValidation
 			// Disabled before the command runs so a second tap cannot send another request; text
 			// edits enable it again.
 			_confirmRefundButton.Enabled = false;
+			// The typed number is kept for the request; a scanned number, shown masked, keeps its
+			// tokenized value.
+			if (_creditCardNumber.Text != SelfValidationInfo.Instance.MaskedCreditCardNumber)
+				SelfValidationInfo.Instance.CreditCardNumber = _creditCardNumber.Text;
 			ViewModel.StampCommand.ExecuteAndTrack(trackMethodName: nameof(ConfirmRefundButtonTouchUpInside));
 		}
 
