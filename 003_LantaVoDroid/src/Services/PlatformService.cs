@@ -77,7 +77,7 @@ namespace LantaVo.Droid.Services
             CurrentActivity.StartActivity(intent);
         }
 
-        void OpenAppLocationSettings()
+        public void OpenAppSettings()
         {
             var package = CurrentActivity.PackageName;
             var uri = Android.Net.Uri.FromParts("package", package, FragmentBase.CurrentFragment.ToString());

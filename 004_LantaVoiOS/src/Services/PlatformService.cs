@@ -74,6 +74,13 @@ namespace LantaVo.iOS.Services
             });
         }
 
+        public void OpenAppSettings()
+        {
+            UIApplication.SharedApplication.OpenUrl(new NSUrl(UIApplication.OpenSettingsUrlString), new NSDictionary(), (bool success) =>
+            {
+            });
+        }
+
         public void CallPhoneNumber(string number)
         {
             if (string.IsNullOrEmpty(number))

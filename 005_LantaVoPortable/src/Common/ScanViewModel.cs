@@ -328,7 +328,7 @@ namespace LantaVo.Portable.Common
 
         private void OpenPermissionsSettings()
         {
-            PlatformService.OpenDeviceLocationSettings();
+            PlatformService.OpenAppSettings();
         }
 
         /// <summary>

@@ -233,7 +233,7 @@ namespace LantaVo.Portable.Profile
             var result = await DialogService.ShowMessageAsync(ResourceService.GetString("CommonLabelCameraDisabledDescription"), ResourceService.GetString("CommonLabelCameraDisabled"), ResourceService.GetString("ProfileHomeLabelSettings"), ResourceService.GetString("CommonLabelCancel"));
             if (result)
             {
-                _platformService.OpenDeviceLocationSettings();
+                _platformService.OpenAppSettings();
             }
         }
 

@@ -163,7 +163,7 @@ namespace LantaVo.Portable.RefundTracker
             // reverse of the location prompt on the point search screen.
             if (userDecision)
             {
-                _platformServices.OpenDeviceLocationSettings();
+                _platformServices.OpenAppSettings();
             }
         }
 

@@ -21,6 +21,7 @@ namespace LantaVo.Portable.Utilities
         /// </summary>
         void OpenWebsite(string targetUri, bool isInternal) => OpenWebsite(targetUri);
         void OpenDeviceLocationSettings ();
+        void OpenAppSettings ();
         void CallPhoneNumber (string number);
         void ShareTextContent (string message, string title);
         void OpenStoreRatingRequest ();

@@ -2,21 +2,25 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using LantaVo.Portable.Api;
+using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Merchants;
 using LantaVo.Portable.Onboarding;
 using LantaVo.Portable.RefundCalculator.Services.Validators;
+using LantaVo.Portable.RefundTracker;
 using LantaVo.Portable.RefundTracker.Services;
 using LantaVo.Portable.RefundTracker.Services.DataModel;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Storage;
+using LantaVo.Portable.Utilities;
 using LantaVo.Tests.Start;
 using Xunit;
 
 namespace LantaVo.Tests.Portable
 {
     /// <summary>
-    /// A user's jobs through the first commit's services, built as the apps' Bootstrappers build them, against the
-    /// server stand-in.
+    /// A user's jobs through the first commit's services and view models, built as the apps' Bootstrappers build them,
+    /// against the server stand-in where they call a server.
     /// </summary>
     public class JobTests
     {
@@ -53,6 +57,21 @@ namespace LantaVo.Tests.Portable
 
             Assert.Equal(31.92m, refund.RefundAmount); // 249.90 holds 19% VAT of 39.90, less the 20% fee
             await Assert.ThrowsAsync<ValidationErrorResponseException>(() => service.GetTransaction("276100000012", 200m, "en"));
+        }
+
+        [Fact]
+        public void SettingsAfterADeniedCameraOpenTheAppsOwnSettingsPage()
+        {
+            var platform = Fake<IPlatformService>.Create();
+            var dialog = Fake<IDialogService>.Create((method, args) => method.Name == nameof(IDialogService.ShowMessageAsync) ? Task.FromResult(true) : null);
+            var viewModel = new RefundTrackerRegisterPresentationViewModel(Fake<INavigationService>.Create().Object, Fake<ITrackingService>.Create().Object,
+                Fake<IResourceService>.Create().Object, dialog.Object, Fake<IScannerService>.Create().Object, Fake<IMarsService>.Create().Object, platform.Object,
+                Fake<ILocalCache>.Create().Object);
+
+            viewModel.ShowGoToSettingsDialogCommand.Execute();
+
+            Assert.Single(platform.CallsTo(nameof(IPlatformService.OpenAppSettings)));
+            Assert.Empty(platform.CallsTo(nameof(IPlatformService.OpenDeviceLocationSettings)));
         }
 
         [Fact]
