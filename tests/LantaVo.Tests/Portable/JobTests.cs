@@ -2,15 +2,18 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using LantaVo.Portable.Api;
+using LantaVo.Portable.Identifiers;
 using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Merchants;
 using LantaVo.Portable.Onboarding;
 using LantaVo.Portable.RefundCalculator.Services.Validators;
 using LantaVo.Portable.RefundTracker;
+using LantaVo.Portable.RefundTracker.RequestTff;
 using LantaVo.Portable.RefundTracker.Services;
 using LantaVo.Portable.RefundTracker.Services.DataModel;
 using LantaVo.Portable.Resources;
+using LantaVo.Portable.Services.Invoice;
 using LantaVo.Portable.Storage;
 using LantaVo.Portable.Utilities;
 using LantaVo.Tests.Start;
@@ -72,6 +75,34 @@ namespace LantaVo.Tests.Portable
 
             Assert.Single(platform.CallsTo(nameof(IPlatformService.OpenAppSettings)));
             Assert.Empty(platform.CallsTo(nameof(IPlatformService.OpenDeviceLocationSettings)));
+        }
+
+        [Fact]
+        public async Task ARequestForFormsThatTheServerRefusesEndsInAnErrorAndNotInTheConfirmation()
+        {
+            using var apps = new Apps();
+            var tracking = Fake<ITrackingService>.Create();
+            var dialog = Fake<IDialogService>.Create();
+            var navigation = Fake<INavigationService>.Create();
+            var travellers = Fake<LantaVo.Portable.Services.Travellers.ITravellerRepository>.Create((method, args) =>
+                method.Name == "Load" ? new LantaVo.Portable.Models.Travellers.Traveller { TravellerProfileId = 1 } : null);
+            var viewModel = new RequestTffViewModel(navigation.Object, tracking.Object, Fake<IResourceService>.Create().Object, dialog.Object,
+                new LantaVo.Portable.Services.MarsService(null, new MarsV1ApiClient($"{apps.Server}/api", ApiResources.MarsApiKey), tracking.Object, null, null, null, null),
+                Fake<IOnlineResourceService>.Create().Object, travellers.Object)
+            {
+                Parameters = new TffRequestUIParam { Candidates = new[] { new InvoiceCandidate { InvoiceReferenceId = new InvoiceReference("IC-UNKNOWN") } } },
+                Confirmed = true,
+            };
+
+            viewModel.StartWork();
+            viewModel.SubmitRequestCommand.Execute();
+            for (var wait = 0; wait < 100 && viewModel.IsBusy; wait++)
+                await Task.Delay(100);
+
+            Assert.IsType<UnexpectedApiResponseException>(tracking.CallsTo(nameof(ITrackingService.TrackException)).Last()[0]);
+            Assert.False(viewModel.IsBusy);
+            Assert.Single(dialog.CallsTo(nameof(IDialogService.ShowErrorAsync)));
+            Assert.Empty(navigation.CallsTo(nameof(INavigationService.Navigate)));
         }
 
         [Fact]

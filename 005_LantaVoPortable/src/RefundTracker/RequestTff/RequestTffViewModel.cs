@@ -210,6 +210,8 @@ namespace LantaVo.Portable.RefundTracker.RequestTff
             catch (System.Exception ex)
             {
               TrackException(ex);
+              FinishWork();
+              await DialogService.ShowErrorAsync(ResourceService.GetString("CommonErrorApiResponse"), ResourceService.GetString("CommonErrorTitle"), ResourceService.GetString("CommonLabelOk"));
             }
         }
     }
