@@ -397,9 +397,9 @@ namespace LantaVo.Portable.Discover
                 // If all is selected, there is no need to filter. And dont raise the property
                 if (selectedFilter == ResourceService.GetString("DiscoverMerchantListCategoryFilterLabelAll")) { return merchantsSource; }
 
-                // Exact, case-sensitive category match. A merchant whose Category is null throws
-                // here, although CollectFilterCategories skips such merchants.
-                filteredMerchants = merchantsSource.Where(m => m.Category.Any(category => category.Equals(selectedFilter))).ToList();
+                // Exact, case-sensitive category match. A merchant whose Category is null is left
+                // out, as CollectFilterCategories skips such merchants.
+                filteredMerchants = merchantsSource.Where(m => m.Category != null && m.Category.Any(category => category.Equals(selectedFilter))).ToList();
             }
 
             return filteredMerchants;
