@@ -30,7 +30,7 @@ namespace LantaVo.Tests.Portable
 {
     /// <summary>
     /// Rules of the shared core that the apps' jobs rest on: geofence ids and links, the membership card's
-    /// barcode, the newer traveller store at sign-in, and the pictures of invoices.
+    /// barcode, the newer traveller store at sign-in and update, and the pictures of invoices.
     /// </summary>
     public class CoreRuleTests
     {
@@ -99,6 +99,23 @@ namespace LantaVo.Tests.Portable
             var stored = (MarsTraveller)marsTravellers.CallsTo(nameof(LantaVo.Portable.Services.Travellers.ITravellerService.UpdateTravellerAsync)).Single()[0];
             Assert.True(stored.Authorised);
             Assert.Single(marsTravellers.CallsTo(nameof(LantaVo.Portable.Services.Travellers.ITravellerService.ClearCache)));
+        }
+
+        [Fact]
+        public async Task TravellerUpdate_FetchesTheVerificationsOnce()
+        {
+            var mars = Fake<LantaVo.Portable.Services.IMarsService>.Create((method, args) => method.Name switch
+            {
+                nameof(LantaVo.Portable.Services.IMarsService.GetTravellerAsync) => Task.FromResult(new MarsTraveller { TravellerProfileId = 100001, VerificationIds = new long[0] }),
+                nameof(LantaVo.Portable.Services.IMarsService.GetVerificationsAsync) => Task.FromResult(Enumerable.Empty<Verification>()),
+                _ => null
+            });
+            var service = new LantaVo.Portable.Services.Travellers.TravellersService(Fake<ITrackingService>.Create().Object, Fake<ICredentialsService>.Create().Object,
+                Fake<LantaVo.Portable.Services.Travellers.ITravellerRepository>.Create().Object, null, Fake<IPreferencesService>.Create().Object, null, mars.Object,
+                Fake<ILocalCache>.Create().Object, null, null);
+
+            Assert.True(await service.UpdateTravellerAsync(new MarsTraveller { Authorised = true, EmailAddress = "mei.lin@mail.example" }));
+            Assert.Single(mars.CallsTo(nameof(LantaVo.Portable.Services.IMarsService.GetVerificationsAsync)));
         }
 
         [Fact]

@@ -206,11 +206,6 @@ namespace LantaVo.Portable.Services.Travellers
 
             _trackingService.SetTravellerDetails(traveller.TravellerProfileId, traveller.CountryOfResidenceCode);
 
-            // Verifications are fetched and saved a second time even though
-            // UpdateTravellerInCacheAsync already saved them on the online path.
-            var verifications = await _marsService.GetVerificationsAsync();
-            _travellerRepository.Save(traveller, verifications);
-
             _preferencesService.SetBool(SettingsKeys.GeneralSettings_IsUserManuallyLoggedOut_Bool, false);
 
             // Signals the local cache to refresh on its next read now that the profile has
