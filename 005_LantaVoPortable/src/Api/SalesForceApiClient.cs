@@ -50,17 +50,6 @@ namespace LantaVo.Portable.Api
 
         private async Task Authenticate(CancellationToken cancellationToken)
         {
-            // While no retry is pending, no network call is made. A password-grant request is sent
-            // only after QueryDataAsync has seen an Unauthorized response and raised the count.
-            if (_authRetryCount == 0)
-            {
-                // Bypass authentication to save requests
-                _authResult = new SalesForceAuthResponse
-                {
-                    AccessToken = "<SALESFORCE_ACCESS_TOKEN>"
-                };
-                return;
-            }
             using (var httpClient = new HttpClient())
             {
                 try

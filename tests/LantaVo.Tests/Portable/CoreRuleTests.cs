@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using LantaVo.Portable.Api.Mars;
 using LantaVo.Portable.Api.Mars.Model;
@@ -30,7 +33,8 @@ namespace LantaVo.Tests.Portable
 {
     /// <summary>
     /// Rules of the shared core that the apps' jobs rest on: geofence ids and links, the membership card's
-    /// barcode, the newer traveller store at sign-in and update, and the pictures of invoices.
+    /// barcode, the newer traveller store at sign-in and update, the merchant queries' sign-in, and the
+    /// pictures of invoices.
     /// </summary>
     public class CoreRuleTests
     {
@@ -116,6 +120,36 @@ namespace LantaVo.Tests.Portable
 
             Assert.True(await service.UpdateTravellerAsync(new MarsTraveller { Authorised = true, EmailAddress = "mei.lin@mail.example" }));
             Assert.Single(mars.CallsTo(nameof(LantaVo.Portable.Services.IMarsService.GetVerificationsAsync)));
+        }
+
+        [Fact]
+        public async Task SalesForceQuery_SignsInFirst_SoItIsNotRefused()
+        {
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            var url = $"http://127.0.0.1:{((IPEndPoint)port.LocalEndpoint).Port}/";
+            port.Stop();
+            using var server = new HttpListener { Prefixes = { url } };
+            server.Start();
+            var requests = new List<string>();
+            _ = Task.Run(async () =>
+            {
+                while (true)
+                {
+                    var context = await server.GetContextAsync();
+                    var grant = context.Request.HttpMethod == "POST";
+                    requests.Add($"{context.Request.HttpMethod} {context.Request.Url.AbsolutePath}");
+                    context.Response.StatusCode = grant || context.Request.Headers["Authorization"] == "Bearer granted" ? 200 : 401;
+                    await context.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes(grant ? "{\"access_token\": \"granted\"}" : "{}"));
+                    context.Response.Close();
+                }
+            });
+            var client = new LantaVo.Portable.Api.SalesForceApiClient(url + "token", url, "id", "secret", "user", "password", "");
+
+            var response = await client.QueryDataAsync("SELECT+Id+FROM+Account", CancellationToken.None);
+
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            Assert.Equal(new[] { "POST /token", "GET /query" }, requests);
         }
 
         [Fact]

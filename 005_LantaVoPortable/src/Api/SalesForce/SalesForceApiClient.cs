@@ -30,8 +30,7 @@ namespace LantaVo.Portable.Api.SalesForce
         /// </summary>
         private SalesForceAuthResponse _authResult;
         /// <summary>
-        /// Counts 401 retries. Zero also makes Authenticate hand out the preset token instead of
-        /// signing in.
+        /// Counts 401 retries.
         /// </summary>
         private int _authRetryCount;
 
@@ -61,14 +60,6 @@ namespace LantaVo.Portable.Api.SalesForce
         /// </summary>
         private async Task Authenticate(CancellationToken cancellationToken)
         {
-            if (_authRetryCount == 0) {
-                // Hack: Supply hardcoded access token for the first sfdc api request, this gets refreshed ion the second request if it fails ith 401
-                _authResult = new SalesForceAuthResponse() { 
-                    AccessToken = "<SALESFORCE_ACCESS_TOKEN>"
-                };
-                return;
-            }
-
             var client = _httpClientBuilder.Build(30);
             try
             {
@@ -142,8 +133,7 @@ namespace LantaVo.Portable.Api.SalesForce
                     _authRetryCount++;
                     _authResult = null;
                     // The recursive call resends with a fresh token. After 3 retries the last 401
-                    // response is returned, not thrown. The first query ever sends once with the
-                    // preset token and then up to three more times.
+                    // response is returned, not thrown.
                     response = await QueryDataAsync(query, cancellationToken);
                 }
 
