@@ -54,8 +54,6 @@ namespace LantaVo.iOS.Views.Common.Carousel
                 .WithAutoLayoutEnabled()
                 .WithHorizontalAxis();
 
-            InvokeOnMainThread(TransitionViewToDisplayCards);
-
             this.EmbedSubviews(
                 _cardsContainerView.EmbedSubviews(
                     _scrollView.EmbedSubviews(
@@ -63,6 +61,8 @@ namespace LantaVo.iOS.Views.Common.Carousel
                     )
                 )
             );
+
+            InvokeOnMainThread(TransitionViewToDisplayCards);
 
             base.CreateLayout();
         }
