@@ -28,24 +28,16 @@ namespace LantaVo.iOS.Views.Common.Views
 		#region Overrides
 
 		/// <summary>
-		/// WillMoveToSuperview also fires with null when the view is being removed, so subscribing
-		/// happens on removal as well as on insertion.
+		/// WillMoveToSuperview also fires with null when the view is being removed, so events are
+		/// unsubscribed first and subscribed again only when a superview is given.
 		/// </summary>
 		public override void WillMoveToSuperview(UIKit.UIView newsuper)
 		{
 			base.WillMoveToSuperview(newsuper);
 
-			SubscribeEvents();
-		}
-
-		/// <summary>
-		/// This fires when a child view is removed, not when this view itself is removed.
-		/// </summary>
-		public override void WillRemoveSubview(UIView uiview)
-		{
-			base.WillRemoveSubview(uiview);
-
 			UnsubscribeEvents();
+			if (newsuper != null)
+				SubscribeEvents();
 		}
 
 		#endregion
