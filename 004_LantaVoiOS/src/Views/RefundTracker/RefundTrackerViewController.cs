@@ -138,10 +138,11 @@ namespace LantaVo.iOS.Views.RefundTracker
 
         protected override void CreateLayout()
         {
-            // The empty-state view is created only when there is nothing to show at layout time.
-            // Later code checks it for null wherever it may not exist.
-            if (!ViewModel.HasItemsToShow())
+            // The empty-state view is created anew when there is nothing to show at layout time, and on the first
+            // layout in any case, hidden while there is something to show, so a later refresh with nothing can show it.
+            if (_noRefundsAvailableView == null || !ViewModel.HasItemsToShow())
                 _noRefundsAvailableView = new NoOpenRefundsAvailableView(ViewModel.IsB2CUser, ViewModel.CompletedRefundsAvailable, ResourceService, NavigationService);
+            _noRefundsAvailableView.Hidden = ViewModel.HasItemsToShow();
 
             // The refresh control is tinted clear so the system spinner stays hidden; progress is
             // shown by the inline indicator and the loading overlay.
