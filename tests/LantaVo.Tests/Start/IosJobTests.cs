@@ -113,6 +113,15 @@ namespace LantaVo.Tests.Start
         }
 
         [Fact]
+        public void RefundTabOpensForAGuestAfterAMemberLoggedOut()
+        {
+            var output = Run(Member + "tap Purchases\ntap Allow\ntap Profile\ntap Account settings\ntap Logout\n"
+                + "tap SignInHomeButtonContinueAsGuest\ntap CommonLabelContinue\ntap Purchases\n");
+
+            Assert.Contains("== LantaVo.iOS.Views.RefundTracker.RefundTrackerViewController", After(output, "tap Purchases"));
+        }
+
+        [Fact]
         public void RefundValidationInSingaporeGoesThroughThePassportScanToTheAppsScanError()
         {
             const string scan = Member + "location 1.3555 103.9865\ntap OK\ntap More\ntap Discover\ntap Card | Card\n"

@@ -635,6 +635,9 @@ namespace LantaVo.iOS.Views.RefundTracker
                         UpdateRefundsList();
                         break;
                     case nameof(RefundTrackerPresentationViewModel.ShouldRefresh):
+                        if (!ViewModel.ShouldRefresh)
+                            break;
+
                         // Rebuilding the layout creates new child views, so handlers are detached
                         // and re-attached right after; the old subscriptions pointed at the
                         // previous instances.
