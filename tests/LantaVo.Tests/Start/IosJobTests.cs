@@ -118,7 +118,9 @@ namespace LantaVo.Tests.Start
             var output = Run(Member + "tap Purchases\ntap Allow\ntap Profile\ntap Account settings\ntap Logout\n"
                 + "tap SignInHomeButtonContinueAsGuest\ntap CommonLabelContinue\ntap Purchases\n");
 
-            Assert.Contains("== LantaVo.iOS.Views.RefundTracker.RefundTrackerViewController", After(output, "tap Purchases"));
+            var shown = After(output, "tap Purchases");
+            Assert.Contains("== LantaVo.iOS.Views.RefundTracker.RefundTrackerViewController", shown);
+            Assert.Single(shown.Split('\n'), line => line.Contains("CircularButton"));
         }
 
         [Fact]

@@ -639,10 +639,12 @@ namespace LantaVo.iOS.Views.RefundTracker
                             break;
 
                         // Rebuilding the layout creates new child views, so handlers are detached
-                        // and re-attached right after; the old subscriptions pointed at the
-                        // previous instances.
-                        CreateLayout();
+                        // from the previous instances and those are removed before it; the handlers
+                        // are attached to the new ones right after.
                         UnsubscribeEvents();
+                        foreach (var subview in View.Subviews)
+                            subview.RemoveFromSuperview();
+                        CreateLayout();
                         SubscribeEvents();
 
                         // Clearing the flag after rebuilding keeps the same ShouldRefresh
