@@ -299,7 +299,7 @@ namespace LantaVo.Portable.RefundTracker
             {
                 traveller.Document.Number = DocumentScanResult.DocumentNumber;
                 traveller.Document.Country = DocumentScanResult.CountryOfIssue;
-                traveller.Document.Nationality = DocumentScanResult.CountryOfIssue;
+                traveller.Document.Nationality = DocumentScanResult.NationalityCountryCode;
                 traveller.Document.Type = documentType;
                 // The scan gives dates as yyMMdd; they are stored as dd/MM/yyyy, e.g. "300115"
                 // becomes "15/01/2030".

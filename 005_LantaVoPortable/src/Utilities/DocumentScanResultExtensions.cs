@@ -8,9 +8,7 @@ namespace LantaVo.Portable.Utilities
     {
         public static VerifyTravellerRequest ToVerifyTravellerRequest(this DocumentScanResult documentScanResult)
         {
-            // Nationality is filled from the issuing country because the scan result carries no
-            // separate nationality. Names are upper-cased with the current culture, and a null
-            // name throws.
+            // Names are upper-cased with the current culture, and a null name throws.
             var request = new VerifyTravellerRequest
             {
                 IssuingCountryIcaoCode = documentScanResult.CountryOfIssue,
@@ -18,7 +16,7 @@ namespace LantaVo.Portable.Utilities
                 FirstName = documentScanResult.FirstName.ToUpper(),
                 Number = documentScanResult.DocumentNumber,
                 DocumentType = documentScanResult.DocumentType,
-                NationalityCountryIcaoCode = documentScanResult.CountryOfIssue
+                NationalityCountryIcaoCode = documentScanResult.NationalityCountryCode
             };
 
             // Dates use the two-digit year form yyMMdd, for example "900521". A date that does not

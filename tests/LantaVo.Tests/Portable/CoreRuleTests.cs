@@ -12,12 +12,14 @@ using LantaVo.Portable.Api.MultiMedia;
 using LantaVo.Portable.Api.MultiMedia.Model;
 using LantaVo.Portable.GeoFences;
 using LantaVo.Portable.Identifiers;
+using LantaVo.Portable.Interfaces;
 using LantaVo.Portable.Legacy;
 using LantaVo.Portable.Merchants;
 using LantaVo.Portable.Models.AccountVerification;
 using LantaVo.Portable.Onboarding;
 using LantaVo.Portable.Profile;
 using LantaVo.Portable.Profile.Services.Validators;
+using LantaVo.Portable.Resources;
 using LantaVo.Portable.Security;
 using LantaVo.Portable.Statics;
 using LantaVo.Portable.Storage;
@@ -120,6 +122,27 @@ namespace LantaVo.Tests.Portable
 
             Assert.True(await service.UpdateTravellerAsync(new MarsTraveller { Authorised = true, EmailAddress = "mei.lin@mail.example" }));
             Assert.Single(mars.CallsTo(nameof(LantaVo.Portable.Services.IMarsService.GetVerificationsAsync)));
+        }
+
+        [Fact]
+        public async Task VerifyingAScannedPassport_StoresAndSendsTheNationalityItNames()
+        {
+            var traveller = new MarsTraveller { TravellerProfileId = 100001, Document = new LantaVo.Portable.Models.Travellers.Document { Number = "X1234567", Country = "GBR", Nationality = "GBR", Type = "PASSPORT" } };
+            var members = Fake<LantaVo.Portable.Strategies.IMemberStrategy>.Create();
+            var mars = Fake<LantaVo.Portable.Services.IMarsService>.Create();
+            var viewModel = new LantaVo.Portable.RefundTracker.RefundTrackerVerificationViewModel(Fake<INavigationService>.Create().Object, Fake<ITrackingService>.Create().Object,
+                Fake<IResourceService>.Create().Object, Fake<IDialogService>.Create().Object, Fake<IScannerService>.Create().Object, Fake<IPlatformService>.Create().Object,
+                Fake<IOnlineResourceService>.Create().Object, mars.Object, Fake<ICameraService>.Create().Object,
+                Fake<LantaVo.Portable.Services.Travellers.ITravellerRepository>.Create((method, args) => method.Name == "Load" ? traveller : null).Object,
+                Fake<LantaVo.Portable.Services.Travellers.ITravellerService>.Create().Object, Fake<LantaVo.Portable.Services.Login.ILoginService>.Create().Object, members.Object)
+            {
+                DocumentScanResult = new LantaVo.Portable.Models.Scanner.DocumentScanResult("Ana", "Lee", "X1234567", "0", "GBR", "900521", "0", "300115", "0", "Female", "P<GBRLEE<<ANA", "0", "GBD", "P"),
+            };
+
+            await viewModel.VerifyDocumentCommand.ExecuteAsync(null);
+
+            Assert.Equal("GBD", ((LantaVo.Portable.Models.Dto.TravellerUpdateDto)members.CallsTo("UpdateMember").Single()[0]).Document.Nationality);
+            Assert.Equal("GBD", ((VerifyTravellerRequest)mars.CallsTo("VerifyTraveller").Single()[1]).NationalityCountryIcaoCode);
         }
 
         [Fact]
